@@ -1,0 +1,26 @@
+using System.Runtime.InteropServices;
+using ViperEngine.Serialization;
+using Viper3dsMaxBridge;
+using e;
+using System.Security;
+using System.Runtime.ConstrainedExecution;
+using std;
+using ViperGraphObjectModelWrapper;
+using msclr;
+using System.Runtime;
+
+#pragma warning disable 1591
+
+unsafe partial class Module1
+{
+    [SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    [return: MarshalAs(UnmanagedType.U1)]
+    static internal bool BeginLockDepth()
+    {
+        // Raises the depth, creating the lock object on first use.
+        IncrementLockDepth();
+        // Reports whether a lock object exists after the increment.
+        return HasPendingValue();
+    }
+}

@@ -1,0 +1,23 @@
+using System.Runtime.InteropServices;
+using ViperEngine.Serialization;
+using Viper3dsMaxBridge;
+using e;
+using System.Security;
+using System.Runtime.ConstrainedExecution;
+using std;
+using ViperGraphObjectModelWrapper;
+using msclr;
+using System.Runtime;
+using System.Runtime.CompilerServices;
+
+#pragma warning disable 1591
+
+unsafe partial class Module1
+{
+    /// <summary>
+    /// Returns the string's internal buffer, valid only while the string is unchanged.
+    /// </summary>
+    [SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    static internal extern char* GetStringChars(std.z* _This);
+}

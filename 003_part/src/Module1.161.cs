@@ -1,0 +1,23 @@
+using System.Runtime.InteropServices;
+using ViperEngine.Serialization;
+using Viper3dsMaxBridge;
+using e;
+using System.Security;
+using System.Runtime.ConstrainedExecution;
+using std;
+using ViperGraphObjectModelWrapper;
+using msclr;
+using System.Runtime;
+using System.Runtime.CompilerServices;
+
+#pragma warning disable 1591
+
+unsafe partial class Module1
+{
+    /// <summary>
+    /// Stores the raw wrapper pointer in the holder and returns the holder.
+    /// </summary>
+    [SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    static internal extern std.aa* AssignGraphWrapperPtr(std.aa* _This, GraphObjectModelWrapper* other);
+}

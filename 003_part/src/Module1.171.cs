@@ -1,0 +1,30 @@
+using System.Runtime.InteropServices;
+using ViperEngine.Serialization;
+using Viper3dsMaxBridge;
+using e;
+using System.Security;
+using System.Runtime.ConstrainedExecution;
+using std;
+using ViperGraphObjectModelWrapper;
+using msclr;
+using System.Runtime;
+using System.Runtime.CompilerServices;
+
+#pragma warning disable 1591
+
+unsafe partial class Module1
+{
+    /// <summary>
+    /// Destroys the record in place.
+    /// </summary>
+    [SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    static internal extern void DestroyNativeRecordTwo(std.NativeRecordTwo* _This);
+    
+    /// <summary>
+    /// Constructs the record from a string.
+    /// </summary>
+    [SuppressUnmanagedCodeSecurity]
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    static internal extern void InitNativeRecordTwo(std.NativeRecordTwo* _This, std.z* source);
+}

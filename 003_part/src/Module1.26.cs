@@ -1,0 +1,23 @@
+using System.Runtime.InteropServices;
+using ViperEngine.Serialization;
+using Viper3dsMaxBridge;
+using e;
+using System.Security;
+using System.Runtime.ConstrainedExecution;
+using std;
+using ViperGraphObjectModelWrapper;
+using msclr;
+using System.Runtime;
+
+#pragma warning disable 1591
+
+unsafe partial class Module1
+{
+    /// <summary>
+    /// Reads the flag from the managed input data and returns it as a one-byte bool.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool GetInputUseSystemUnits(InputNodeDataWrapper* _This)
+    {
+        return GetInputNodeData(*(InputNodeHandlePtr**)(_This)).GetUseSystemUnits();    }
+}

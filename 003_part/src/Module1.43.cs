@@ -1,0 +1,23 @@
+using System.Runtime.InteropServices;
+using ViperEngine.Serialization;
+using Viper3dsMaxBridge;
+using e;
+using System.Security;
+using System.Runtime.ConstrainedExecution;
+using std;
+using ViperGraphObjectModelWrapper;
+using msclr;
+using System.Runtime;
+
+#pragma warning disable 1591
+
+unsafe partial class Module1
+{
+    /// <summary>
+    /// Forwards the compound flag, which arrives as a one-byte bool, to the managed node.
+    /// </summary>
+    internal static void SetNodeIsCompound(NodeWrapper* _This, [MarshalAs(UnmanagedType.U1)] bool isCompound)
+    {
+        GetNode(*(NodeHandlePtr**)(_This)).SetIsCompound(isCompound);
+    }
+}

@@ -1,0 +1,23 @@
+using System.Runtime.InteropServices;
+using ViperEngine.Serialization;
+using Viper3dsMaxBridge;
+using e;
+using System.Security;
+using System.Runtime.ConstrainedExecution;
+using std;
+using ViperGraphObjectModelWrapper;
+using msclr;
+using System.Runtime;
+
+#pragma warning disable 1591
+
+unsafe partial class Module1
+{
+    /// <summary>
+    /// Forwards the editor button flag, which arrives as a one-byte bool.
+    /// </summary>
+    static internal void SetGraphEditorButton(GraphObjectModelWrapper* _This, [MarshalAs(UnmanagedType.U1)] bool enableButton)
+    {
+        GetGraphObjectModel(*(ObjectHandlePtr**)(_This)).SetGraphEditorButtonUi(enableButton);
+    }
+}

@@ -1,0 +1,23 @@
+using System.Runtime.InteropServices;
+using ViperEngine.Serialization;
+using Viper3dsMaxBridge;
+using e;
+using System.Security;
+using System.Runtime.ConstrainedExecution;
+using std;
+using ViperGraphObjectModelWrapper;
+using msclr;
+using System.Runtime;
+
+#pragma warning disable 1591
+
+unsafe partial class Module1
+{
+    /// <summary>
+    /// Returns the graph deprecated flag as a one-byte bool.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool GetGraphDeprecated(GraphObjectModelWrapper* _This)
+    {
+        return GetGraphObjectModel(*(ObjectHandlePtr**)(_This)).GetGraphDeprecatedStatus();    }
+}

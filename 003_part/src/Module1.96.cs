@@ -1,0 +1,34 @@
+using System;
+using ViperEngine.Serialization;
+using Viper3dsMaxBridge;
+using e;
+using System.Security;
+using System.Runtime.ConstrainedExecution;
+using std;
+using ViperGraphObjectModelWrapper;
+using msclr;
+using System.Runtime;
+
+#pragma warning disable 1591
+
+unsafe partial class Module1
+{
+    /// <summary>
+    /// Replaces the held slot, disposing the old one only when it differs from the new one and is
+    /// IDisposable.
+    /// </summary>
+    internal static void SetSlotHandle(msclr.bz* _This, ViperEngine.Serialization.Slot _new_ptr)
+    {
+        // Reassigning the same slot does nothing.
+        if ((object)Module1.GetSlot((SlotHandlePtr*)_This) != (object)_new_ptr)
+        {
+            if (Module1.GetSlot((SlotHandlePtr*)_This) != null &&
+                (Module1.GetSlot((SlotHandlePtr*)_This)) is System.IDisposable)
+            {
+                ((System.IDisposable)Module1.GetSlot((SlotHandlePtr*)_This)).Dispose();
+            }
+            // Retargets the existing GCHandle instead of allocating a new one.
+            Module1.SetSlotTarget((SlotHandlePtr*)_This, _new_ptr);
+        }
+    }
+}

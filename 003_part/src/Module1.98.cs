@@ -1,0 +1,31 @@
+using System;
+using System.Runtime.InteropServices;
+using ViperEngine.Serialization;
+using Viper3dsMaxBridge;
+using e;
+using System.Security;
+using System.Runtime.ConstrainedExecution;
+using std;
+using ViperGraphObjectModelWrapper;
+using msclr;
+using System.Runtime;
+
+#pragma warning disable 1591
+
+unsafe partial class Module1
+{
+    /// <summary>
+    /// Points the live GCHandle at a new group node; the handle must already be allocated or this
+    /// throws.
+    /// </summary>
+    [SecurityCritical]
+    [System.Diagnostics.DebuggerStepThrough]
+    internal static GroupNodeHandlePtr* SetGroupNodeTarget(GroupNodeHandlePtr* _This, ViperEngine.Serialization.GroupNode t)
+    {
+        IntPtr handle = new IntPtr(*(void**)(_This));
+        System.Runtime.InteropServices.GCHandle gcHandle = (System.Runtime.InteropServices.GCHandle)handle;
+        // A null target keeps the handle allocated; only a Free call releases it.
+        gcHandle.Target = t;
+        return _This;
+    }
+}

@@ -1,0 +1,66 @@
+namespace Autodesk.Max.MaxPlus {
+
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Wrapper for a native list of 3D points. It has no base class, so it keeps its own ownership flag
+/// and frees the list only when that flag is set.
+/// </summary>
+public class Point3List : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  internal Point3List(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(Point3List obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~Point3List() {
+    Dispose();
+  }
+
+  /// <summary>
+  /// The flag is cleared before the delete and the handle is zeroed after, so a second call or the
+  /// finaliser does nothing.
+  /// </summary>
+  public virtual void Dispose() {
+    lock(this) {
+      if(swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          MaxPlusPINVOKE.delete_Point3List(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      GC.SuppressFinalize(this);
+    }
+  }
+
+  public Point3List() : this(MaxPlusPINVOKE.new_Point3List(), true) {
+  }
+
+  public void Append(Point3 x) { MaxPlusPINVOKE.Point3List_Append(swigCPtr, Point3.getCPtr(x)); if (MaxPlusPINVOKE.SWIGPendingException.Pending) throw MaxPlusPINVOKE.SWIGPendingException.Retrieve(); }
+  public void Insert(Point3 x, int at) { MaxPlusPINVOKE.Point3List_Insert(swigCPtr, Point3.getCPtr(x), at); if (MaxPlusPINVOKE.SWIGPendingException.Pending) throw MaxPlusPINVOKE.SWIGPendingException.Retrieve(); }
+  /// <summary>
+  /// Index-only calls do not check for a pending exception. Only the calls that take a point do.
+  /// </summary>
+  public void Delete(int n) { MaxPlusPINVOKE.Point3List_Delete(swigCPtr, n); }
+  public int GetCount() { return MaxPlusPINVOKE.Point3List_GetCount(swigCPtr); }
+  public void SetCount(int n) { MaxPlusPINVOKE.Point3List_SetCount(swigCPtr, n); }
+  /// <summary>
+  /// Each call returns a new wrapper that owns and frees its own native memory.
+  /// </summary>
+  public Point3 GetItem(int n) { return new Point3(MaxPlusPINVOKE.Point3List_GetItem(swigCPtr, n), true); }
+  public void SetItem(int n, Point3 x) { MaxPlusPINVOKE.Point3List_SetItem(swigCPtr, n, Point3.getCPtr(x)); if (MaxPlusPINVOKE.SWIGPendingException.Pending) throw MaxPlusPINVOKE.SWIGPendingException.Retrieve(); }
+  public int __len__() { return MaxPlusPINVOKE.Point3List___len__(swigCPtr); }
+  public Point3 __getitem__(int n) { return new Point3(MaxPlusPINVOKE.Point3List___getitem__(swigCPtr, n), true); }
+  public void __setitem__(int n, Point3 x) { MaxPlusPINVOKE.Point3List___setitem__(swigCPtr, n, Point3.getCPtr(x)); if (MaxPlusPINVOKE.SWIGPendingException.Pending) throw MaxPlusPINVOKE.SWIGPendingException.Retrieve(); }
+
+}
+
+}
