@@ -63,11 +63,11 @@ namespace ObreRel.Core.Extensions
 		/// <returns></returns>
 		private IniFile FindFile(string name)
 		{
-			// A name containing ':' (a drive-qualified path) is matched against full file names,
+			// A rooted name (a full path) is matched against full file names,
 			// and any other name against base names. Both are case-insensitive, and the first
 			// match wins. Files in different folders can share a base name, and then only the
 			// first one read is found.
-			if (name.IndexOf(':') == -1)
+			if (!Path.IsPathRooted(name))
 			{
 				foreach (IniFile ift in this.iniFiles)
 				{
@@ -520,7 +520,7 @@ namespace ObreRel.Core.Extensions
 			}
 
 			// Allow filename only, not base name
-			if(name.IndexOf(':') == -1 || newName.IndexOf(':') == -1)
+			if(!Path.IsPathRooted(name) || !Path.IsPathRooted(newName))
 			{
 				return false;
 			}
@@ -581,7 +581,7 @@ namespace ObreRel.Core.Extensions
 			}
 
 			// Allow filename only, not base name
-			if (name.IndexOf(':') == -1 || newName.IndexOf(':') == -1)
+			if (!Path.IsPathRooted(name) || !Path.IsPathRooted(newName))
 			{
 				return false;
 			}
