@@ -495,7 +495,7 @@ namespace Autodesk.CALNORO.Data.Mx
         }
 
         /// <summary>
-        /// Both known targets need at least one point; any other target always fails.
+        /// Every known target needs at least one point; any other target always fails.
         /// </summary>
         public bool CanBuildPointString(MxBuildTarget target, int pc)
 
@@ -516,6 +516,7 @@ namespace Autodesk.CALNORO.Data.Mx
                     return true;
                 // =========================
                 case MxBuildTarget.Dynamite:
+                case MxBuildTarget.Vesper:
 
                     // pc < 1
                     if (pc == 0)
@@ -543,7 +544,7 @@ namespace Autodesk.CALNORO.Data.Mx
 
         /// <summary>
         /// Same rules as CanBuildLineString, plus a closed string needs more than two points for
-        /// either target.
+        /// every target.
         /// </summary>
         public bool CanBuildDiscontinuityString(MxBuildTarget target, int pc, bool closed)
         {
@@ -587,6 +588,7 @@ namespace Autodesk.CALNORO.Data.Mx
 
                 // =========================
                 case MxBuildTarget.Dynamite:
+                case MxBuildTarget.Vesper:
 
                     if (pc < 2)
                     {
