@@ -754,63 +754,63 @@ namespace Autodesk.CALNORO.Import.Mx
 
 				switch (element.ElementType)
 				{
-					case MxElementType.Cadastre:
+					case MxElementType.MXCadastreString:
 						newElement = ((MxCadastreString)element).GenerateVesperElement(pkg);
 						break;
 
-					case MxElementType.Point:
+					case MxElementType.MXPointString:
 						newElement = ((MxPointString)element).GenerateVesperElement(pkg);
 						break;
 
-					case MxElementType.Area:
+					case MxElementType.MXAreaString:
 						newElement = ((MxAreaString)element).GenerateVesperElement(pkg);
 						break;
 
-					case MxElementType.Contour:
+					case MxElementType.MXContourString:
 						newElement = ((MxContourString)element).GenerateVesperElement(pkg);
 						break;
 
-					case MxElementType.CrossSection:
+					case MxElementType.MXCrossSectionString:
 						newElement = ((MxCrossSectionString)element).GenerateVesperElement(pkg);
 						break;
 
-					case MxElementType.EndArea:
+					case MxElementType.MXEndAreaString:
 						newElement = ((MxEndAreaString)element).GenerateVesperElement(pkg);
 						break;
 
-					case MxElementType.Feature:
+					case MxElementType.MXFeatureString:
 						newElement = ((MxFeatureString)element).GenerateVesperElement(pkg);
 						break;
 
-					case MxElementType.Interface:
+					case MxElementType.MXInterfaceString:
 						newElement = ((MxInterfaceString)element).GenerateVesperElement(pkg);
 						break;
 
-					case MxElementType.LongSection:
+					case MxElementType.MXLongSectionString:
 						newElement = ((MxLongSectionString)element).GenerateVesperElement(pkg);
 						break;
 
-					case MxElementType.MassHaul:
+					case MxElementType.MXMassHaulString:
 						newElement = ((MxMassHaulString)element).GenerateVesperElement(pkg);
 						break;
 
-					case MxElementType.Master:
+					case MxElementType.MXMasterString:
 						newElement = ((MxMasterString)element).GenerateVesperElement(pkg);
 						break;
 
-					case MxElementType.Ospp:
+					case MxElementType.MXOsppString:
 						newElement = ((MxOsppString)element).GenerateVesperElement(pkg);
 						break;
 
-					case MxElementType.Volume:
+					case MxElementType.MXVolumeString:
 						newElement = ((MxVolumeString)element).GenerateVesperElement(pkg);
 						break;
 
-					case MxElementType.SchemeVolume:
+					case MxElementType.MXSchemeVolumeString:
 						newElement = ((MxSchemeVolumeString)element).GenerateVesperElement(pkg);
 						break;
 
-					case MxElementType.Triangulation:
+					case MxElementType.MXTriangleString:
 						newElement = ((MxTriangulation)element).GenerateVesperElement(pkg);
 						break;
 				}
