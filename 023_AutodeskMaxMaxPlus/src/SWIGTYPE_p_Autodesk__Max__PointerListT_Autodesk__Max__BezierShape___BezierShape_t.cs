@@ -1,0 +1,22 @@
+namespace Autodesk.Max.MaxPlus {
+
+using System;
+using System.Runtime.InteropServices;
+
+public class SWIGTYPE_p_Autodesk__Max__PointerListT_Autodesk__Max__BezierShape___BezierShape_t {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_Autodesk__Max__PointerListT_Autodesk__Max__BezierShape___BezierShape_t(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_Autodesk__Max__PointerListT_Autodesk__Max__BezierShape___BezierShape_t() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_Autodesk__Max__PointerListT_Autodesk__Max__BezierShape___BezierShape_t obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}

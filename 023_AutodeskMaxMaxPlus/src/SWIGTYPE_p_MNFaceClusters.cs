@@ -1,0 +1,22 @@
+namespace Autodesk.Max.MaxPlus {
+
+using System;
+using System.Runtime.InteropServices;
+
+public class SWIGTYPE_p_MNFaceClusters {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_MNFaceClusters(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_MNFaceClusters() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_MNFaceClusters obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}

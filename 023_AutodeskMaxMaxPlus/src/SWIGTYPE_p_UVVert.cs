@@ -1,0 +1,22 @@
+namespace Autodesk.Max.MaxPlus {
+
+using System;
+using System.Runtime.InteropServices;
+
+public class SWIGTYPE_p_UVVert {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_UVVert(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_UVVert() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_UVVert obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}
