@@ -7,6 +7,12 @@ namespace Autodesk.CALNORO.Data.TwelveD
     AutodeskCivil3D = 0,
 
     /// <summary>Create objects compatible with Dynamite.</summary>
-    Dynamite = 1
+    Dynamite = 1,
+
+    /// <summary>Create objects for the Vesper importer; built as for Dynamite.</summary>
+    LandStudio = Dynamite,
+
+    /// <summary>Read everything the importer can build; read as for Dynamite.</summary>
+    Full = Dynamite
   }
 }

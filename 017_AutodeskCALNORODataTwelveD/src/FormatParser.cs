@@ -2009,8 +2009,7 @@ EndCrawl:
                 _tokens.Add(valueToken);
             }
             
-            // UID values are stored as text attributes; no UID-specific type is created.
-            container.Attributes.Add(new NamedAttributeText(nameToken.RawValue, valueToken.RawValue));
+            container.Attributes.Add(new NamedAttributeUid(nameToken.RawValue, valueToken.RawValue));
             return true;
         }
 

@@ -208,6 +208,7 @@ namespace Autodesk.CALNORO.Data.TwelveD
                                 if (newToken != null)
                                 {
                                     Z = newToken.NumericalValue;
+                                    ReadZ = true;
                                 }
                                 break;
 
