@@ -10,6 +10,12 @@ namespace MaxBooleanBindings
 	/// </summary>
 	internal class BooleanNodeComparer
 	{
+		public unsafe BooleanNodeComparer(NativeBooleanNodeComparer* comparer)
+		{
+			mpComparer = new NativeComparerHandle();
+			mpComparer.Reset(comparer);
+		}
+
 		public override unsafe bool Equals(object from)
 		{
 			BooleanNodeComparer booleanNodeComparer = from as BooleanNodeComparer;

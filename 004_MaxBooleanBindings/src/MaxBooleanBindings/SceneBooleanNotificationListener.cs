@@ -12,6 +12,11 @@ namespace MaxBooleanBindings
 	/// </summary>
 	public class SceneBooleanNotificationListener : IDisposable
 	{
+		public SceneBooleanNotificationListener()
+		{
+			mListener = new NativeListenerHandle();
+		}
+
 		private unsafe void mListener_DestroyManagedServicesOwner()
 		{
 			mListener.Reset(null);

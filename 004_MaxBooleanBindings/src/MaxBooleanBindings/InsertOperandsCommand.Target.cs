@@ -1,0 +1,9 @@
+using MaxExplorerBindings;
+
+namespace MaxBooleanBindings
+{
+	public partial class InsertOperandsCommand
+	{
+		private TraversalSceneNode mTargetOperand;
+	}
+}
