@@ -1,0 +1,25 @@
+// Example for the civil importers (LandXML, MX, GENIO, 12d): does the host import dialog's part for
+// the format named by the first argument, writes a .vsp file and prints what it holds.
+//   CivilImport landxml [out.vsp]
+using System;
+
+static class Program
+{
+	static int Main(string[] args)
+	{
+		if (args.Length == 0)
+			return Usage();
+
+		switch (args[0].ToLowerInvariant())
+		{
+			case "landxml": return LandXmlImport.Run(args.Length > 1 ? args[1] : "landxml.vsp");
+			default: return Usage();
+		}
+	}
+
+	static int Usage()
+	{
+		Console.Error.WriteLine("usage: CivilImport <landxml|mx|genio|12d> [input file] [output .vsp]");
+		return 2;
+	}
+}
