@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using RevitConverter;
-using RevitConverter.Config;
+using static RevitConverter.Config;
 
 namespace Revit_converter
 {
