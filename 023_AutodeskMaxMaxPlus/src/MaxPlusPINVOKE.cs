@@ -211,6 +211,10 @@ class MaxPlusPINVOKE {
   [DllImport("MaxPlus", EntryPoint="CSharp_Animatable__ToString")] public static extern IntPtr Animatable__ToString(HandleRef jarg1);
   [DllImport("MaxPlus", EntryPoint="CSharp_Animatable___getitem__")] public static extern IntPtr Animatable___getitem__(HandleRef jarg1, int jarg2);
   [DllImport("MaxPlus", EntryPoint="CSharp_Animatable___len__")] public static extern int Animatable___len__(HandleRef jarg1);
+  [DllImport("MaxPlus", EntryPoint="CSharp_Animation_GetEndTime")] public static extern int Animation_GetEndTime();
+  [DllImport("MaxPlus", EntryPoint="CSharp_Animation_GetStartTime")] public static extern int Animation_GetStartTime();
+  [DllImport("MaxPlus", EntryPoint="CSharp_Animation_GetTicksPerFrame")] public static extern int Animation_GetTicksPerFrame();
+  [DllImport("MaxPlus", EntryPoint="CSharp_Application_InSecureMode")] public static extern bool Application_InSecureMode();
   [DllImport("MaxPlus", EntryPoint="CSharp_ArrayParameter_SWIGUpcast")] public static extern IntPtr ArrayParameter_SWIGUpcast(IntPtr jarg1);
   [DllImport("MaxPlus", EntryPoint="CSharp_Asset_SWIGUpcast")] public static extern IntPtr Asset_SWIGUpcast(IntPtr jarg1);
   [DllImport("MaxPlus", EntryPoint="CSharp_Atmospheric_SWIGUpcast")] public static extern IntPtr Atmospheric_SWIGUpcast(IntPtr jarg1);
@@ -3128,6 +3132,8 @@ class MaxPlusPINVOKE {
   [DllImport("MaxPlus", EntryPoint="CSharp_ConstObject_SetTransient__SWIG_0")] public static extern void ConstObject_SetTransient__SWIG_0(HandleRef jarg1, bool jarg2);
   [DllImport("MaxPlus", EntryPoint="CSharp_ConstObject_SetTransient__SWIG_1")] public static extern void ConstObject_SetTransient__SWIG_1(HandleRef jarg1);
   [DllImport("MaxPlus", EntryPoint="CSharp_ConstObject__CastFrom")] public static extern IntPtr ConstObject__CastFrom(HandleRef jarg1);
+  [DllImport("MaxPlus", EntryPoint="CSharp_Constants_SplineInterpNormalized_get")] public static extern int Constants_SplineInterpNormalized_get();
+  [DllImport("MaxPlus", EntryPoint="CSharp_Constants_TimeTickspersec_get")] public static extern int Constants_TimeTickspersec_get();
   [DllImport("MaxPlus", EntryPoint="CSharp_ContainerManager_AsContainer")] public static extern IntPtr ContainerManager_AsContainer(HandleRef jarg1);
   [DllImport("MaxPlus", EntryPoint="CSharp_ContainerManager_AsContainerNode")] public static extern IntPtr ContainerManager_AsContainerNode(HandleRef jarg1);
   [DllImport("MaxPlus", EntryPoint="CSharp_ContainerManager_CreateContainer__SWIG_0")] public static extern IntPtr ContainerManager_CreateContainer__SWIG_0(HandleRef jarg1);
