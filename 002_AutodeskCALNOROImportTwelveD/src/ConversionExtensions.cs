@@ -1,5 +1,6 @@
 using Autodesk.CALNORO.Data.TwelveD;
 using Autodesk.CALNORO.Data.Vesper;
+using Autodesk.CALNORO.Import.Mx;
 using Ignytion.Math.Core;
 using System;
 using System.Collections.Generic;
@@ -10,8 +11,8 @@ namespace Autodesk.CALNORO.Import.TwelveD
     public static class ConversionExtensions
     {
         /// <summary>
-        /// Only Point elements convert, each to one vertex shifted in X and Y. Unreadable elements
-        /// are skipped silently rather than reported.
+        /// Only Interface elements convert, each to its first vertex shifted in X and Y. Unreadable
+        /// elements are skipped silently rather than reported.
         /// </summary>
         public static VesperElementWrapper GenerateVesperPoints(this StringElementGroup group, ConversionPackage package)
         {
@@ -34,7 +35,7 @@ namespace Autodesk.CALNORO.Import.TwelveD
 
                 switch (entry.WrappedElement.ElementType)
                 {
-                    case (StringElementType.Point):
+                    case (StringElementType.Interface):
                         var p = entry.WrappedElement as StringInterface;
                         if (p != null)
                         {
@@ -79,13 +80,9 @@ namespace Autodesk.CALNORO.Import.TwelveD
                     case (StringElementType.Circle):
                         spline = GenerateVesperSpline(entry.WrappedElement as StringCircle, package);
                         break;
-                    case (StringElementType.Line):
-                    case (StringElementType.ArcLine):
-                    case (StringElementType.Polygon):
-                    case (StringElementType.StringLine):
-                    case (StringElementType.StringPoly):
-                    case (StringElementType.SurfaceEdge):
-                    case (StringElementType.TinEdge):
+                    case (StringElementType.String2D):
+                    case (StringElementType.String3D):
+                    case (StringElementType.String4D):
                         spline = GenerateVesperSpline(entry.WrappedElement, package);
                         break;
                 }
@@ -306,7 +303,7 @@ namespace Autodesk.CALNORO.Import.TwelveD
                     continue; // continue to next element if the one we are after is unreadable (has a bad header)
                 }
 
-                if (entry.WrappedElement.ElementType != StringElementType.TIN)
+                if (entry.WrappedElement.ElementType != StringElementType.Tin)
                 {
                     unconvertibleelements.Add(new ModelElementPair(entry.WrappedElement.ParentModel, entry.WrappedElement));
                     continue;

@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Autodesk.CALNORO.Data.Vesper;
 using Autodesk.CALNORO.Data.TwelveD;
+using Autodesk.CALNORO.Import.Mx;
 
 namespace Autodesk.CALNORO.Import.TwelveD
 {
@@ -784,7 +785,7 @@ namespace Autodesk.CALNORO.Import.TwelveD
             _vesperData.Elements.Add(new VesperInfoSceneShift(ShiftX, ShiftY));
 
             var unconvertibleElements = new List<ModelElementPair>();
-            var pkg = new ConversionPackage(parentItem:null, defaultMaterialId:DefaultMaterialId, defaultZ:DefaultZ, xShift:ShiftX, yShift:ShiftY, materials:Materials, tinColorMaterials:TinColorMaterials, wireColors:WireColors);
+            var pkg = new ConversionPackage(pair:null, defaultMaterialId:DefaultMaterialId, defaultZ:DefaultZ, shiftX:ShiftX, shiftY:ShiftY, materials:Materials, tinColorMaterials:TinColorMaterials, wireColors:WireColors);
 
             foreach (var group in selectedElements)
             {
@@ -823,21 +824,18 @@ namespace Autodesk.CALNORO.Import.TwelveD
 
             switch (wrappedElement.ElementType)
             {
-                case StringElementType.Point:
+                case StringElementType.String2D:
                 case StringElementType.Arc:
                 case StringElementType.Circle:
-                case StringElementType.Ellipse:
-                case StringElementType.Line:
-                case StringElementType.Quad:
-                case StringElementType.Rectangle:
+                case StringElementType.String3D:
+                case StringElementType.String4D:
                 case StringElementType.Text:
-                case StringElementType.Triangle:
                     ewrp = group.GenerateVesperSimpleShape(package);
                     break;
-                case StringElementType.Section:
+                case StringElementType.Super:
                     ewrp = group.GenerateVesperSuperShape(package);
                     break;
-                case StringElementType.Points:
+                case StringElementType.Interface:
                     ewrp = group.GenerateVesperPoints(package);
                     break;
                 case StringElementType.Tin:

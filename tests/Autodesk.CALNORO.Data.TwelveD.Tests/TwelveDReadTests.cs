@@ -51,7 +51,7 @@ namespace Autodesk.CALNORO.Data.TwelveD.Tests
                 StringElementType.String2D, StringElementType.String3D, StringElementType.String4D, StringElementType.Arc,
                 StringElementType.Circle, StringElementType.Super, StringElementType.Super, StringElementType.Text
             }));
-            Assert.That(container.GetModel("Surface").Elements.Single().Name, Is.EqualTo("GROUND"));
+            Assert.That(container.GetModel("Surface").Elements.Select(e => e.Name), Is.EqualTo(new[] { "GROUND", "SPOT", "spot" }));
             // The text string is parsed but not supported, so the model is mixed and it cannot be selected.
             Assert.That(roads.Status, Is.EqualTo(StringModelStatus.Mixed));
             Assert.That(roads.UnsupportedElementCount, Is.EqualTo(1));
@@ -74,7 +74,7 @@ namespace Autodesk.CALNORO.Data.TwelveD.Tests
             var container = Scan(SamplePath);
             var kerb = ReadAll<String2D>(container, "KERB1");
 
-            Assert.That(container.Models.SelectMany(m => m.Elements).Count(e => e.IsValidRead && e.IsSelected), Is.EqualTo(8));
+            Assert.That(container.Models.SelectMany(m => m.Elements).Count(e => e.IsValidRead && e.IsSelected), Is.EqualTo(10));
             Assert.That(kerb.ReadZ, Is.True);
             Assert.That(kerb.GetCoordinateArray(), Is.EqualTo(new[] { 100, 200, 12.5, 110, 200, 12.5, 110, 210, 12.5 }));
 
@@ -106,15 +106,15 @@ namespace Autodesk.CALNORO.Data.TwelveD.Tests
             var fence = ReadAll<StringSuper>(container, "FENCE1");
 
             Assert.That(lot.Closed, Is.True);
-            Assert.That(lot.VisibleSegments.Single(), Is.EqualTo(new[] { new Vec3D(0, 0, 1), new Vec3D(10, 0, 2), new Vec3D(10, 10, 3), new Vec3D(0, 10, 4) }));
+            Assert.That(lot.VisibleSegments.Single(), Is.EqualTo(new[] { new Vec3D(200, 300, 1), new Vec3D(210, 300, 2), new Vec3D(210, 310, 3), new Vec3D(200, 310, 4) }));
             // DATA_2D takes the string's Z; the middle segment is hidden.
             Assert.That(fence.VisibleSegments, Is.EqualTo(new[]
             {
-                new[] { new Vec3D(0, 0, 3), new Vec3D(5, 0, 3) },
-                new[] { new Vec3D(10, 0, 3), new Vec3D(15, 0, 3) }
+                new[] { new Vec3D(200, 320, 3), new Vec3D(205, 320, 3) },
+                new[] { new Vec3D(210, 320, 3), new Vec3D(215, 320, 3) }
             }));
             var box = fence.Boundary2D;
-            Assert.That(new[] { box.MinX, box.MaxX }, Is.EqualTo(new[] { 0.0, 15 }));
+            Assert.That(new[] { box.MinX, box.MaxX }, Is.EqualTo(new[] { 200.0, 215 }));
         }
 
         [Test]
