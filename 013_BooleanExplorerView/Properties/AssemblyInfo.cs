@@ -1,0 +1,4 @@
+using System.Runtime.CompilerServices;
+
+[assembly: InternalsVisibleTo("BooleanExplorerView.Tests")]
+[assembly: InternalsVisibleTo("ExplorerWindows")]
