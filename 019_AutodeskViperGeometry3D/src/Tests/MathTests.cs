@@ -6,7 +6,7 @@ using NUnit.Framework;
 using Autodesk.Sequences;
 using Autodesk.Geometry3D;
 using Autodesk.ViperGeometry3D;
-using ViperGeometryOps;
+using static Autodesk.ViperGeometry3D.ViperGeometryOps;
 
 
 namespace Autodesk.ViperGeometry3D.Tests
