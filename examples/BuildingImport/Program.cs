@@ -23,7 +23,11 @@ namespace BuildingImport
 
             // Where the converter looks for the engine: Mono keeps the registry in files, here under the work folder.
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(work, "registry"));
-            Registry.SetValue(@"HKEY_LOCAL_MACHINE\Software\Autodesk\RevitEngine\2020\RX-06:0000", "INSTALLDIR", Path.Combine(here, "engine"));
+            using (var key = Registry.LocalMachine.CreateSubKey(@"Software\Autodesk\RevitEngine\2020\RX-06:0000"))
+            {
+                key.SetValue("INSTALLDIR", Path.Combine(here, "engine"));
+                key.Flush(); // Mono writes its file-based registry lazily; the converter reads it at once
+            }
 
             var model = Path.Combine(work, "model.rvt");
             WriteModelFile(model, "2020 (Build: 20.0.0.377)");
