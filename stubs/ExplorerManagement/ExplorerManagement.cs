@@ -24,8 +24,8 @@ namespace ExplorerManagement
     }
 
     /// <summary>
-    /// Keeps one state in an INI file: a [State] section of Name=Value lines, nested objects as
-    /// dotted names, string arrays joined by '|'.
+    /// Keeps one state in an INI file: a [State] section of Name=Value lines ending at an empty
+    /// line, nested objects as dotted names, string arrays joined by '|'.
     /// </summary>
     public class INIExplorerIO : IExplorerIO
     {
@@ -44,27 +44,10 @@ namespace ExplorerManagement
             {
                 return false;
             }
-            var values = new Dictionary<string, string>();
-            bool inSection = false;
-            foreach (string rawLine in File.ReadAllLines(FileName))
+            using (StreamReader reader = new StreamReader(FileName))
             {
-                string line = rawLine.Trim();
-                if (line.StartsWith("["))
-                {
-                    inSection = line == kSection;
-                }
-                else if (inSection && line.Contains("="))
-                {
-                    int split = line.IndexOf('=');
-                    values[line.Substring(0, split)] = line.Substring(split + 1);
-                }
+                return Read(state, reader);
             }
-            if (!inSection && values.Count == 0)
-            {
-                return false;
-            }
-            Apply(state, "", values);
-            return true;
         }
 
         public bool WriteCustomizationState(ICustomizationState state)
@@ -73,11 +56,12 @@ namespace ExplorerManagement
             {
                 return false;
             }
-            var lines = new List<string> { kSection };
-            Collect(state, "", lines);
             try
             {
-                File.WriteAllLines(FileName, lines);
+                using (StreamWriter writer = new StreamWriter(FileName))
+                {
+                    Write(state, writer);
+                }
                 return true;
             }
             catch (IOException)
@@ -88,6 +72,43 @@ namespace ExplorerManagement
             {
                 return false;
             }
+        }
+
+        /// <summary>
+        /// Reads the next [State] section (up to an empty line); false when there is none.
+        /// </summary>
+        public static bool Read(ICustomizationState state, TextReader reader)
+        {
+            string line;
+            while ((line = reader.ReadLine()) != null && line.Trim() != kSection)
+            {
+            }
+            if (line == null)
+            {
+                return false;
+            }
+            var values = new Dictionary<string, string>();
+            while ((line = reader.ReadLine()) != null && line.Trim().Length > 0)
+            {
+                int split = line.IndexOf('=');
+                if (split > 0)
+                {
+                    values[line.Substring(0, split).Trim()] = line.Substring(split + 1);
+                }
+            }
+            Apply(state, "", values);
+            return true;
+        }
+
+        public static void Write(ICustomizationState state, TextWriter writer)
+        {
+            var lines = new List<string> { kSection };
+            Collect(state, "", lines);
+            foreach (string line in lines)
+            {
+                writer.WriteLine(line);
+            }
+            writer.WriteLine();
         }
 
         private static IEnumerable<PropertyInfo> StoredProperties(object target)
