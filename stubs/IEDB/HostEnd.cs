@@ -30,7 +30,7 @@ namespace IEDB
         public string[] Options { get; set; } = { "0", "0", "0", "1", "1", "0", "1", "0", "0", "1", "0", "1" };
         /// <summary>Chooses what to keep of a filter list; by default every item.</summary>
         public Func<int, string[], string[]> SelectFilter { get; set; } = (option, items) => items;
-        /// <summary>Answer CANCEL from this progress message on (0 = never).</summary>
+        /// <summary>Answer CANCEL from this object (stage, progress, data) on (0 = never).</summary>
         public int CancelAfterProgress { get; set; }
 
         /// <summary>Every message as it arrived: kind first, then its fields.</summary>
@@ -88,8 +88,6 @@ namespace IEDB
                         case "FILTER":
                             reply = Wire.Join(SelectFilter(int.Parse(m[1]), m.Skip(2).ToArray()));
                             break;
-                        case "PROGRESS":
-                        case "STAGE":
                         case "OBJECT":
                             progress++;
                             if (CancelAfterProgress > 0 && progress >= CancelAfterProgress)

@@ -32,10 +32,12 @@ namespace RevitConverter.Tests
         [OneTimeTearDown]
         public void CleanUp() { Directory.Delete(work, true); }
 
-        private static int RunConverter(string arguments, out string output)
+        private static int RunConverter(string arguments, out string output, string registry = null)
         {
             var exe = Path.Combine(TestContext.CurrentContext.TestDirectory, "RevitConverter.exe");
             var start = new ProcessStartInfo("mono", "\"" + exe + "\" " + arguments) { UseShellExecute = false, RedirectStandardOutput = true };
+            if (registry != null)
+                start.EnvironmentVariables["MONO_REGISTRY_PATH"] = registry;
             using (var process = Process.Start(start))
             {
                 output = process.StandardOutput.ReadToEnd();
@@ -53,7 +55,7 @@ namespace RevitConverter.Tests
             Assert.That(output, Does.Contain(message));
         }
 
-        private HostEnd Import(string[] options, out int exitCode, out string project)
+        private HostEnd Import(string[] options, out int exitCode, out string project, string registry = null)
         {
             var model = Path.Combine(work, "model.rvt");
             ModelFile.Write(model, false, 0, "u", "", "2020 (Build: 20.0.0.377)", "ENU");
@@ -62,7 +64,7 @@ namespace RevitConverter.Tests
             host.Options = options;
             host.SelectFilter = (option, items) => items.Where(i => i != "Glass").ToArray();
             host.Start();
-            exitCode = RunConverter(string.Join(" ", new[] { host.ChannelName, model, project, work }.Select(a => "\"" + a + "\"")), out var output);
+            exitCode = RunConverter(string.Join(" ", new[] { host.ChannelName, model, project, work }.Select(a => "\"" + a + "\"")), out var output, registry);
             TestContext.WriteLine(output);
             Assert.That(host.Wait(10000), "channel still open");
             return host;
@@ -100,6 +102,17 @@ namespace RevitConverter.Tests
                 Assert.That(exitCode, Is.EqualTo(0));
                 Assert.That(host.Objects.Select(o => o.Kind).Distinct(), Is.EquivalentTo(new[] { "stage" }));
                 Assert.That(host.Messages.Any(m => m[0] == "FILTER"), Is.False);
+            }
+        }
+
+        [Test]
+        public void Run_WithoutTheEngineRegistered_EndsWithMinusOneBeforeOpening()
+        {
+            using (var host = Import(new[] { "0", "0", "0", "1", "1", "0", "1", "0", "0", "1", "0", "1" }, out var exitCode, out var project,
+                Path.Combine(work, "empty-registry")))
+            {
+                Assert.That(exitCode, Is.EqualTo(255));
+                Assert.That(host.Messages.Select(m => m[0]), Is.Empty, "nothing asked of the host");
             }
         }
     }

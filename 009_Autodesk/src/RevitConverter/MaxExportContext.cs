@@ -145,8 +145,6 @@ namespace RevitConverter
                     var mode = options.CombineMode == Config.CombineOption.ByCategoryMaterial ? Config.CombineOption.ByCategory : Config.CombineOption.ByFamilyType;
                     var ofOwner = CombineHelper.GetTransformedMeshList(combinedData, owner, mode);
                     return ofOwner.Where(m => m.MatId == material).ToList();
-                case Config.CombineOption.AsOneObject:
-                    return CombineHelper.GetTransformedMeshList(combinedData, name, options.CombineMode);
                 default:
                     return CombineHelper.GetTransformedMeshList(combinedData, name, options.CombineMode);
             }
