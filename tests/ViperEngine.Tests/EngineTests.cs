@@ -27,7 +27,7 @@ namespace ViperEngine.EngineTests
         public static int NextPure(int seed) { return seed + ++Calls; }
 
         [NotMappable]
-        public static int Length(object value) { return value is IArray<float> ? ((IArray<float>)value).Count : -1; }
+        public static int ProbeLength(object value) { return value is IArray<float> ? ((IArray<float>)value).Count : -1; }
 
         public static float Fail(float x) { throw new ViperInvalidArgumentException("fail called"); }
     }
@@ -50,6 +50,7 @@ namespace ViperEngine.EngineTests
                 ViperOp.RegisterArrayTypeAsParameter<float>();
                 ViperOp.Register(new ViperOutputBaseOp("Output: value", typeof(EngineTests).GetMethod("Output", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)));
                 ViperOp.RegisterStaticMethods(typeof(ProbeOps));
+                ViperOp.RegisterStaticMethods(typeof(Autodesk.ViperGeometry3D.ViperGeometryOps));
                 _registered = true;
             }
             _dir = Path.Combine(Path.GetTempPath(), "ViperEngineTests", TestContext.CurrentContext.Test.Name);
@@ -111,7 +112,20 @@ namespace ViperEngine.EngineTests
             var zipped = (IArray<int>)Evaluate(Tool("zip", Node("Add", Node("Range", 4), Node("Multiply", Node("Range", 3), 10))));
             Assert.AreEqual(new[] { 0, 11, 22 }, zipped.ToArray());
 
-            Assert.AreEqual(3, Evaluate(Tool("length", Node("Length", Param("IArray<Single>", "xs"))), ImmutableArray.Create(1f, 2f, 3f)));
+            Assert.AreEqual(3, Evaluate(Tool("length", Node("ProbeLength", Param("IArray<Single>", "xs"))), ImmutableArray.Create(1f, 2f, 3f)));
+        }
+
+        [Test]
+        public void MeshGraphUsesGeometryOperators()
+        {
+            var radius = Param("Single", "radius");
+            Assert.AreEqual(20, Evaluate(Tool("faces", Node("FaceCount", Node("Icosahedron", radius))), 2f));
+            // one mesh per radius, one face count per mesh
+            var counts = (IArray<int>)Evaluate(Tool("facesEach", Node("FaceCount", Node("Icosahedron", Param("IArray<Single>", "radii")))), ImmutableArray.Create(1f, 2f));
+            Assert.AreEqual(new[] { 20, 20 }, counts.ToArray());
+            // operators defined by the value type itself (vector sum, vector times number)
+            var sum = Evaluate(Tool("vectors", Node("Multiply", Node("Add", Node("Vector3", 1f, 2f, 3f), Node("Vector3", 1f, 0f, 0f)), 2)));
+            Assert.AreEqual(new Microsoft.Xna.Framework.Vector3(4f, 4f, 6f), sum);
         }
 
         [Test]

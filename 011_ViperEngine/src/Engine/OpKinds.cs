@@ -357,6 +357,23 @@ namespace ViperEngine
                 }
                 catch (InvalidOperationException)
                 {
+                    // a number meeting a type that defines the operation for a wider number
+                    // (vector times float given an int)
+                    foreach (var widened in new[] { typeof(float), typeof(double) })
+                    {
+                        var a = Widen(operands[0], widened);
+                        var b = Widen(operands[1], widened);
+                        if (a.Type != operands[0].Type || b.Type != operands[1].Type)
+                        {
+                            try
+                            {
+                                return Expression.MakeBinary(_kind, a, b);
+                            }
+                            catch (InvalidOperationException)
+                            {
+                            }
+                        }
+                    }
                     if ((_kind == ExpressionType.Equal || _kind == ExpressionType.NotEqual) && operands[0].Type == operands[1].Type)
                     {
                         Expression equals = Expression.Call(typeof(object).GetMethod("Equals", new[] { typeof(object), typeof(object) }),
@@ -374,6 +391,12 @@ namespace ViperEngine
             {
                 return null;
             }
+        }
+
+        private static Expression Widen(Expression e, Type type)
+        {
+            var rank = TypeBinding.NumericRank(e.Type);
+            return rank >= 0 && rank < TypeBinding.NumericRank(type) ? Expression.Convert(e, type) : e;
         }
 
         /// <summary>

@@ -92,8 +92,21 @@ namespace ViperEngine
 
         #region Registration
 
+        /// <summary>
+        /// Adds the operator to the built-in ones. Registering again (extensions are reloaded)
+        /// replaces the earlier one; where a different operator is replaced, a warning is traced.
+        /// </summary>
         public static void Register(ViperOp op)
         {
+            if (ViperContext.OpContext.HasOp(op.Identifier))
+            {
+                var existing = ViperContext.OpContext.GetOp(op.Identifier);
+                var method = existing as ViperMethodOp;
+                if (existing.GetType() != op.GetType() || method != null && method.Method != ((ViperMethodOp)op).Method)
+                {
+                    System.Diagnostics.Trace.WriteLine(string.Format("Operator '{0}' is defined twice; the later definition replaces the earlier", op.Identifier));
+                }
+            }
             ViperContext.OpContext.RegisterOp(op, true);
         }
 
