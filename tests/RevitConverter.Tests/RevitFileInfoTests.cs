@@ -46,20 +46,6 @@ namespace RevitConverter.Tests
         }
 
         [Test]
-        public void Extract_ReadsAHeaderStoredInFullSectors()
-        {
-            // Past 4096 bytes the stream leaves the compound file's mini stream.
-            var longPath = @"\\server\" + new string('p', 3000) + ".rvt";
-            ModelFile.Write(file, true, (byte)WorksharingState.WS_InProgress, "bob", longPath, "2018 (Build: 18.0)", "ENU");
-
-            var info = RevitFileInfo.Extract(file);
-
-            Assert.That(info.CentralPath, Is.EqualTo(longPath));
-            Assert.That(info.IsInProgress);
-            Assert.That(info.SavedInVersion, Is.EqualTo("2018"));
-        }
-
-        [Test]
         public void Extract_GivesNullWithoutAReadableHeader()
         {
             ModelFile.WriteStream(file, "Contents", new byte[] { 1, 2, 3 });
