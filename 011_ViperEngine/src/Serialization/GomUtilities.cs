@@ -121,7 +121,7 @@ namespace ViperEngine.Serialization
                 depth.TryGetValue(node, out d);
                 rows.TryGetValue(d, out row);
                 rows[d] = row + 1;
-                var n = new Node { OpIdentifier = node.Op.Identifier, XPos = -200.0 * d, YPos = 100.0 * row };
+                var n = new Node { OpIdentifier = node.Op.Identifier, XPos = d == 0 ? 0 : -200.0 * d, YPos = 100.0 * row };
                 var constant = node as ViperConstantNode;
                 if (constant != null)
                 {
