@@ -1,6 +1,7 @@
 // Example for the civil importers (LandXML, MX, GENIO, 12d): does the host import dialog's part for
 // the format named by the first argument, writes a .vsp file and prints what it holds.
 //   CivilImport landxml [out.vsp]
+//   CivilImport mx <file.mx> [out.vsp]
 //   CivilImport 12d <file.12da> [out.vsp]
 using System;
 
@@ -14,6 +15,7 @@ static class Program
 		switch (args[0].ToLowerInvariant())
 		{
 			case "landxml": return LandXmlImport.Run(args.Length > 1 ? args[1] : "landxml.vsp");
+			case "mx": return args.Length > 1 ? MxImport.Run(args[1], args.Length > 2 ? args[2] : "mx.vsp") : Usage();
 			case "12d": return args.Length > 1 ? TwelveDImport.Run(args[1], args.Length > 2 ? args[2] : "12d.vsp") : Usage();
 			default: return Usage();
 		}
