@@ -6,5 +6,6 @@ namespace Autodesk.CALNORO.Data.GenIO {
     public enum GenioBuildTarget : int {
         AutodeskCivil3D,
         Dynamite,
+        Vesper,
     }
 }

@@ -977,6 +977,7 @@ namespace Autodesk.CALNORO.Data.GenIO
 
                     return true;
                 case GenioBuildTarget.Dynamite:
+                case GenioBuildTarget.Vesper:
                     // Require 1 or more
                     if (pc == 0)
                     {
@@ -1027,6 +1028,7 @@ namespace Autodesk.CALNORO.Data.GenIO
                     }
                     return true;
                 case GenioBuildTarget.Dynamite:
+                case GenioBuildTarget.Vesper:
                     // Require 2 or more
                     if (pc < 2)
                     {

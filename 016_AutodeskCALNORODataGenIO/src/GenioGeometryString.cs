@@ -333,6 +333,8 @@ namespace Autodesk.CALNORO.Data.GenIO
                     return true;
 
                 case GenioBuildTarget.Dynamite:
+
+                case GenioBuildTarget.Vesper:
                     // dynamite can't build generic mx geometry strings
                     return false;
 

@@ -301,6 +301,7 @@ namespace Autodesk.CALNORO.Data.GenIO
         case GenioBuildTarget.AutodeskCivil3D:
           return _records.Count != 0;
         case GenioBuildTarget.Dynamite:
+        case GenioBuildTarget.Vesper:
           return false;
         default:
           return false;

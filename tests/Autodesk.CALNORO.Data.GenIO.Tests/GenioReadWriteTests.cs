@@ -1,0 +1,176 @@
+using System;
+using System.IO;
+using System.Linq;
+using Autodesk.CALNORO.Data.GenIO;
+using Ignytion.Math.Core;
+using NUnit.Framework;
+
+namespace Autodesk.CALNORO.Data.GenIO.Tests
+{
+    /// <summary>
+    /// GENIO text written by 016's writers and read back through GenioReader.
+    /// </summary>
+    [TestFixture]
+    public class GenioReadWriteTests
+    {
+        private string _path;
+
+        [SetUp]
+        public void SetUp()
+        {
+            _path = Path.Combine(Path.GetTempPath(), "genio-" + Guid.NewGuid().ToString("N") + ".gen");
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            if (File.Exists(_path))
+                File.Delete(_path);
+        }
+
+        private static GenioReader Read(string path, bool optimized = true)
+        {
+            var reader = new GenioReader
+            {
+                FileName = path,
+                BuildTarget = GenioBuildTarget.Vesper,
+                KeepDataInMemory = true,
+                IgnoreDuplicateStrings = true,
+                SkipNullTriangles = true,
+                SkipAdjoiningTriangleData = true,
+                SkipPointLabelReferences = true,
+                OptimizedTriangleReading = optimized,
+            };
+            reader.ReadContent();
+            return reader;
+        }
+
+        private static Vec3D[] Coordinates(GenioElement element)
+        {
+            return Enumerable.Range(0, element.RecordCount).Select(element.GetCoordinate).ToArray();
+        }
+
+        [Test]
+        public void WrittenStringsAndTriangulationReadBack()
+        {
+            SampleFile.Write(_path);
+            Assert.That(File.ReadAllText(_path), Is.EqualTo(File.ReadAllText(SampleFile.SamplePath)), "writers no longer produce Data/sample.gen");
+
+            var reader = Read(_path);
+
+            // The alignment model holds no GENIO section: it is listed, empty.
+            Assert.That(reader.Data.ModelCount, Is.EqualTo(2));
+            var road = reader.Data.GetModel("road");
+            Assert.That(road.ElementCount, Is.EqualTo(0));
+            Assert.That(road.Status, Is.EqualTo(GenioModelStatus.Empty));
+
+            var survey = reader.Data.GetModel("SURVEY");
+            Assert.That(survey.Status, Is.EqualTo(GenioModelStatus.Ok));
+            Assert.That(Enumerable.Range(0, survey.ElementCount).Select(i => survey[i].Name + ":" + survey[i].ElementType),
+                Is.EqualTo(new[] { "P001:MXPointString", "F001:MXFeatureString", "T001:MXTriangleString" }));
+            Assert.That(Enumerable.Range(0, survey.ElementCount).All(i => survey[i].IsValidRead && survey[i].CanBuild(GenioBuildTarget.Vesper)));
+
+            var points = survey[0];
+            Assert.That(points.StringOption.Subreference, Is.EqualTo("MXP"));
+            Assert.That(Coordinates(points), Is.EqualTo(new[] { new Vec3D(1000.5, 2000.25, 10), new Vec3D(1001.5, 2001.25, 11), new Vec3D(1002, 2003, -999) }));
+            Assert.That(points.GetAbsCoordinate(2, 7.5).Z, Is.EqualTo(7.5));
+
+            var kerb = survey[1];
+            Assert.That(kerb.RecordCount, Is.EqualTo(5));
+            Assert.That(kerb.IsClosed, Is.True);
+            Assert.That(kerb.GetCoordinate(2), Is.EqualTo(new Vec3D(1010, 2010, 6)));
+
+            // Optimised reading shares the repeated corners and turns the clockwise face round.
+            var tin = (GenioTriangulation)survey[2];
+            Assert.That(tin.TriangulationOption.TriangulationType, Is.EqualTo(GenioTriangulationType.Normal));
+            Assert.That(tin.Points, Is.EqualTo(new[] { new Vec3D(1000, 2000, 1), new Vec3D(1010, 2000, 2), new Vec3D(1010, 2010, 3), new Vec3D(1000, 2010, 4) }));
+            Assert.That(tin.Faces.Select(f => f.GroupCode + ":" + f.IndexA + f.IndexB + f.IndexC), Is.EqualTo(new[] { "GR01:012", "RD01:230" }));
+
+            // The plain reading keeps three points a face, in file order.
+            tin = (GenioTriangulation)Read(_path, false).Data.GetModel("SURVEY")[2];
+            Assert.That(tin.Points.Count, Is.EqualTo(6));
+            Assert.That(tin.Faces.Select(f => f.IndexA + "" + f.IndexB + f.IndexC), Is.EqualTo(new[] { "012", "345" }));
+            Assert.That(tin.Points[4], Is.EqualTo(new Vec3D(1000, 2010, 4)));
+        }
+
+        [Test]
+        public void OrderOptionRearrangesFields()
+        {
+            // Field 1 of each record is Y and field 2 is X.
+            File.WriteAllText(_path, "MODEL,ORDER\r\nGENIO\r\n001FORMAT(3D23.17)\r\n003,ORDR,4=1,2,1,3,\r\n080,S001,,7=7703\r\n" +
+                "0.20000000000000000D+040.10000000000000000D+040.50000000000000000D+01\r\n" +
+                "0.20100000000000000D+040.10100000000000000D+040.60000000000000000D+01\r\n" +
+                GenioFormatter.Terminator3D2317 + "999\r\nFINISH\r\n");
+
+            var element = Read(_path).Data[0][0];
+
+            Assert.That(element.OrderOption.IsDefaultOrder, Is.False);
+            Assert.That(Coordinates(element), Is.EqualTo(new[] { new Vec3D(1000, 2000, 5), new Vec3D(1010, 2010, 6) }));
+        }
+
+        [Test]
+        public void FormatAndAngleOptionsParse()
+        {
+            var format = new OptionFormat("001FORMAT(9I8/6A4,I8/5(3D23.17/),2D23.17)", 3, 120);
+            Assert.That(format.IsValid, Is.True);
+            Assert.That(format.NumberOfLinesPerRecord, Is.EqualTo(8));
+            Assert.That(format.FieldCount, Is.EqualTo(33));
+            Assert.That(new[] { format[8].NodeType, format[9].NodeType, format[15].NodeType, format[32].NodeType },
+                Is.EqualTo(new[] { OptionFormatNodeType.Integer, OptionFormatNodeType.Alpha, OptionFormatNodeType.Integer, OptionFormatNodeType.DoubleFloat }));
+            Assert.That(new[] { format[8].Width, format[9].Width, format[32].Width, format[32].DecimalPlaces }, Is.EqualTo(new[] { 8, 4, 23, 17 }));
+            Assert.That(format.Offset.LineNumber, Is.EqualTo(3));
+
+            var unbalanced = new OptionFormat("001FORMAT((3D23.17)", 0, 0);
+            Assert.That(unbalanced.IsValid, Is.False);
+            Assert.That(unbalanced.ErrorCondition, Is.EqualTo("Format option has unbalanced braces"));
+
+            var degrees = new OptionAngle("017,DEGR", 0, 0);
+            Assert.That(degrees.AngleType, Is.EqualTo(OptionAngleType.Degrees));
+            Assert.That(Conversion.GetGenioAngleInRadians(90, degrees.AngleType), Is.EqualTo(Math.PI / 2).Within(1e-12));
+            Assert.That(new OptionAngle("017 DMS", 0, 0).AngleType, Is.EqualTo(OptionAngleType.Dms));
+            Assert.That(Conversion.GetGenioAngleInRadians(453000, OptionAngleType.Dms), Is.EqualTo(45.5 * Math.PI / 180).Within(1e-12));
+            Assert.That(Conversion.GetGenioAngleInRadians(2450000, OptionAngleType.Quads), Is.EqualTo(0.75 * Math.PI).Within(1e-12));
+
+            var unknown = new OptionAngle("017,FURL", 0, 0);
+            Assert.That(unknown.IsValid, Is.False);
+            Assert.That(unknown.ErrorCondition, Is.EqualTo("Angle option names an unsupported unit"));
+            Assert.That(Conversion.GetGenioDouble("0.15D+03"), Is.EqualTo(150));
+        }
+
+        [Test]
+        public void MalformedStatementsThrowWithTheirText()
+        {
+            File.WriteAllText(_path, "MODEL,BAD\r\nGENIO\r\n001,FRMAT(3D23.17)\r\n999\r\n");
+            var ex = Assert.Throws<GenioException>(() => Read(_path));
+            Assert.That(ex.Message, Is.EqualTo("Format option does not start with 001FORMAT."));
+            Assert.That(ex.ErrorReason, Is.EqualTo(GenioErrorReason.FormatParser));
+
+            File.WriteAllText(_path, "GENIO\r\nMODEL\r\n");
+            ex = Assert.Throws<GenioException>(() => Read(_path));
+            Assert.That(ex.Message, Is.EqualTo("Invalid model statement"));
+            File.WriteAllText(_path, "MODEL ,\r\n");
+            ex = Assert.Throws<GenioException>(() => Read(_path));
+            Assert.That(ex.Message, Is.EqualTo("Model statement has no name"));
+            Assert.That(ex.LineNumber, Is.EqualTo(1));
+
+            Assert.That(Assert.Throws<GenioException>(() => Conversion.GetGenioDouble("1.5X")).Message, Is.EqualTo("Unable to convert text to a number."));
+        }
+
+        [Test]
+        public void BrokenStringDataMarksOnlyThatString()
+        {
+            // The first record of S001 is cut short; S002 after it reads.
+            File.WriteAllText(_path, "MODEL,CUT\r\nGENIO\r\n001FORMAT(3D23.17)\r\n080,S001,,7=7703\r\n0.10000000000000000D+04\r\n" +
+                "080,S002,MXO,7=7702\r\n0.10000000000000000D+040.20000000000000000D+04\r\n0.10100000000000000D+040.20000000000000000D+04\r\n" +
+                GenioFormatter.Terminator2D2317 + "999\r\n");
+
+            var model = Read(_path).Data[0];
+
+            Assert.That(model[0].IsValidRead, Is.False);
+            Assert.That(model[0].ErrorCondition, Is.EqualTo("A field runs past the end of its line."));
+            Assert.That(model[1].ElementType, Is.EqualTo(GenioElementType.MXOsppString));
+            Assert.That(model[1].IsValidRead, Is.True);
+            Assert.That(model[1].RecordCount, Is.EqualTo(2));
+        }
+    }
+}
