@@ -446,7 +446,7 @@ namespace Viper3dsMaxBridge
         while (iSegment < s.SegmentCount)
         {
           // A segment type of 1 means linear; any other value produces a curve.
-          SplineKnot.LineType straightLine = (knotTypes[iSegment] == 1) ? SplineKnot.LineType.LINE_TYPE_LINEAR : SplineKnot.LineType.LINE_TYPE_CURVE;
+          SplineKnot.LineType straightLine = (knotTypes[iSegment] == 1) ? SplineKnot.LineType.LineLineType : SplineKnot.LineType.CurveLineType;
           ushort materialId = (ushort)materialIdentifiers[iSegment];
 
           // Pull out the indices to the start and end of the segment
@@ -479,11 +479,11 @@ namespace Viper3dsMaxBridge
             iSplineStart = indexStart;
             vSplineStart = vStart;
             // Add Vertices
-            SplineKnot.KnotType knotType = SplineKnot.KnotType.KNOT_TYPE_BEZIER;
+            SplineKnot.KnotType knotType = SplineKnot.KnotType.BezierKnot;
             // A zero-length tangent makes the knot a corner; any nonzero tangent makes it Bezier.
             if (controlStart.Length() == 0.0f)
             {
-              knotType = SplineKnot.KnotType.KNOT_TYPE_CORNER;
+              knotType = SplineKnot.KnotType.CornerKnot;
             }
 
             // Handles are stored as absolute points, so each tangent offset is added to its
@@ -504,7 +504,7 @@ namespace Viper3dsMaxBridge
             SplineKnot.KnotType prevKnotType = spline.GetKnotType(iVertexCount - 1);
             if (controlStart.Length() > 0.0f)
             {
-              prevKnotType = SplineKnot.KnotType.KNOT_TYPE_BEZIER;
+              prevKnotType = SplineKnot.KnotType.BezierKnot;
             }
             spline.SetKnotType(iVertexCount - 1, prevKnotType);
             spline.SetOutVec(iVertexCount - 1, VectorToPoint(controlStart + vLastVertex));
@@ -520,7 +520,7 @@ namespace Viper3dsMaxBridge
               SplineKnot.KnotType prevKnotType = spline.GetKnotType(0);
               if (controlEnd.Length() > 0.0f)
               {
-                prevKnotType = SplineKnot.KnotType.KNOT_TYPE_BEZIER;
+                prevKnotType = SplineKnot.KnotType.BezierKnot;
               }
               spline.SetKnotType(0, prevKnotType);
               spline.SetInVec(0, VectorToPoint(controlEnd + vSplineStart));
@@ -531,10 +531,10 @@ namespace Viper3dsMaxBridge
             {
               // Zero length spline error case - must add 2 knots with the same position
               Vector3 v = vEnd;
-              SplineKnot.KnotType knotType = SplineKnot.KnotType.KNOT_TYPE_BEZIER;
+              SplineKnot.KnotType knotType = SplineKnot.KnotType.BezierKnot;
               if (controlEnd.Length() == 0.0f)
               {
-                knotType = SplineKnot.KnotType.KNOT_TYPE_CORNER;
+                knotType = SplineKnot.KnotType.CornerKnot;
               }
 
               SplineKnot knot = new SplineKnot(knotType, straightLine, VectorToPoint(v), VectorToPoint(v + controlEnd), VectorToPoint(v));
@@ -548,10 +548,10 @@ namespace Viper3dsMaxBridge
             // Not closing the path yet, add the knot and keep going
             vLastVertex = vEnd;
             iLastVertex = indexEnd;
-            SplineKnot.KnotType knotType = SplineKnot.KnotType.KNOT_TYPE_BEZIER;
+            SplineKnot.KnotType knotType = SplineKnot.KnotType.BezierKnot;
             if (controlEnd.Length() == 0.0f)
             {
-              knotType = SplineKnot.KnotType.KNOT_TYPE_CORNER;
+              knotType = SplineKnot.KnotType.CornerKnot;
             }
 
             SplineKnot knot = new SplineKnot(knotType, straightLine, VectorToPoint(vEnd), VectorToPoint(vEnd + controlEnd), VectorToPoint(vEnd));
@@ -617,7 +617,7 @@ namespace Viper3dsMaxBridge
             SplineKnot.KnotType outKnot = maxSpline.GetKnotType(iKnot);
 
             Vector3 prevOutControl;
-            if (inKnot != SplineKnot.KnotType.KNOT_TYPE_CORNER)
+            if (inKnot != SplineKnot.KnotType.CornerKnot)
             {
               // Max handles are absolute points, so the knot position is subtracted to store the
               // tangent as an offset. Corner knots get a zero tangent.
@@ -629,7 +629,7 @@ namespace Viper3dsMaxBridge
             }
 
             Vector3 currInControl;
-            if (outKnot != SplineKnot.KnotType.KNOT_TYPE_CORNER)
+            if (outKnot != SplineKnot.KnotType.CornerKnot)
             {
               currInControl = PointToVector(maxSpline.GetInVec(iKnot)) - p;
             }
@@ -646,7 +646,7 @@ namespace Viper3dsMaxBridge
             SplineKnot.LineType lineType = maxSpline.GetLineType(iSegment);
             // The segment type is 1 for linear and 0 for curve, which matches the mapping used
             // when writing shapes.
-            types.Add((lineType == SplineKnot.LineType.LINE_TYPE_LINEAR) ? 1 : 0);
+            types.Add((lineType == SplineKnot.LineType.LineLineType) ? 1 : 0);
 
             materialIds.Add(maxSpline.GetMatID(iSegment));
           }
@@ -668,7 +668,7 @@ namespace Viper3dsMaxBridge
             SplineKnot.KnotType outKnot = maxSpline.GetKnotType(0);
 
             Vector3 prevControl;
-            if (inKnot != SplineKnot.KnotType.KNOT_TYPE_CORNER)
+            if (inKnot != SplineKnot.KnotType.CornerKnot)
             {
               prevControl = PointToVector(maxSpline.GetOutVec(knotCount - 1)) - vertices[knotCount - 1];
             }
@@ -678,7 +678,7 @@ namespace Viper3dsMaxBridge
             }
 
             Vector3 currControl;
-            if (outKnot != SplineKnot.KnotType.KNOT_TYPE_CORNER)
+            if (outKnot != SplineKnot.KnotType.CornerKnot)
             {
               currControl = PointToVector(maxSpline.GetInVec(0)) - vertices[0];
             }
@@ -693,7 +693,7 @@ namespace Viper3dsMaxBridge
             tangents.Add(currControl);
 
             SplineKnot.LineType lineType = maxSpline.GetLineType(lastSegmentIndex);
-            types.Add((lineType == SplineKnot.LineType.LINE_TYPE_LINEAR) ? 1 : 0);
+            types.Add((lineType == SplineKnot.LineType.LineLineType) ? 1 : 0);
 
             materialIds.Add(maxSpline.GetMatID(lastSegmentIndex));
           }

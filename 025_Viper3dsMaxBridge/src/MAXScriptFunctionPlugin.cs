@@ -164,7 +164,7 @@ namespace Viper3dsMaxBridge
                 {
                     // The mesh is written back only on success. A null result leaves the host mesh
                     // untouched and logs a trace.
-                    result.TriMeshToMaxMesh(maxMesh, null);
+                    Converters.TriMeshToMaxMesh(result, maxMesh, null);
                 }
                 else
                 {

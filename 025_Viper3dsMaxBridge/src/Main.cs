@@ -14,6 +14,7 @@ using Microsoft.Xna.Framework;
 using Viper3dsMaxBridge.Resources;
 using ViperEngine;
 using ViperEngine.Util;
+using Ray = Microsoft.Xna.Framework.Ray;
 
 namespace Viper3dsMaxBridge
 {
@@ -540,7 +541,7 @@ namespace Viper3dsMaxBridge
 				// next read.
 				if (_maxSysRootDir == "")
 				{
-					_maxSysRootDir = PathManager.GetMaxSysRootDir();
+					_maxSysRootDir = PathManager.GetMaxSysRootDir().Contents();
 				}
 				return _maxSysRootDir;
 			}

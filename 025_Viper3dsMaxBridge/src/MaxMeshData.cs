@@ -246,7 +246,7 @@ namespace Viper3dsMaxBridge
         /// selection level is converted before the base constructor runs.
         /// </summary>
         public MaxMeshData(Autodesk.Max.MaxPlus.Mesh m)
-            :  base(m.GetSelLevel().MaxMeshSubObjectSelectionLevelToMcg())
+            :  base(Converters.MaxMeshSubObjectSelectionLevelToMcg(m.GetSelLevel()))
         {
             #region Collect data to form channels
             int numFaces = m.NumFaces;

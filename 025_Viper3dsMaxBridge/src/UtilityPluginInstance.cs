@@ -33,7 +33,7 @@ namespace Viper3dsMaxBridge
             {
                 // State goes first, ahead of the caller's arguments, so the graph function always
                 // receives it as its first parameter.
-                var valueList = new List<Object> { State };
+                var valueList = new List<object> { State };
                 valueList.AddRange(args);
                 var argsWithState = valueList.Select(ConvertMaxPlusValueToViperValue).ToArray();
 

@@ -16,6 +16,7 @@ using Viper3dsMaxBridge.Resources;
 using Bitmap = System.Drawing.Bitmap;
 using Ray = Microsoft.Xna.Framework.Ray;
 using Spline = Autodesk.Geometry3D.Spline;
+using Math = System.Math;
 
 namespace Viper3dsMaxBridge
 {
@@ -65,7 +66,7 @@ namespace Viper3dsMaxBridge
             }
             [NotMappable]
             public static T Print<T>(T x) { Core.WriteLine(x.ToString()); return x; }
-            public static FPValue EvalMAXScript(string s) { return Core.EvalMAXScript(s); }
+            public static FPValue EvalMAXScript(string s) { return Core.EvalMAXScript(s, ScriptSource.Type.Dynamic); }
 
             // Convert an FP return value to an int (assuming the FP value contains an int)
             public static int FPValueToInt(FPValue v) { return v.GetInt(); }

@@ -142,7 +142,7 @@ namespace Viper3dsMaxBridge
                 // Runs after the old definition is removed, so the script registers a fresh
                 // definition under this Id instead of picking up a cached one through
                 // CreateOrUpdatePlugin.
-                Core.ExecuteMAXScript(maxScriptStr);
+                Core.ExecuteMAXScript(maxScriptStr, ScriptSource.Type.Dynamic);
                 if (consolePrint == false && asset.IsPackage == false)
                 {
                     msgLog.AppendFormat(Resources.Resource.SuccessfullyEvaluatedMaxscriptFile, maxScriptFilename).AppendLine();
