@@ -1,6 +1,7 @@
 using System.Linq;
 using Autodesk.CALNORO.Data.GenIO;
 using Autodesk.CALNORO.Data.Vesper;
+using Autodesk.CALNORO.Import.Mx;
 using Ignytion.Math.Core;
 
 namespace Autodesk.CALNORO.Import.Genio
@@ -271,7 +272,7 @@ namespace Autodesk.CALNORO.Import.Genio
 
             // The subreference stays empty for a Tin that is not a GenioTriangulation, and for
             // triangulation types not listed here.
-            if (elm.ElementType == GenioElementType.Tin)
+            if (elm.ElementType == GenioElementType.MXTriangleString)
             {
                 GenioTriangulation tin = elm as GenioTriangulation;
 
@@ -279,13 +280,13 @@ namespace Autodesk.CALNORO.Import.Genio
                 {
                     switch (tin.TriangulationOption.TriangulationType)
                     {
-                        case GenioTriangulationType.FullIsoPachytes:
+                        case GenioTriangulationType.FullIsoPachyte:
                             subref = Localizer.GetString("SubRefTriangulationFullIsoPachyte");
                             break;
-                        case GenioTriangulationType.PartialIsoPachytes:
+                        case GenioTriangulationType.PartialIsoPachyte:
                             subref = Localizer.GetString("SubRefTriangulationPartialIsoPachyte");
                             break;
-                        case GenioTriangulationType.RegularSides:
+                        case GenioTriangulationType.Normal:
                             subref = Localizer.GetString("SubRefTriangulationNormal");
                             break;
                     }

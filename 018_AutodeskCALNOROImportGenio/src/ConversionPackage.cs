@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Autodesk.CALNORO.Import.Mx;
 
 namespace Autodesk.CALNORO.Import.Genio
 {

@@ -7,6 +7,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Autodesk.CALNORO.Data.GenIO;
 using Autodesk.CALNORO.Data.Vesper;
+using Autodesk.CALNORO.Import.Mx;
 using Ignytion.Math.Geometry2D;
 
 namespace Autodesk.CALNORO.Import.Genio
@@ -433,17 +434,17 @@ namespace Autodesk.CALNORO.Import.Genio
 
                 // Element item.
                 elements[index] = new ListViewItem(element.Name);
-                if (element.ElementType == GenioElementType.Triangulation)
+                if (element.ElementType == GenioElementType.MXTriangleString)
                 {
                     var triangulation = element as GenioTriangulation;
                     if (triangulation != null)
                     {
                         switch (triangulation.TriangulationOption.TriangulationType)
                         {
-                            case GenioTriangulationType.FullIsopachyte:
+                            case GenioTriangulationType.FullIsoPachyte:
                                 elements[index].SubItems.Add(Localizer.GetString("SubRefTriangulationFullIsoPachyte"));
                                 break;
-                            case GenioTriangulationType.PartialIsopachyte:
+                            case GenioTriangulationType.PartialIsoPachyte:
                                 elements[index].SubItems.Add(Localizer.GetString("SubRefTriangulationPartialIsoPachyte"));
                                 break;
                             case GenioTriangulationType.Normal:
@@ -701,18 +702,18 @@ namespace Autodesk.CALNORO.Import.Genio
                 if (element.IsUnavailable && !includeUnavailableElements) continue;
 
                 // Check subref. A triangulation will have "null" subref, because multiple triangulation options can exist on a single triangulation element.
-                if (element.ElementType == GenioElementType.Triangulation)
+                if (element.ElementType == GenioElementType.MXTriangleString)
                 {
                     var triangulation = element as GenioTriangulation;
                     if (triangulation == null) continue;
                     switch (triangulation.TriangulationOption.TriangulationType)
                     {
-                        case GenioTriangulationType.FullIsopachyte:
+                        case GenioTriangulationType.FullIsoPachyte:
                             if (!regex.IsMatch(Localizer.GetString("SubRefTriangulationFullIsoPachyte"))) continue;
                             element.IsSelected = flag;
                             numElements++;
                             break;
-                        case GenioTriangulationType.PartialIsopachyte:
+                        case GenioTriangulationType.PartialIsoPachyte:
                             if (!regex.IsMatch(Localizer.GetString("SubRefTriangulationPartialIsoPachyte"))) continue;
                             element.IsSelected = flag;
                             numElements++;
@@ -831,58 +832,58 @@ namespace Autodesk.CALNORO.Import.Genio
                 // Convert GenIO to Vesper.
                 switch (element.ElementType)
                 {
-                    case GenioElementType.SurveyStation:
+                    case GenioElementType.MXSurveyStationString:
                         vesperElement = ((GenioSurveyStationString)element).GenerateVesperElement(conversionPackage);
                         break;
-                    case GenioElementType.SurveyObservation:
+                    case GenioElementType.MXSurveyObservationString:
                         vesperElement = ((GenioSurveyObservationString)element).GenerateVesperElement(conversionPackage);
                         break;
-                    case GenioElementType.SurveyObject:
+                    case GenioElementType.MXSurveyObjectString:
                         vesperElement = ((GenioSurveyObjectString)element).GenerateVesperElement(conversionPackage);
                         break;
-                    case GenioElementType.Cadastre:
+                    case GenioElementType.MXCadastreString:
                         vesperElement = ((GenioCadastreString)element).GenerateVesperElement(conversionPackage);
                         break;
-                    case GenioElementType.PointString:
+                    case GenioElementType.MXPointString:
                         vesperElement = ((GenioPointString)element).GenerateVesperElement(conversionPackage);
                         break;
-                    case GenioElementType.Area:
+                    case GenioElementType.MXAreaString:
                         vesperElement = ((GenioAreaString)element).GenerateVesperElement(conversionPackage);
                         break;
-                    case GenioElementType.Contour:
+                    case GenioElementType.MXContourString:
                         vesperElement = ((GenioContourString)element).GenerateVesperElement(conversionPackage);
                         break;
-                    case GenioElementType.CrossSection:
+                    case GenioElementType.MXCrossSectionString:
                         vesperElement = ((GenioCrossSectionString)element).GenerateVesperElement(conversionPackage);
                         break;
-                    case GenioElementType.EndArea:
+                    case GenioElementType.MXEndAreaString:
                         vesperElement = ((GenioEndAreaString)element).GenerateVesperElement(conversionPackage);
                         break;
-                    case GenioElementType.Feature:
+                    case GenioElementType.MXFeatureString:
                         vesperElement = ((GenioFeatureString)element).GenerateVesperElement(conversionPackage);
                         break;
-                    case GenioElementType.Interface:
+                    case GenioElementType.MXInterfaceString:
                         vesperElement = ((GenioInterfaceString)element).GenerateVesperElement(conversionPackage);
                         break;
-                    case GenioElementType.Longsection:
+                    case GenioElementType.MXLongSectionString:
                         vesperElement = ((GenioLongSectionString)element).GenerateVesperElement(conversionPackage);
                         break;
-                    case GenioElementType.MassHaul:
+                    case GenioElementType.MXMassHaulString:
                         vesperElement = ((GenioMassHaulString)element).GenerateVesperElement(conversionPackage);
                         break;
-                    case GenioElementType.Master:
+                    case GenioElementType.MXMasterString:
                         vesperElement = ((GenioMasterString)element).GenerateVesperElement(conversionPackage);
                         break;
-                    case GenioElementType.Ospp:
+                    case GenioElementType.MXOsppString:
                         vesperElement = ((GenioOsppString)element).GenerateVesperElement(conversionPackage);
                         break;
-                    case GenioElementType.Volume:
+                    case GenioElementType.MXVolumeString:
                         vesperElement = ((GenioVolumeString)element).GenerateVesperElement(conversionPackage);
                         break;
-                    case GenioElementType.SchemeVolume:
+                    case GenioElementType.MXSchemeVolumeString:
                         vesperElement = ((GenioSchemeVolumeString)element).GenerateVesperElement(conversionPackage);
                         break;
-                    case GenioElementType.Triangulation:
+                    case GenioElementType.MXTriangleString:
                         vesperElement = ((GenioTriangulation)element).GenerateVesperElement(conversionPackage);
                         break;
                 }

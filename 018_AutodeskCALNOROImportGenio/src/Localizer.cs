@@ -1,0 +1,33 @@
+using System.Globalization;
+using System.Reflection;
+using System.Resources;
+
+namespace Autodesk.CALNORO.Import.Genio
+{
+	/// <summary>
+	/// Looks up localized strings from the embedded Global resources of this assembly.
+	/// </summary>
+	public sealed class Localizer
+	{
+		private Localizer()
+		{
+		}
+
+		private static readonly ResourceManager manager = new ResourceManager("Autodesk.CALNORO.Import.Genio.Resources.Global", Assembly.GetExecutingAssembly());
+
+		public static ResourceManager Manager
+		{
+			get
+			{
+				return manager;
+			}
+		}
+
+		public static string GetString(string name)
+		{
+			// Uses the current UI thread's culture at call time and returns null for a missing
+			// name.
+			return manager.GetString(name, CultureInfo.CurrentCulture);
+		}
+	}
+}
