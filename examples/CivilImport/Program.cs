@@ -16,6 +16,7 @@ static class Program
 		{
 			case "landxml": return LandXmlImport.Run(args.Length > 1 ? args[1] : "landxml.vsp");
 			case "mx": return args.Length > 1 ? MxImport.Run(args[1], args.Length > 2 ? args[2] : "mx.vsp") : Usage();
+			case "genio": return args.Length > 1 ? GenioImport.Run(args[1], args.Length > 2 ? args[2] : "genio.vsp") : Usage();
 			case "12d": return args.Length > 1 ? TwelveDImport.Run(args[1], args.Length > 2 ? args[2] : "12d.vsp") : Usage();
 			default: return Usage();
 		}
