@@ -28,14 +28,14 @@ namespace Autodesk.CALNORO.Data.GenIO.Tests
                 File.Delete(_path);
         }
 
-        private static GenioReader Read(string path, bool optimized = true)
+        private static GenioReader Read(string path, bool optimized = true, bool ignoreDuplicates = true)
         {
             var reader = new GenioReader
             {
                 FileName = path,
                 BuildTarget = GenioBuildTarget.Vesper,
                 KeepDataInMemory = true,
-                IgnoreDuplicateStrings = true,
+                IgnoreDuplicateStrings = ignoreDuplicates,
                 SkipNullTriangles = true,
                 SkipAdjoiningTriangleData = true,
                 SkipPointLabelReferences = true,
@@ -171,6 +171,16 @@ namespace Autodesk.CALNORO.Data.GenIO.Tests
             Assert.That(model[1].ElementType, Is.EqualTo(GenioElementType.MXOsppString));
             Assert.That(model[1].IsValidRead, Is.True);
             Assert.That(model[1].RecordCount, Is.EqualTo(2));
+        }
+
+        [Test]
+        public void DuplicateStringsAreDroppedOnlyWhenAsked()
+        {
+            string record = "0.10000000000000000D+040.20000000000000000D+04\r\n0.10100000000000000D+040.20000000000000000D+04\r\n" + GenioFormatter.Terminator2D2317;
+            File.WriteAllText(_path, "MODEL,DUP\r\nGENIO\r\n001FORMAT(2D23.17)\r\n080,S001,MXO,7=2\r\n" + record + "080,S001,MXO,7=2\r\n" + record + "999\r\n");
+
+            Assert.That(Read(_path).Data[0].ElementCount, Is.EqualTo(1));
+            Assert.That(Read(_path, ignoreDuplicates: false).Data[0].ElementCount, Is.EqualTo(2));
         }
     }
 }
