@@ -92,6 +92,37 @@ namespace ViperEngine.EngineTests
         }
 
         [Test]
+        public void MetaInfoAndTypeRenamingApply()
+        {
+            var metaFile = Path.Combine(_dir, "OperatorMetaInfo.xml");
+            File.WriteAllText(metaFile, @"<operators>
+  <operator><identifier>Square</identifier><displayName>Square of x</displayName><category>Probe</category>
+    <description>x times x</description><arg0>value</arg0><deprecated>true</deprecated><deprecatedMessage>use Multiply</deprecatedMessage></operator>
+  <operator><identifier>NoSuchOperator</identifier></operator>
+</operators>");
+            var errors = new StringBuilder();
+            ViperContext.LoadOperatorMetaInfo(metaFile, ViperContext.OpContext, errors);
+            var square = ViperContext.OpContext.GetOp("Square");
+            Assert.AreEqual(new object[] { "Square of x", "Probe", "x times x", "value", true, "use Multiply" },
+                new object[] { square.DisplayName, square.Category, square.Description, square.InputPorts[0].Name, square.Deprecated, square.DeprecationMessage });
+            StringAssert.Contains("NoSuchOperator", errors.ToString());
+
+            var renameFile = Path.Combine(_dir, "MCGTypeRenaming.xml");
+            File.WriteAllText(renameFile, @"<types><type name=""Single"" display=""Float""/><type name=""IArray"" display=""Array""/></types>");
+            Util.ViperServices.TypeRenamer = ViperTypeRenamer.FromFile(renameFile);
+            try
+            {
+                Assert.AreEqual("Array<Float>", ViperContext.OpContext.GetOp("Parameter: IArray<Single>").TypeName);
+                Assert.AreEqual("Int32", ViperEngine.ViperServices.TypeRenamer.Rename("Int32"));
+            }
+            finally
+            {
+                Util.ViperServices.TypeRenamer = ViperTypeRenamer.FromFile(Path.Combine(_dir, "missing.xml"));
+            }
+            Assert.AreEqual("IArray<Single>", ViperContext.OpContext.GetOp("Parameter: IArray<Single>").TypeName);
+        }
+
+        [Test]
         public void ScalarGraphEvaluatesWithInputsInOrder()
         {
             var graph = Tool("scalar", Node("Subtract", Node("Square", Param("Single", "a")), Param("Single", "b")));
