@@ -356,7 +356,7 @@ namespace Viper3dsMaxBridge
 
             // Packaging is skipped when the graph is null, yet the method still returns true in
             // that case.
-            if (asset.Graph != null && !ViperPackage.CreatePackage(sourceToolFile, zipFileName, errorLog))
+            if (asset.Graph != null && ViperPackage.CreatePackage(sourceToolFile, zipFileName, errorLog))
             {
                 return false;
             }

@@ -1,0 +1,138 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using Autodesk.Sequences;
+using Microsoft.Xna.Framework;
+using NUnit.Framework;
+using ViperEngine;
+using ViperEngine.Util;
+
+namespace Viper3dsMaxBridge.Tests
+{
+    /// <summary>
+    /// One test a job of the bridge that runs without the host: graph validation and
+    /// dependencies, compound versions, packaging through the wrapper, evaluating a compiled
+    /// script-function graph, and the computing operators.
+    /// </summary>
+    [TestFixture]
+    public class BridgeJobTests : ViperTestFramework
+    {
+        private string dir;
+
+        [SetUp]
+        public void SetUp()
+        {
+            TestFramework.TestSetup();
+            dir = Path.Combine(Path.GetTempPath(), "Viper3dsMaxBridgeTests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            Directory.Delete(dir, true);
+        }
+
+        private static object Eval(ViperNode node)
+        {
+            var graph = new ViperGraph(node, node.NodeTree, "BridgeJobTest", Guid.Empty);
+            try
+            {
+                return Util.MethodToDelegate(ViperCompiler.CompileToMethodInfo(graph, "BridgeJobTest", false)).DynamicInvoke(new InstanceState());
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        /// <summary>A script-function tool (a + b) + 10, the 10 added by a compound it depends on.</summary>
+        private string SaveSumPlusTenTool(string compoundIdentifier)
+        {
+            var compounds = Path.Combine(dir, "Compounds");
+            Directory.CreateDirectory(compounds);
+            CompoundSaveToFolder(new ViperCompound(compoundIdentifier,
+                Node("Output: compound", Node("Add", Input("any", "in_Value"), Constant("10.0")))), compounds);
+            Main.LoadAndRegisterCompoundsByFolder(compounds, ViperContext.GlobalContext, false);
+            var output = Node("Output: MAXScript function", Node(compoundIdentifier, Node("Add", Param("Single", "a"), Param("Single", "b"))));
+            var toolFile = Path.Combine(dir, "SumPlusTen" + ViperFileExtensions.Instance.ToolFileExt);
+            SaveViperGraph(new ViperGraph(output, output.NodeTree, "SumPlusTen", Guid.NewGuid()), toolFile);
+            return toolFile;
+        }
+
+        [Test]
+        public void ValidateAndListDependencies()
+        {
+            var tool = SaveSumPlusTenTool("bridgeTest_AddTenA");
+            var log = new StringBuilder();
+            Assert.IsTrue(Wrapper.ValidateGraph(tool, log), log.ToString());
+
+            var deps = new StringBuilder();
+            Assert.IsTrue(Wrapper.ListDependencies(tool, ref deps));
+            StringAssert.Contains("bridgeTest_AddTenA", deps.ToString());
+
+            var missing = new StringBuilder();
+            Assert.IsFalse(Wrapper.ValidateGraph(Path.Combine(dir, "none.maxtool"), missing));
+            StringAssert.Contains("none.maxtool", missing.ToString());
+        }
+
+        [Test]
+        public void ScriptFunctionPluginEvaluatesCompiledGraph()
+        {
+            var plugin = MAXScriptFunctionPlugin.CreateInstance(SaveSumPlusTenTool("bridgeTest_AddTenB"));
+            ViperMain.InitializeEvaluation(plugin.State);
+            Assert.AreEqual(15f, plugin.Definition.Function.DynamicInvoke(plugin.State, 2f, 3f));
+        }
+
+        [Test]
+        public void PackageAssetWritesPackageWithItsTool()
+        {
+            var tool = SaveSumPlusTenTool("bridgeTest_AddTenC");
+            var package = Path.Combine(dir, "SumPlusTen" + Wrapper.GetPackageFileExt());
+            var log = new StringBuilder();
+            Assert.IsTrue(Wrapper.PackageAsset(tool, package, ref log), log.ToString());
+            Assert.IsTrue(File.Exists(package));
+            Assert.AreEqual("SumPlusTen", Path.GetFileNameWithoutExtension(Wrapper.GetToolNameFromPackage(package, ref log)));
+        }
+
+        [Test]
+        public void HighestCompoundVersionIsRegistered()
+        {
+            var folder = Path.Combine(dir, "Versions");
+            Directory.CreateDirectory(folder);
+            foreach (var version in new[] { 1, 3, 2 })
+            {
+                var file = CompoundSaveToFolder(new ViperCompound("bridgeTest_Versioned",
+                    Node("Output: compound", Node("Add", Input("any", "in_Value"), Constant(version + ".0")))), folder);
+                var versioned = Path.Combine(folder, "v" + version + Path.GetExtension(file));
+                File.WriteAllText(versioned, File.ReadAllText(file).Replace("<graph_version>1.0</graph_version>", "<graph_version>" + version + ".0</graph_version>"));
+                File.Delete(file);
+            }
+            Main.LoadAndRegisterCompoundsByFolder(folder, ViperContext.GlobalContext, true);
+            Assert.AreEqual(4f, Eval(Node("bridgeTest_Versioned", 1f)));
+        }
+
+        [Test]
+        public void MeshChannelOperatorsRoundTrip()
+        {
+            var mesh = (Autodesk.Geometry3D.TriMesh)Eval(Node("Icosahedron", 1.0f));
+            var ids = ImmutableArray.Range(mesh.NumFaces).Select(i => i % 3).ToIArray();
+            var withIds = ViperMaxOperators.GeometryOps.SetMaterialIds(mesh, ids);
+            CollectionAssert.AreEqual(ids.ToArray(), ViperMaxOperators.GeometryOps.MaterialIds(withIds).ToArray());
+            Assert.IsTrue(ViperMaxOperators.GeometryOps.IsChannelAvailable(withIds, ViperMaxOperators.GeometryOps.AvailableChannelNames(withIds).First()));
+            var e = Assert.Throws<Exception>(() => ViperMaxOperators.GeometryOps.PerVertexData(mesh, 101));
+            Assert.AreEqual(Resources.Resource.PerVertexDataChannelIDOutOfRange, e.Message);
+        }
+
+        [Test]
+        public void BitmapOperatorsSaveAndLoadPixels()
+        {
+            var file = Path.Combine(dir, "pixels.png");
+            Eval(Node("SaveBitmapToFile", Node("SetPixel", Node("CreateBitmap", 4, 3), 1, 2, Node("Vector3", 1f, 0f, 1f)), file));
+            Assert.AreEqual(new Vector3(1f, 0f, 1f), Eval(Node("GetPixel", Node("LoadBitmapFromFile", file), 1, 2)));
+            Assert.AreEqual(default(Vector3), Eval(Node("GetPixel", Node("LoadBitmapFromFile", file), 4, 0)));
+        }
+    }
+}
