@@ -134,5 +134,49 @@ namespace Viper3dsMaxBridge.Tests
             Assert.AreEqual(new Vector3(1f, 0f, 1f), Eval(Node("GetPixel", Node("LoadBitmapFromFile", file), 1, 2)));
             Assert.AreEqual(default(Vector3), Eval(Node("GetPixel", Node("LoadBitmapFromFile", file), 4, 0)));
         }
+
+        /// <summary>A body pinned at its centre by a point constraint stays put, also after a reset; a free one falls.</summary>
+        [Test]
+        public void PointConstraintHoldsBodyThroughReset()
+        {
+            Func<bool, bool, float> heightAfterOneSecond = (pinned, reset) =>
+            {
+                var body = Node("CreateRigidBody", Node("TranslationMatrix", Node("Vector3", 0f, 0f, 10f)), Node("Vector3", 0f, 0f, 0f),
+                    Node("Icosahedron", 1.0f), Node("CreateRigidBodyDynamics", 1f, 0.5f, 0f, 0f, 0f, 0f), Node("Vector3", 0f, 0f, 0f), false);
+                var world = Node("AddRigidBody", Node("CreateWorld", 0), body);
+                if (pinned)
+                    world = Node("AddConstraint", world, Node("CreatePointConstraint", body, Node("Vector3", 0f, 0f, 0f), 0.3f, 1f));
+                world = Node("SetGravity", world, Node("Vector3", 0f, 0f, -10f));
+                if (reset)
+                    world = Node("ResetWorld", Node("StepSimulation", world, 2400));
+                var stepped = Node("StepSimulation", world, 4800);
+                return ((Matrix)Eval(Node("GetRigidBodyWorldTransform", stepped, Node("GetRigidBodyByIndex", stepped, 0)))).Translation.Z;
+            };
+            Assert.AreEqual(10f, heightAfterOneSecond(true, false), 0.05f);
+            Assert.AreEqual(10f, heightAfterOneSecond(true, true), 0.05f);
+            Assert.Less(heightAfterOneSecond(false, false), 5f);
+        }
+
+        /// <summary>A body hung from a static one by a 6-dof constraint: locked it stays, with a linear limit it drops to the limit.</summary>
+        [Test]
+        public void Generic6DofConstraintLocksAndLimits()
+        {
+            Func<bool, float> heightAfterOneSecond = limited =>
+            {
+                var anchor = Node("CreateRigidBody", Node("TranslationMatrix", Node("Vector3", 0f, 0f, 10f)), Node("Vector3", 0f, 0f, 0f),
+                    Node("Icosahedron", 0.5f), Node("CreateRigidBodyDynamics", 0f, 0.5f, 0f, 0f, 0f, 0f), Node("Vector3", 0f, 0f, 0f), false);
+                var hanging = Node("CreateRigidBody", Node("TranslationMatrix", Node("Vector3", 0f, 0f, 8f)), Node("Vector3", 0f, 0f, 0f),
+                    Node("Icosahedron", 0.5f), Node("CreateRigidBodyDynamics", 1f, 0.5f, 0f, 0f, 0f, 0f), Node("Vector3", 0f, 0f, 0f), false);
+                var constraint = Node("CreateGeneric6DofConstraint", anchor, Node("TranslationMatrix", Node("Vector3", 0f, 0f, -1f)),
+                    hanging, Node("TranslationMatrix", Node("Vector3", 0f, 0f, 1f)), 0);
+                if (limited)
+                    constraint = Node("SetGeneric6DofConstraintLinearLimit", constraint, Node("Vector3", 0f, 0f, -1f), Node("Vector3", 0f, 0f, 1f));
+                var world = Node("AddConstraint", Node("AddRigidBody", Node("AddRigidBody", Node("CreateWorld", 0), anchor), hanging), constraint);
+                var stepped = Node("StepSimulation", Node("SetGravity", world, Node("Vector3", 0f, 0f, -10f)), 4800);
+                return ((Matrix)Eval(Node("GetRigidBodyWorldTransform", stepped, Node("GetRigidBodyByIndex", stepped, 1)))).Translation.Z;
+            };
+            Assert.AreEqual(8f, heightAfterOneSecond(false), 0.05f);
+            Assert.AreEqual(7f, heightAfterOneSecond(true), 0.05f);
+        }
     }
 }
