@@ -43,6 +43,6 @@ unsafe partial class Module1
     /// Releases one reference on the shared count base through the native runtime.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern void ReleaseRefCountBase(std._Ref_count_base* _This);
 }

@@ -28,6 +28,6 @@ unsafe partial class Module1
     /// Builds the native string in place at the given address from the int argument.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern std.z* InitStringFromInt(std.z* _This, int create);
 }

@@ -17,8 +17,7 @@ unsafe partial class Module1
     /// <summary>
     /// Copy-constructs the native wide string into the given destination.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("core.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     static internal extern WStr* CopyWStr(WStr* _This, WStr* other);
 }

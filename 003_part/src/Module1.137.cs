@@ -18,6 +18,6 @@ unsafe partial class Module1
     /// Constructs the native wide string in place with the given size.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern WStr* InitWStrWithSize(WStr* _This, uint size);
 }

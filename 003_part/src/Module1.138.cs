@@ -17,8 +17,7 @@ unsafe partial class Module1
     /// <summary>
     /// Constructs a QString in place from a null-terminated byte string.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("Qt5Core.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     static internal extern QString* InitQStringFromChars(QString* _This, sbyte* s);
     

@@ -17,8 +17,7 @@ unsafe partial class Module1
     /// <summary>
     /// Runs the QString destructor in place; the memory itself is not freed.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("Qt5Core.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     static internal extern void DestroyQString(QString* _This);
 }

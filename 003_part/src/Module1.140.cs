@@ -17,8 +17,7 @@ unsafe partial class Module1
     /// <summary>
     /// Writes the QString's text into the given std string and returns that string.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("Qt5Core.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     static internal extern std.z* ConvertQStringToString(QString* _This, std.z* other);
 }

@@ -17,8 +17,7 @@ unsafe partial class Module1
     /// <summary>
     /// Constructs a QString in place from a std string.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("Qt5Core.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     static internal extern QString* InitQStringFromString(QString* _This, std.z* other);
 }

@@ -18,6 +18,6 @@ unsafe partial class Module1
     /// Destroys the callback object in place; its storage remains.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern void DestroyCallback(std.ad* _This);
 }

@@ -18,6 +18,6 @@ unsafe partial class Module1
     /// Copy-constructs the callback from the source object.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern void CopyCallback(std.ad* _This, std.ae* source);
 }

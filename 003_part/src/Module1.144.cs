@@ -18,6 +18,6 @@ unsafe partial class Module1
     /// Destroys the graph wrapper pointer holder in place.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern void DestroyGraphWrapperPtr(std.aa* _This);
 }

@@ -18,6 +18,6 @@ unsafe partial class Module1
     /// Destroys the node record in place; its storage remains.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern void DestroyNodeRecord(std.ab* _This);
 }

@@ -18,6 +18,6 @@ unsafe partial class Module1
     /// Constructs the node record from the source node wrapper pointer holder.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern void InitNodeRecord(std.ab* _This, std.ac* source);
 }

@@ -18,13 +18,13 @@ unsafe partial class Module1
     /// Destroys the holder in place; it is used by ReleaseAcObject before any free.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern void DestroyNodeWrapperPtr(std.ac* _This);
     
     /// <summary>
     /// Resets the holder to the given pointer and returns the same holder.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern std.ac* ResetNodeWrapperPtr(std.ac* _This, void* value);
 }

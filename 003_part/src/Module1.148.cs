@@ -18,7 +18,7 @@ unsafe partial class Module1
     /// Three-way comparison: below zero, zero or above zero.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern int CompareStrings(std.z* _This, std.z* other);
     
     /// <summary>
@@ -26,6 +26,6 @@ unsafe partial class Module1
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern bool IsStringEmpty(std.z* _This);
 }

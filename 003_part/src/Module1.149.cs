@@ -18,6 +18,6 @@ unsafe partial class Module1
     /// Returns the string's internal buffer, valid only while the string is unchanged.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern char* GetStringChars(std.z* _This);
 }

@@ -18,6 +18,6 @@ unsafe partial class Module1
     /// Constructs the string in place from a null-terminated wide string.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern std.z* InitStringFromChars(std.z* _This, char* s);
 }

@@ -18,6 +18,6 @@ unsafe partial class Module1
     /// Destroys the string in place without freeing its 32-byte storage.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern void DestroyString(std.z* _This);
 }

@@ -18,6 +18,6 @@ unsafe partial class Module1
     /// Copy-constructs the string from the other string.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern std.z* CopyString(std.z* _This, std.z* other);
 }

@@ -18,6 +18,6 @@ unsafe partial class Module1
     /// Copy-constructs the holder from another holder.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern std.y* CopyStringHolder(std.y* _This, std.y* other);
 }

@@ -18,6 +18,6 @@ unsafe partial class Module1
     /// Releases the string's heap buffer, if any, through its storage view.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern void ReleaseStringBuffer(std.am._Bxty* _This);
 }

@@ -18,6 +18,6 @@ unsafe partial class Module1
     /// Returns the raw node wrapper held by the holder, without transferring ownership.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern NodeWrapper* GetNodeWrapperPtr(std.ac* other);
 }

@@ -18,6 +18,6 @@ unsafe partial class Module1
     /// Copies the callback target in place and returns it.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern std.ae* CopyCallbackTarget(std.ae* _This);
 }

@@ -18,6 +18,6 @@ unsafe partial class Module1
     /// Builds the callback in place from the given function object.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern void InitCallback(std.ad* _This, Viper3dsMaxBridge.f.__l2.v f);
 }

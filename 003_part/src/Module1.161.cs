@@ -18,6 +18,6 @@ unsafe partial class Module1
     /// Stores the raw wrapper pointer in the holder and returns the holder.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern std.aa* AssignGraphWrapperPtr(std.aa* _This, GraphObjectModelWrapper* other);
 }

@@ -18,12 +18,12 @@ unsafe partial class Module1
     /// Builds a new string from a string followed by a wide C string.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern std.z* ConcatStrings(std.z* _This, std.z* _Ty1, char* _Ty2);
     /// <summary>
     /// Builds a new string from the two strings joined in order.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern std.z* ConcatStrings(std.z* _This, std.z* _Ty1, std.z* _Ty2);
 }

@@ -17,8 +17,7 @@ unsafe partial class Module1
     /// <summary>
     /// Copy-assigns one native wide string to another.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("core.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     static internal extern WStr* AssignWStr(WStr* _This, WStr* other);
 }

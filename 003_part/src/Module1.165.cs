@@ -17,8 +17,7 @@ unsafe partial class Module1
     /// <summary>
     /// Destroys the native wide string in place.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("core.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     static internal extern void DestroyWStr(WStr* _This);
 }

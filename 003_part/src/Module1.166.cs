@@ -18,13 +18,13 @@ unsafe partial class Module1
     /// Constructs the GUID wrapper from a raw GUID.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern PCGuid* InitGuid(PCGuid* _This, _GUID* other);
     
     /// <summary>
     /// Copy-constructs the GUID wrapper from another one.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern PCGuid* InitGuid(PCGuid* _This, PCGuid* other);
 }

@@ -17,8 +17,7 @@ unsafe partial class Module1
     /// <summary>
     /// Replaces occurrences in the QString using the given case sensitivity and returns it.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("Qt5Core.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     static internal extern QString* ReplaceInQString(QString* _Type, QString* _Args, QString* _As, Qt.CaseSensitivity cs);
 }

@@ -17,8 +17,7 @@ unsafe partial class Module1
     /// <summary>
     /// Returns zero on success; the size is counted in characters and must include the terminator.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("ucrtbase.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     static internal extern int wcscpy_s(char* _Dst, ulong _SizeInWords, char* _Src);
 }

@@ -18,6 +18,6 @@ unsafe partial class Module1
     /// Returns the graph wrapper owned by the shared holder, without transferring ownership.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern GraphObjectModelWrapper* GetSharedGraphWrapper(std.ap* _This);
 }

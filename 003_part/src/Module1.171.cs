@@ -18,13 +18,13 @@ unsafe partial class Module1
     /// Destroys the record in place.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern void DestroyNativeRecordTwo(std.NativeRecordTwo* _This);
     
     /// <summary>
     /// Constructs the record from a string.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern void InitNativeRecordTwo(std.NativeRecordTwo* _This, std.z* source);
 }

@@ -18,13 +18,13 @@ unsafe partial class Module1
     /// Destroys the record in place.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern void DestroyNativeRecordFour(std.NativeRecordFour* _This);
     
     /// <summary>
     /// Constructs the record from a group wrapper pointer holder.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern void InitNativeRecordFour(std.NativeRecordFour* _This, std.br* source);
 }

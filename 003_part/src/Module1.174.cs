@@ -18,13 +18,13 @@ unsafe partial class Module1
     /// Destroys the record in place.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern void DestroyNativeRecordFive(std.NativeRecordFive* _This);
     
     /// <summary>
     /// Constructs the record from a node wrapper pointer holder.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern void InitNativeRecordFive(std.NativeRecordFive* _This, std.ac* source);
 }

@@ -18,6 +18,6 @@ unsafe partial class Module1
     /// Constructs the record from a pointer to a long value.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern void InitNativeRecordOne(std.NativeRecordOne* _This, long* other);
 }

@@ -18,13 +18,13 @@ unsafe partial class Module1
     /// Destroys the record in place.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern void DestroyNativeRecordThree(std.NativeRecordThree* _This);
     
     /// <summary>
     /// Constructs the record from a connection wrapper pointer holder.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern void InitNativeRecordThree(std.NativeRecordThree* _This, std.bm* source);
 }

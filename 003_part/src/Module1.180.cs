@@ -18,6 +18,6 @@ unsafe partial class Module1
     /// Destroys the holder in place; ReleaseStdBmObject calls this before any free.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern void DestroyConnectionWrapperPtr(std.bm* _This);
 }

@@ -18,6 +18,6 @@ unsafe partial class Module1
     /// Adds a copy of the string to the list and returns the stored element.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern std.z* AddStringToList(std.bu* _This, std.z* other);
 }

@@ -18,6 +18,6 @@ unsafe partial class Module1
     /// Constructs the list in place from the index and count.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern std.bu* InitStringList(std.bu* _This, int idx, int count);
 }

@@ -17,8 +17,7 @@ unsafe partial class Module1
     /// <summary>
     /// Takes the runtime lock for the given id; it must be paired with ReleaseLockit.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcp140.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     static internal extern std.ah* InitLockit(std.ah* _This, int _Lock_id);
 }

@@ -17,8 +17,7 @@ unsafe partial class Module1
     /// <summary>
     /// Releases the runtime lock taken by InitLockit.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcp140.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     static internal extern void ReleaseLockit(std.ai* _This);
 }

@@ -18,6 +18,6 @@ unsafe partial class Module1
     /// Stores the socket wrapper pointer and returns the holder.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern std.bk* AssignSocketWrapperPtr(std.bk* _This, SocketWrapper* v);
 }

@@ -18,6 +18,6 @@ unsafe partial class Module1
     /// Returns the raw connection wrapper held by the holder.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern ConnectionWrapper* GetConnectionWrapperPtr(std.bm* _This);
 }

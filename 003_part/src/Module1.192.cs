@@ -18,6 +18,6 @@ unsafe partial class Module1
     /// Stores the slot wrapper pointer and returns the holder.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern std.bn* AssignSlotWrapperPtr(std.bn* _This, SlotWrapper* v);
 }

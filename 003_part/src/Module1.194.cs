@@ -18,6 +18,6 @@ unsafe partial class Module1
     /// Returns the raw slot wrapper held by the holder.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern SlotWrapper* GetSlotWrapperPtr(std.bn* _This);
 }

@@ -18,6 +18,6 @@ unsafe partial class Module1
     /// Stores the input data wrapper pointer and returns the holder.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern std.bo* AssignInputNodeDataWrapperPtr(std.bo* _This, InputNodeDataWrapper* v);
 }

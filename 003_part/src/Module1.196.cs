@@ -18,6 +18,6 @@ unsafe partial class Module1
     /// Stores the group wrapper pointer and returns the holder.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern std.br* AssignGroupNodeWrapperPtr(std.br* _This, GroupNodeWrapper* v);
 }

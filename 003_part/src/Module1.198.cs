@@ -18,6 +18,6 @@ unsafe partial class Module1
     /// Constructs the lock object in place from a wide string.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     static internal extern std.ah* InitLockitFromChars(std.ah* _This, char* _Ptr);
 }

@@ -18,8 +18,7 @@ unsafe partial class Module1
     /// Copies exception message data; the destination then owns its copy and must be destroyed
     /// separately.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("vcruntime140.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern void __std_exception_copy(__std_exception_data* _From, __std_exception_data* _To);
 }

@@ -17,8 +17,7 @@ unsafe partial class Module1
     /// <summary>
     /// Filter that decides whether an exception is handled while frames are unwound.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("vcruntime140.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     static internal extern int __FrameUnwindFilter(_EXCEPTION_POINTERS* _ExceptionInfo);
 }

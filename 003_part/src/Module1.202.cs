@@ -18,27 +18,27 @@ unsafe partial class Module1
     /// Waits, up to the timeout, while another thread runs a function-local static initializer.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     internal static extern void _Init_thread_wait(uint _Timeout);
     
     /// <summary>
     /// Wakes threads waiting for a function-local static initializer to finish.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     internal static extern void _Init_thread_notify();
     
     /// <summary>
     /// Releases the lock that guards thread-safe static initialization.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     internal static extern void _Init_thread_unlock();
     
     /// <summary>
     /// Takes the lock that guards thread-safe static initialization.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     internal static extern void _Init_thread_lock();
 }

@@ -17,8 +17,7 @@ unsafe partial class Module1
     /// <summary>
     /// Returns the wide string's buffer, valid while the string is unchanged.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("core.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     internal static extern char* GetWStrData(WStr* _This);
     
@@ -26,6 +25,6 @@ unsafe partial class Module1
     /// Returns the current fiber identifier.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     internal static extern void* _getFiberPtrId();
 }

@@ -18,8 +18,7 @@ unsafe partial class Module1
     /// <summary>
     /// Assigns a null-terminated wide string to the native wide string.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("core.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     static internal extern WStr* AssignWStr(WStr* _This, char *from);
 }

@@ -17,8 +17,7 @@ unsafe partial class Module1
     /// <summary>
     /// Suspends the calling thread for the given number of milliseconds.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("KERNEL32.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     static internal extern void Sleep(uint __formal);
 }

@@ -17,8 +17,7 @@ unsafe partial class Module1
     /// <summary>
     /// Ends the process abnormally; it does not return.
     /// </summary>
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
-    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("ucrtbase.dll", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity]
     static internal extern void abort();
     
@@ -26,6 +25,6 @@ unsafe partial class Module1
     /// Sets up the stack protection cookie; this must happen before protected code runs.
     /// </summary>
     [SuppressUnmanagedCodeSecurity]
-    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [DllImport("ViperGraphObjectModelWrapper"), MethodImpl(MethodImplOptions.PreserveSig)]
     internal static extern void __security_init_cookie();
 }

@@ -2,3 +2,4 @@ using System.Runtime.CompilerServices;
 
 [assembly: InternalsVisibleTo("BooleanExplorerView.Tests")]
 [assembly: InternalsVisibleTo("ExplorerWindows")]
+[assembly: InternalsVisibleTo("ViperGraphObjectModelWrapper")]

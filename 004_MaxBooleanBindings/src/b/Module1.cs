@@ -5,7 +5,7 @@ using System.Runtime.ConstrainedExecution;
 using System.Runtime.Serialization;
 using System.Security;
 
-namespace b
+namespace e
 {
 	/// <summary>
 	/// Raised when a C++ module fails to load.

@@ -1,4 +1,4 @@
-namespace b
+namespace e
 {
     /// <summary>
     /// Opaque 8 byte native block, handled only through native code.
