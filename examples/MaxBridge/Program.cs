@@ -35,10 +35,11 @@ static class Program
         {
             case "compile":
             {
-                // Generates the plug-in script beside the tool; evaluating it needs the host.
+                // Generates the plug-in script beside the tool (the log names the file); evaluating
+                // it needs the host.
                 bool ok = Wrapper.Compile(file, false, log);
                 Console.Write(log);
-                Console.WriteLine(ok ? "script: " + Path.ChangeExtension(file, ".ms") : "compile failed");
+                Console.WriteLine(ok ? "compiled" : "compile failed");
                 return ok ? 0 : 1;
             }
             case "validate":
