@@ -128,23 +128,9 @@ namespace Autodesk.CALNORO.Data.GenIO
                 throw new GenioException(Localizer.GetString("ExceptionOptionOrderMissingStatement"), GenioErrorReason.OrderParser, this);
             }
 
-            if (order.Length < 4 || order[3] != ',')
-            {
-                _errorCondition = Localizer.GetString("ErrOptionOrderInvalidFixedFormat");
-                return;
-            }
-
-            string argument = order.Substring(4);
-            if (argument.Trim().Length == 0)
-            {
-                _errorCondition = Localizer.GetString("ErrOptionOrderCondensedToZero");
-                return;
-            }
-
-            string[] fields = OptionString.GetFreeFormatFields(argument, 4 + MaximumOrderedFields);
+            string[] fields = OptionString.GetStatementFields(order, 4 + MaximumOrderedFields, "ErrOptionOrder", out _errorCondition);
             if (fields == null)
             {
-                _errorCondition = Localizer.GetString("ErrOptionOrderInvalidAssignment");
                 return;
             }
 

@@ -112,23 +112,9 @@ namespace Autodesk.CALNORO.Data.GenIO
                 throw new GenioException(Localizer.GetString("ExceptionOptionStringMissingStatement"), GenioErrorReason.StringParser, this);
             }
 
-            if (statement.Length < 4 || statement[3] != ',')
-            {
-                _errorCondition = Localizer.GetString("ErrOptionStringInvalidFixedFormat");
-                return;
-            }
-
-            string argument = statement.Substring(4);
-            if (argument.Trim().Length == 0)
-            {
-                _errorCondition = Localizer.GetString("ErrOptionStringCondensedToZero");
-                return;
-            }
-
-            string[] fields = GetFreeFormatFields(argument, 8);
+            string[] fields = GetStatementFields(statement, 8, "ErrOptionString", out _errorCondition);
             if (fields == null)
             {
-                _errorCondition = Localizer.GetString("ErrOptionStringInvalidAssignment");
                 return;
             }
 
@@ -185,6 +171,37 @@ namespace Autodesk.CALNORO.Data.GenIO
 
             _errorCondition = Localizer.GetString("ErrOptionStringInvalidFreeFormat");
             return false;
+        }
+
+        /// <summary>
+        /// Splits the free-format argument of a statement "nnn,..." into its fields (see
+        /// GetFreeFormatFields). Returns null, with errorCondition set to the text of
+        /// errorKeyPrefix + "InvalidFixedFormat", "CondensedToZero" or "InvalidAssignment", when
+        /// the statement is not free format, has no argument or has a bad assignment.
+        /// </summary>
+        internal static string[] GetStatementFields(string statement, int count, string errorKeyPrefix, out string errorCondition)
+        {
+            errorCondition = string.Empty;
+            if (statement.Length < 4 || statement[3] != ',')
+            {
+                errorCondition = Localizer.GetString(errorKeyPrefix + "InvalidFixedFormat");
+                return null;
+            }
+
+            string argument = statement.Substring(4);
+            if (argument.Trim().Length == 0)
+            {
+                errorCondition = Localizer.GetString(errorKeyPrefix + "CondensedToZero");
+                return null;
+            }
+
+            string[] fields = GetFreeFormatFields(argument, count);
+            if (fields == null)
+            {
+                errorCondition = Localizer.GetString(errorKeyPrefix + "InvalidAssignment");
+            }
+
+            return fields;
         }
 
         /// <summary>

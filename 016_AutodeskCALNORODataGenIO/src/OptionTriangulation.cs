@@ -87,23 +87,9 @@ namespace Autodesk.CALNORO.Data.GenIO
                 throw new GenioException(Localizer.GetString("ExceptionOptionTriaMissingStatement"), GenioErrorReason.TriangulationParser, this);
             }
 
-            if (triangulation.Length < 4 || triangulation[3] != ',')
-            {
-                _errorCondition = Localizer.GetString("ErrOptionTriaInvalidFixedFormat");
-                return;
-            }
-
-            string argument = triangulation.Substring(4);
-            if (argument.Trim().Length == 0)
-            {
-                _errorCondition = Localizer.GetString("ErrOptionTriaCondensedToZero");
-                return;
-            }
-
-            string[] fields = OptionString.GetFreeFormatFields(argument, 8);
+            string[] fields = OptionString.GetStatementFields(triangulation, 8, "ErrOptionTria", out _errorCondition);
             if (fields == null)
             {
-                _errorCondition = Localizer.GetString("ErrOptionTriaInvalidAssignment");
                 return;
             }
 
