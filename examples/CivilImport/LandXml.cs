@@ -67,12 +67,7 @@ static class LandXmlImport
 		}
 		data.Write(vspFile);
 
-		var written = new VesperData();
-		written.Scan(vspFile);
-		foreach (var element in written.Elements)
-			element.IsSelected = true;
-		written.ReadSelected();
-		Console.WriteLine("Wrote {0}:", vspFile);
+		var written = Program.ReadBack(vspFile);
 		foreach (var element in written.Elements)
 		{
 			if (element is VesperPoints3D points)

@@ -4,6 +4,7 @@
 //   CivilImport mx <file.mx> [out.vsp]
 //   CivilImport 12d <file.12da> [out.vsp]
 using System;
+using Autodesk.CALNORO.Data.Vesper;
 
 static class Program
 {
@@ -20,6 +21,20 @@ static class Program
 			case "12d": return args.Length > 1 ? TwelveDImport.Run(args[1], args.Length > 2 ? args[2] : "12d.vsp") : Usage();
 			default: return Usage();
 		}
+	}
+
+	/// <summary>
+	/// Reads every element of the written file back through the Vesper reader.
+	/// </summary>
+	internal static VesperData ReadBack(string vspFile)
+	{
+		var written = new VesperData();
+		written.Scan(vspFile);
+		foreach (var element in written.Elements)
+			element.IsSelected = true;
+		written.ReadSelected();
+		Console.WriteLine("Wrote {0}:", vspFile);
+		return written;
 	}
 
 	static int Usage()

@@ -46,12 +46,7 @@ static class TwelveDImport
 			Console.WriteLine("Cannot build {0}/{1}: {2}", pair.Model.Name, pair.Element.Name, pair.Element.ErrorCondition);
 		converter.Write(vspFile);
 
-		var written = new VesperData();
-		written.Scan(vspFile);
-		foreach (var element in written.Elements)
-			element.IsSelected = true;
-		written.ReadSelected();
-		Console.WriteLine("Wrote {0}:", vspFile);
+		var written = Program.ReadBack(vspFile);
 		foreach (var element in written.Elements)
 		{
 			var tag = element.Elements.OfType<VesperTagTwelveDElementInfo>().FirstOrDefault();
