@@ -5,11 +5,13 @@ extern alias BooleanView;
 
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using AssemblyLoader;
 using BooleanExplorerManager = BooleanView::BooleanExplorerView.BooleanExplorerManager;
 using ManagedBootstrap;
 using ManagedServices;
+using MaxBooleanBindings;
 using MaxExplorerBindings;
 using SceneExplorerView;
 
@@ -34,11 +36,15 @@ namespace ExplorerWindows
             }
         }
 
-        private static int Boolean(string layoutFile)
+        private static int Boolean(string layoutFile, int secondsShown)
         {
-            var boolean = new SceneObject("Bool001");
-            boolean.Operands.Add(new SceneObject("Box001"));
-            boolean.Operands.Add(new SceneObject("Sphere001"));
+            var boolean = new SceneObject("Bool001") { Parameters = { ["OSDIterations"] = 1 } };
+            boolean.Operands.Add(new SceneObject("Box001") { Parameters = {
+                ["OperationType"] = OperationTypeType.Union, ["OperationOption"] = OperationOptionType.None,
+                ["SeamType"] = SeamTypeType.Simple, ["SeamSize"] = 0.0f, ["Solo"] = false, ["Disable"] = false } });
+            boolean.Operands.Add(new SceneObject("Sphere001") { Parameters = {
+                ["OperationType"] = OperationTypeType.Subtraction, ["OperationOption"] = OperationOptionType.Imprint,
+                ["SeamType"] = SeamTypeType.Fillet, ["SeamSize"] = 2.5f, ["Solo"] = true, ["Disable"] = false } });
             StandInScene.Objects.Add(boolean);
 
             BooleanExplorerManager manager = BooleanExplorerManager.GetManager();
@@ -46,7 +52,17 @@ namespace ExplorerWindows
             Application.DoEvents();
             var dialog = (Form)Control.FromHandle((IntPtr)manager.GetBooleanExplorerHWND());
             Console.WriteLine("Boolean explorer open: " + manager.IsBooleanExplorerOpen() + " at " + dialog.Location);
-            Print(((MaxCustomControls.BooleanExplorerControls.BooleanExplorerDialog)dialog).ExplorerControl.TreeList.Nodes, "  ");
+            var explorer = ((MaxCustomControls.BooleanExplorerControls.BooleanExplorerDialog)dialog).ExplorerControl;
+            Print(explorer.TreeList.Nodes, "  ");
+            Console.WriteLine("  " + string.Join(" | ", explorer.PropertyList.Columns.Cast<ColumnHeader>().Select(column => column.Text)));
+            foreach (ListViewItem row in explorer.PropertyList.Items)
+            {
+                Console.WriteLine("  " + string.Join(" | ", row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(value => value.Text)));
+            }
+            for (DateTime shownUntil = DateTime.Now.AddSeconds(secondsShown); DateTime.Now < shownUntil; System.Threading.Thread.Sleep(50))
+            {
+                Application.DoEvents();
+            }
             bool saved;
             fixed (char* text = layoutFile)
             {
@@ -84,9 +100,14 @@ namespace ExplorerWindows
 
         public static int Main(string[] args)
         {
-            if (args.Length != 2 || (args[0] != "boolean" && args[0] != "scene"))
+            if (args.Length == 1 && args[0] == "crease")
             {
-                Console.Error.WriteLine("usage: ExplorerWindows.exe boolean|scene <layout.ini>");
+                return Crease.Run();
+            }
+            bool shown = args.Length == 3 && args[0] == "boolean";
+            if ((args.Length != 2 && !shown) || (args[0] != "boolean" && args[0] != "scene"))
+            {
+                Console.Error.WriteLine("usage: ExplorerWindows.exe boolean <layout.ini> [seconds shown] | scene <layout.ini> | crease");
                 return 2;
             }
             using (ManagedBootstrapEntry.Start())
@@ -96,7 +117,7 @@ namespace ExplorerWindows
                 {
                     Console.WriteLine("Registered class: " + classDesc.ClassName);
                 }
-                return args[0] == "boolean" ? Boolean(args[1]) : Scene(args[1]);
+                return args[0] == "boolean" ? Boolean(args[1], shown ? int.Parse(args[2]) : 0) : Scene(args[1]);
             }
         }
     }

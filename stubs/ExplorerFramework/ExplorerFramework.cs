@@ -1,6 +1,6 @@
 // Stand-in for the host's ExplorerFramework assembly (not available here): traversal nodes and
 // traversals, commands, property registries, the data facade and a plain explorer control that
-// shows the traversal's tree in a TreeView.
+// shows the traversal's tree in a TreeView and, beside it, the registry's columns in a ListView.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -95,8 +95,12 @@ namespace ExplorerFramework
         }
     }
 
-    public class IconPropertyReader
+    /// <summary>
+    /// The icon shown in the first column for each node.
+    /// </summary>
+    public abstract class IconPropertyReader
     {
+        public abstract Image GetIcon(TraversalNode node);
     }
 
     public class DataFacade
@@ -110,7 +114,18 @@ namespace ExplorerFramework
             Traversal = traversal;
         }
 
+        public DataFacade(Traversal traversal, PropertyRegistry propertyRegistry, IconPropertyReader iconPropertyReader)
+        {
+            Traversal = traversal;
+            PropertyRegistry = propertyRegistry;
+            IconPropertyReader = iconPropertyReader;
+        }
+
         public Traversal Traversal { get; set; }
+
+        public PropertyRegistry PropertyRegistry { get; set; }
+
+        public IconPropertyReader IconPropertyReader { get; set; }
 
         public event EventHandler NodePropertyChanged;
 
@@ -165,16 +180,22 @@ namespace ExplorerFramework
 
     /// <summary>
     /// Shows the traversal's tree (node texts from ToString) and keeps the selection, the sort
-    /// column and the scroll position.
+    /// column and the scroll position. With a property registry, a list beside the tree shows one
+    /// row a node in tree order: the icon reader's icon and each property's value.
     /// </summary>
     public class ExplorerControl : UserControl
     {
         private readonly TreeView mTree = new TreeView();
+        private readonly ListView mProperties = new ListView();
         private DataFacade mDataFacade;
 
         public ExplorerControl(DataFacade dataFacade)
         {
-            mTree.Dock = DockStyle.Fill;
+            mProperties.Dock = DockStyle.Fill;
+            mProperties.View = View.Details;
+            mProperties.SmallImageList = new ImageList();
+            Controls.Add(mProperties);
+            mTree.Width = 150;
             Controls.Add(mTree);
             SelectedNodes = new List<TraversalNode>();
             DataFacade = dataFacade;
@@ -201,6 +222,11 @@ namespace ExplorerFramework
         public TreeView TreeList
         {
             get { return mTree; }
+        }
+
+        public ListView PropertyList
+        {
+            get { return mProperties; }
         }
 
         public List<TraversalNode> SelectedNodes { get; private set; }
@@ -269,13 +295,44 @@ namespace ExplorerFramework
 
         public void RefreshTree()
         {
+            PropertyRegistry registry = mDataFacade == null ? null : mDataFacade.PropertyRegistry;
+            mTree.Dock = registry == null ? DockStyle.Fill : DockStyle.Left;
+            mProperties.Visible = registry != null;
             mTree.BeginUpdate();
+            mProperties.BeginUpdate();
             mTree.Nodes.Clear();
+            mProperties.Clear();
+            mProperties.SmallImageList.Images.Clear();
+            if (registry != null)
+            {
+                foreach (NodeProperty property in registry.Properties)
+                {
+                    mProperties.Columns.Add(property.Name, 100);
+                }
+            }
             if (mDataFacade != null && mDataFacade.Traversal != null)
             {
                 AddNodes(mTree.Nodes, mDataFacade.Traversal.CurrentRootNode.Children);
             }
+            mProperties.EndUpdate();
             mTree.EndUpdate();
+        }
+
+        private void AddRow(TraversalNode node)
+        {
+            var values = new List<string>();
+            foreach (NodeProperty property in mDataFacade.PropertyRegistry.Properties)
+            {
+                values.Add(Convert.ToString(property.GetValue(node)));
+            }
+            var row = new ListViewItem(values.ToArray());
+            Image icon = mDataFacade.IconPropertyReader == null ? null : mDataFacade.IconPropertyReader.GetIcon(node);
+            if (icon != null)
+            {
+                mProperties.SmallImageList.Images.Add(icon);
+                row.ImageIndex = mProperties.SmallImageList.Images.Count - 1;
+            }
+            mProperties.Items.Add(row);
         }
 
         private void AddNodes(TreeNodeCollection target, IEnumerable<TraversalNode> nodes)
@@ -289,6 +346,10 @@ namespace ExplorerFramework
             {
                 TreeNode treeNode = target.Add(node.ToString());
                 treeNode.Tag = node;
+                if (mDataFacade.PropertyRegistry != null)
+                {
+                    AddRow(node);
+                }
                 AddNodes(treeNode.Nodes, node.Children);
             }
         }

@@ -95,7 +95,7 @@ namespace MaxCustomControls.BooleanExplorerControls
         public DefaultBooleanExplorerCustomizationState()
         {
             TopLevelControlState.FormLocation = new Point(100, 100);
-            TopLevelControlState.FormSize = new Size(320, 480);
+            TopLevelControlState.FormSize = new Size(980, 320);
         }
     }
 

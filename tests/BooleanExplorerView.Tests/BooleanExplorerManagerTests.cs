@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BooleanExplorerView;
+using MaxBooleanBindings;
 using MaxCustomControls.BooleanExplorerControls;
 using MaxExplorerBindings;
 using NUnit.Framework;
@@ -105,6 +106,17 @@ namespace BooleanExplorerView.Tests
             mManager.ResetBooleanExplorer();
             mManager.OpenBooleanExplorer();
             Assert.That(Dialog().Location, Is.EqualTo(new Point(170, 180)));
+        }
+
+        [Test]
+        public void OpenShowsTheRegistryColumnsWithTheSceneValuesAndIcons()
+        {
+            StandInScene.Objects[0].Operands[1].Parameters["OperationType"] = OperationTypeType.Subtraction;
+            mManager.OpenBooleanExplorer();
+            ListView list = Dialog().ExplorerControl.PropertyList;
+            Assert.That(list.Columns.Cast<ColumnHeader>().Select(c => c.Text), Is.EqualTo(SceneBooleanPropertyRegistry.GetInstance().Properties.Select(p => p.Name)));
+            Assert.That(list.Items[2].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(v => v.Text).Take(4), Is.EqualTo(new[] { "Cylinder001", "", "", "Subtraction" }));
+            Assert.That(list.Items[2].ImageIndex, Is.Not.EqualTo(-1));
         }
 
         [Test]

@@ -42,6 +42,19 @@ namespace MaxBooleanBindings
 			return new Size(16, 16);
 		}
 
+		/// <summary>
+		/// The icon of the node's operation; a node without one (a Boolean object) gets the
+		/// object icon.
+		/// </summary>
+		public override Image GetIcon(TraversalNode node)
+		{
+			OperationTypeType[] operations = { OperationTypeType.Union, OperationTypeType.Intersection, OperationTypeType.Subtraction, OperationTypeType.Merge, OperationTypeType.Attach, OperationTypeType.Insert, OperationTypeType.SymDifference };
+			CSharpUtilities.MultiIcon[] icons = { sUnionIcon, sIntersectionIcon, sSubtractionIcon, sMergeIcon, sAttachIcon, sInsertIcon, sSymmetricDifferenceIcon };
+			int index = System.Array.IndexOf(operations, OperationTypeProperty.Create().GetValue(node));
+			CSharpUtilities.MultiIcon icon = -1 == index ? sObjectIcon : icons[index];
+			return null == icon ? null : icon.Image;
+		}
+
 		private static bool bIconsReady = false;
 
 		private static CSharpUtilities.MultiIcon sUnionIcon;

@@ -27,7 +27,7 @@ namespace BooleanExplorerView
                 Module1.hy(Module1.lh()).ReadCustomizationState(defaults);
                 state = defaults;
             }
-            ExplorerControl explorerControl = new ExplorerControl(new DataFacade(new SceneBooleanTraversal()));
+            ExplorerControl explorerControl = new ExplorerControl(new DataFacade(new SceneBooleanTraversal(), SceneBooleanPropertyRegistry.GetInstance(), new ThumbnailIconProperty()));
             BooleanExplorerDialog dialog = new BooleanExplorerDialog(explorerControl);
             dialog.LoadState(state);
             dialog.FormClosing += HandleDialogClosing;
