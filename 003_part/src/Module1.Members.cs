@@ -10,8 +10,8 @@ using System.Runtime.CompilerServices;
 #pragma warning disable 1591
 
 // The members of Module1 that the other Module1 files call and that no file holds: the copy of a log into
-// a native buffer, the owning holders' destructors, the module lock object, and the module's start-up
-// and shut-down state.
+// a native buffer, the owning holders' destructors, the module lock object, the module's start-up and
+// shut-down state, and the module initializer that runs the start-up on load.
 unsafe partial class Module1
 {
     /// <summary>
@@ -163,6 +163,25 @@ unsafe partial class Module1
     /// </summary>
     [FixedAddressValueType]
     static internal uint __scrt_native_dllmain_reason = uint.MaxValue;
+
+    /// <summary>
+    /// The module's start, run once when the assembly is loaded, as loading the DLL ran it: a language
+    /// support block is created, runs the load stages, and is released again.
+    /// </summary>
+    [ModuleInitializer]
+    static internal void LoadModule()
+    {
+        e.LanguageSupport languageSupport;
+        CreateLanguageSupport(&languageSupport);
+        try
+        {
+            InitializeLanguageSupport(&languageSupport);
+        }
+        finally
+        {
+            ReleaseLanguageSupport(&languageSupport);
+        }
+    }
 
     /// <summary>
     /// Per-process initialization belongs to the default app domain.

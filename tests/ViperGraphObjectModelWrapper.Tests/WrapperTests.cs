@@ -39,6 +39,15 @@ namespace ViperGraphObjectModelWrapper.Tests
         }
 
         [Test]
+        public void LoadingTheAssemblyRunsTheModuleStartUpOnce()
+        {
+            // The DLL's load stages ran once: one load counted, native start-up done, unload handler in.
+            Assert.IsTrue(Module1.IsModuleReady());
+            Assert.AreEqual(1, Module1.rp);
+            Assert.IsTrue(Module1.ro && Module1.ru && Module1.UnloadHookInstalled == 1);
+        }
+
+        [Test]
         public void AccessorsReadAndWriteTheModelBehindWrapperPointers()
         {
             var node = new Node();
