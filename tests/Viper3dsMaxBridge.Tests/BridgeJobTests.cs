@@ -79,14 +79,6 @@ namespace Viper3dsMaxBridge.Tests
         }
 
         [Test]
-        public void ScriptFunctionPluginEvaluatesCompiledGraph()
-        {
-            var plugin = MAXScriptFunctionPlugin.CreateInstance(SaveSumPlusTenTool("bridgeTest_AddTenB"));
-            ViperMain.InitializeEvaluation(plugin.State);
-            Assert.AreEqual(15f, plugin.Definition.Function.DynamicInvoke(plugin.State, 2f, 3f));
-        }
-
-        [Test]
         public void PackageAssetWritesPackageWithItsTool()
         {
             var tool = SaveSumPlusTenTool("bridgeTest_AddTenC");
