@@ -230,6 +230,24 @@ typedef struct
     float x, y, z;
 } Point3;
 
+/* Point i of an array of count points: element 0, 1 or 2 of it, 0 outside. */
+static float point_element(const Point3 *points, int count, int i, int element)
+{
+    if (i < 0 || i >= count || element < 0 || element > 2)
+        return 0.0f;
+    return element == 0 ? points[i].x : element == 1 ? points[i].y : points[i].z;
+}
+
+/* Sets point i of an array of count points; an index outside is ignored. */
+static void set_point(Point3 *points, int count, int i, float x, float y, float z)
+{
+    if (i < 0 || i >= count)
+        return;
+    points[i].x = x;
+    points[i].y = y;
+    points[i].z = z;
+}
+
 void *CSharp_new_Point3__SWIG_1(float x, float y, float z)
 {
     Point3 *p = malloc(sizeof *p);
@@ -456,18 +474,12 @@ void CSharp_Mesh_SetNumFaces(Mesh *m, int n)
 
 void CSharp_Mesh_SetVert__SWIG_1(Mesh *m, int i, float x, float y, float z)
 {
-    if (i < 0 || i >= m->num_verts)
-        return;
-    m->verts[i].x = x;
-    m->verts[i].y = y;
-    m->verts[i].z = z;
+    set_point(m->verts, m->num_verts, i, x, y, z);
 }
 
 float CSharp_Mesh_GetVertexFloat(Mesh *m, int i, int element)
 {
-    if (i < 0 || i >= m->num_verts || element < 0 || element > 2)
-        return 0.0f;
-    return element == 0 ? m->verts[i].x : element == 1 ? m->verts[i].y : m->verts[i].z;
+    return point_element(m->verts, m->num_verts, i, element);
 }
 
 void CSharp_Mesh_SetFaceVertexIndexes(Mesh *m, int face, int a, int b, int c)
@@ -534,9 +546,7 @@ int CSharp_Mesh_GetFaceEdgeVis(Mesh *m, int i, int edge)
 /* Face normals are stored, never computed: a face reads (0, 0, 0) until one is set. */
 float CSharp_Mesh_GetFaceNormalFloat(Mesh *m, int i, int element)
 {
-    if (i < 0 || i >= m->num_faces || element < 0 || element > 2)
-        return 0.0f;
-    return element == 0 ? m->face_normals[i].x : element == 1 ? m->face_normals[i].y : m->face_normals[i].z;
+    return point_element(m->face_normals, m->num_faces, i, element);
 }
 
 /* Selections are copied in and handed out as new bit arrays (the caller deletes them). */
@@ -672,18 +682,12 @@ int CSharp_MappingChannel_GetNumTextureVertices(MappingChannel *map)
 
 void CSharp_MappingChannel_SetTextureVertex__SWIG_1(MappingChannel *map, int n, float x, float y, float z)
 {
-    if (n < 0 || n >= map->num_tverts)
-        return;
-    map->tverts[n].x = x;
-    map->tverts[n].y = y;
-    map->tverts[n].z = z;
+    set_point(map->tverts, map->num_tverts, n, x, y, z);
 }
 
 float CSharp_MappingChannel_GetTextureVertexFloat(MappingChannel *map, int n, int element)
 {
-    if (n < 0 || n >= map->num_tverts || element < 0 || element > 2)
-        return 0.0f;
-    return element == 0 ? map->tverts[n].x : element == 1 ? map->tverts[n].y : map->tverts[n].z;
+    return point_element(map->tverts, map->num_tverts, n, element);
 }
 
 /* Texture faces are stored as they are set; one not set reads (0, 0, 0). */

@@ -17,24 +17,8 @@ namespace Viper3dsMaxBridge.Tests
     /// script-function graph, and the computing operators.
     /// </summary>
     [TestFixture]
-    public class BridgeJobTests : ViperTestFramework
+    public class BridgeJobTests : TempFolderFixture
     {
-        private string dir;
-
-        [SetUp]
-        public void SetUp()
-        {
-            TestFramework.TestSetup();
-            dir = Path.Combine(Path.GetTempPath(), "Viper3dsMaxBridgeTests", Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-        }
-
-        [TearDown]
-        public void TearDown()
-        {
-            Directory.Delete(dir, true);
-        }
-
         private static object Eval(ViperNode node)
         {
             var graph = new ViperGraph(node, node.NodeTree, "BridgeJobTest", Guid.Empty);

@@ -17,24 +17,9 @@ namespace Viper3dsMaxBridge.Tests
     /// host objects come from the native stand-in stubs/MaxPlusNative.
     /// </summary>
     [TestFixture]
-    public class PluginKindTests : ViperTestFramework
+    public class PluginKindTests : TempFolderFixture
     {
-        private string dir;
         private uint nextClassId = 0x180000;
-
-        [SetUp]
-        public void SetUp()
-        {
-            TestFramework.TestSetup();
-            dir = Path.Combine(Path.GetTempPath(), "Viper3dsMaxBridgeTests", Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-        }
-
-        [TearDown]
-        public void TearDown()
-        {
-            Directory.Delete(dir, true);
-        }
 
         private string Tool(string name, ViperNode root)
         {

@@ -13,24 +13,8 @@ namespace Viper3dsMaxBridge.Tests
     /// host's answers to the name checks come from the native stand-in stubs/MaxPlusNative.
     /// </summary>
     [TestFixture]
-    public class ScriptGenerationTests : ViperTestFramework
+    public class ScriptGenerationTests : TempFolderFixture
     {
-        private string dir;
-
-        [SetUp]
-        public void SetUp()
-        {
-            TestFramework.TestSetup();
-            dir = Path.Combine(Path.GetTempPath(), "Viper3dsMaxBridgeTests", Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-        }
-
-        [TearDown]
-        public void TearDown()
-        {
-            Directory.Delete(dir, true);
-        }
-
         /// <summary>Saves a tool of the output op fed by the value and compiles it; returns the script.</summary>
         private string CompileTool(string identifier, string output, ViperNode value)
         {
