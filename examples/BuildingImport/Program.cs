@@ -1,7 +1,7 @@
 // Example: plays the modelling host for one import through the building-design converter. It writes a
 // small model file, registers the engine stand-in, serves the converter's channel with the host
 // stand-in (stubs/IEDB), starts RevitConverter.exe and prints what the host received.
-//   mono BuildingImport.exe [work folder] [--cancel]
+//   mono BuildingImport.exe [work folder] [--cancel] [--no-rpc]
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -17,6 +17,7 @@ namespace BuildingImport
         static int Main(string[] args)
         {
             var cancel = args.Contains("--cancel");
+            var rpc = !args.Contains("--no-rpc");
             var work = Path.GetFullPath(args.FirstOrDefault(a => !a.StartsWith("--")) ?? Path.Combine(Path.GetTempPath(), "BuildingImport"));
             var here = AppDomain.CurrentDomain.BaseDirectory;
             Directory.CreateDirectory(work);
@@ -39,8 +40,8 @@ namespace BuildingImport
             var channel = Process.GetCurrentProcess().Id + "_1";
             using (var host = new HostEnd(channel))
             {
-                // view 0, detail as is, combine by material, lights, materials, cameras, daylight, BIM
-                host.Options = new[] { cancel ? "-1" : "0", "0", "3", "1", "1", "1", "1", "0", "0", "1", "0", "1" };
+                // view 0, detail as is, combine by material, lights, materials, cameras, daylight, RPC, BIM, geometry detail 10
+                host.Options = new[] { cancel ? "-1" : "0", "0", "3", "1", "1", "1", "1", "0", rpc ? "1" : "0", "1", "10", "1" };
                 host.Start();
 
                 var converter = Path.Combine(here, "RevitConverter.exe");
@@ -74,7 +75,7 @@ namespace BuildingImport
                 case "bim":
                     return "bim '" + o["name"] + "': " + o["data"].Replace("\r\n", "; ");
                 default:
-                    return o.Kind + ": " + string.Join(", ", o.Values.Select(v => v.Key + "=" + v.Value));
+                    return o.Kind + ": " + string.Join(", ", o.Values.Select(v => v.Key + "=" + v.Value.Replace("\r\n", "; ")));
             }
         }
 

@@ -44,6 +44,7 @@ namespace Autodesk.Revit.ApplicationServices
                 throw new Exceptions.FileNotFoundException("Model file not found: " + path);
             Report(DB.Events.ProgressStage.Started, 0, 0);
             var document = ModelFactory(path);
+            document.Application = this;
             var elements = document.Elements.ToList();
             Report(DB.Events.ProgressStage.RangeChanged, 0, elements.Count);
             for (int i = 0; i < elements.Count; i++)
@@ -59,7 +60,7 @@ namespace Autodesk.Revit.ApplicationServices
             return document;
         }
 
-        private void Report(DB.Events.ProgressStage stage, int position, int upper)
+        internal void Report(DB.Events.ProgressStage stage, int position, int upper)
         {
             ProgressChanged?.Invoke(this, new DB.Events.ProgressChangedEventArgs(stage, position, upper));
         }

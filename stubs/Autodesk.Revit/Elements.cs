@@ -105,6 +105,13 @@ namespace Autodesk.Revit.DB
         public Transform Placement { get; set; } = Transform.Identity;
     }
 
+    /// <summary>Photographic content such as a tree or a person: a placement and the content's asset.</summary>
+    public class RPCElement : Element
+    {
+        public Visual.Asset RPCAsset { get; set; }
+        public Transform Placement { get; set; } = Transform.Identity;
+    }
+
     public class RevitLinkType : ElementType
     {
         public bool IsLoaded { get; private set; }
@@ -135,6 +142,7 @@ namespace Autodesk.Revit.DB
         public string Title { get; }
         public bool IsClosed { get; private set; }
         public ProjectLocation ActiveProjectLocation { get; set; }
+        public ApplicationServices.Application Application { get; internal set; }
         internal Transaction OpenTransaction { get; set; }
         public bool IsModifiable { get { return OpenTransaction != null; } }
 

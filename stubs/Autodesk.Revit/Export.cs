@@ -67,6 +67,8 @@ namespace Autodesk.Revit.DB
         }
         private readonly CameraInfo cameraInfo;
         public ElementId ViewId { get; }
+        /// <summary>How finely the walk tessellates the view's geometry; the context may set it.</summary>
+        public int LevelOfDetail { get; set; }
         public CameraInfo GetCameraInfo() { return cameraInfo; }
     }
 
@@ -103,6 +105,15 @@ namespace Autodesk.Revit.DB
         public Transform GetTransform() { return transform; }
     }
 
+    public class RPCNode : RenderNode
+    {
+        private readonly Visual.Asset asset;
+        private readonly Transform transform;
+        internal RPCNode(RPCElement rpc) { NodeName = rpc.Name; asset = rpc.RPCAsset; transform = rpc.Placement; }
+        public Visual.Asset GetAsset() { return asset; }
+        public Transform GetTransform() { return transform; }
+    }
+
     public interface IExportContext
     {
         bool Start();
@@ -117,9 +128,10 @@ namespace Autodesk.Revit.DB
         void OnMaterial(MaterialNode node);
         void OnPolymesh(PolymeshTopology node);
         void OnLight(LightNode node);
+        void OnRPC(RPCNode node);
     }
 
-    /// <summary>Walks the elements visible in a 3D view and reports them to the context.</summary>
+    /// <summary>Walks the elements visible in a 3D view and reports them to the context, and its progress to the application.</summary>
     public class CustomExporter : IDisposable
     {
         private readonly Document document;
@@ -139,15 +151,23 @@ namespace Autodesk.Revit.DB
                 throw new Exceptions.InvalidOperationException("The exporter has been disposed.");
             if (!context.Start())
                 return;
+            var elements = new FilteredElementCollector(document, view.Id).ToElements();
+            var application = document.Application;
+            application?.Report(Events.ProgressStage.Started, 0, 0);
+            application?.Report(Events.ProgressStage.RangeChanged, 0, elements.Count);
             try
             {
-                if (context.OnViewBegin(new ViewNode(view)) == RenderNodeAction.Proceed)
+                var viewNode = new ViewNode(view);
+                if (context.OnViewBegin(viewNode) == RenderNodeAction.Proceed)
                 {
-                    foreach (var element in new FilteredElementCollector(document, view.Id).ToElements())
+                    Console.WriteLine("Engine: view '{0}' walked at level of detail {1}", view.Name, viewNode.LevelOfDetail);
+                    for (int i = 0; i < elements.Count; i++)
                     {
+                        var element = elements[i];
+                        application?.Report(Events.ProgressStage.PositionChanged, i + 1, elements.Count);
                         if (context.IsCanceled())
                             break;
-                        if (element.Geometry.Count == 0 && !(element is LightElement))
+                        if (element.Geometry.Count == 0 && !(element is LightElement) && !(element is RPCElement))
                             continue;
                         if (context.OnElementBegin(element.Id) == RenderNodeAction.Proceed)
                         {
@@ -164,6 +184,9 @@ namespace Autodesk.Revit.DB
                             var light = element as LightElement;
                             if (light != null)
                                 context.OnLight(new LightNode(light, light.Placement));
+                            var rpc = element as RPCElement;
+                            if (rpc != null)
+                                context.OnRPC(new RPCNode(rpc));
                         }
                         context.OnElementEnd(element.Id);
                     }
@@ -173,6 +196,7 @@ namespace Autodesk.Revit.DB
             finally
             {
                 context.Finish();
+                application?.Report(Events.ProgressStage.Finished, elements.Count, elements.Count);
             }
         }
 

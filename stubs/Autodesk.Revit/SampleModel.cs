@@ -1,5 +1,5 @@
 // Stand-in for the building-design host's API: the small in-memory model that the stand-in opens for
-// any existing file (two walls, a floor, a table instance, a light, three materials, two printable 3D
+// any existing file (two walls, a floor, a table instance, a light, a tree (RPC content), three materials, two printable 3D
 // views and a view template). Not the host's code.
 using System;
 using System.Collections.Generic;
@@ -38,6 +38,15 @@ namespace Autodesk.Revit.DB
                 LightColor = new Color(255, 240, 220), Intensity = 1200, Placement = Transform.CreateTranslation(new XYZ(5, 4, 2.9)),
                 PhotometricWeb = "IESNA:LM-63-2002\nTILT=NONE\n1 1200 1 3 1 1 2 0 0 0\n1 1 60\n0 45 90\n0\n1200 800 0\n" });
             light.Parameters.Insert(new Parameter("Wattage", "60 W"));
+
+            var treeAsset = new Visual.Asset("Red Maple");
+            treeAsset.Properties["RPCTypeId"] = "RedMaple[12]";
+            treeAsset.Properties["Height"] = "9.1 m";
+            treeAsset.Properties["Season"] = "Summer";
+            var treeType = doc.Add(new ElementType { Name = "Red Maple", FamilyName = "RPC Tree - Deciduous" });
+            var tree = doc.Add(new RPCElement { Name = "Tree 1", Category = new Category("Planting"), TypeId = treeType.Id,
+                RPCAsset = treeAsset, Placement = Transform.CreateTranslation(new XYZ(12, 4, 0)) });
+            tree.Parameters.Insert(new Parameter("Mark", "Tree 1"));
 
             var view = doc.Add(new View3D { Name = "{3D}", Origin = new XYZ(-10, -10, 10), ViewDirection = new XYZ(-1, -1, 1).Normalize(),
                 UpDirection = new XYZ(-1, -1, 2).Normalize(), IsSectionBoxActive = true });

@@ -1,6 +1,6 @@
 // Stand-in for the modelling host's native data-exchange library (IEDB_*), converter side: it makes
 // handles for the objects the converter builds (meshes, materials, lights, cameras, BIM data,
-// daylight), and carries them and the converter's requests over a named pipe to the host, one line a
+// daylight, RPC content), and carries them and the converter's requests over a named pipe to the host, one line a
 // message, one line a reply. Not the real library or its transport, which are unknown here.
 using System;
 using System.Collections.Generic;
@@ -104,6 +104,23 @@ namespace IEDB
             SetValue(h, "data", data);
             return h;
         }
+
+        public static IntPtr IEDB_CreateRPC(string name, string referringName, double[] matrix)
+        {
+            var h = CreateObject("rpc");
+            SetValue(h, "name", name);
+            SetValue(h, "referringName", referringName);
+            SetValue(h, "transform", string.Join(" ", matrix.Select(F)));
+            return h;
+        }
+
+        public static void IEDB_RPC_SetTypeId(IntPtr rpc, string typeId) { SetValue(rpc, "typeId", typeId); }
+
+        /// <summary>One "name:value" parameter of the content.</summary>
+        public static void IEDB_RPC_AddParam(IntPtr rpc, string param) { SetValue(rpc, "param", param); }
+
+        /// <summary>The content's BIM text, "name = value" lines.</summary>
+        public static void IEDB_RPC_AddParamBuffer(IntPtr rpc, string buffer) { SetValue(rpc, "params", buffer); }
 
         public static IntPtr IEDB_CreateDayLight(bool createSkylight)
         {

@@ -15,6 +15,7 @@ namespace RevitConverter.Tests
     public class ConverterRunTests
     {
         private string work;
+        private string converterOutput;
 
         [OneTimeSetUp]
         public void RegisterEngine()
@@ -66,6 +67,7 @@ namespace RevitConverter.Tests
             host.Start();
             exitCode = RunConverter(string.Join(" ", new[] { host.ChannelName, model, project, work }.Select(a => "\"" + a + "\"")), out var output, registry);
             TestContext.WriteLine(output);
+            converterOutput = output;
             Assert.That(host.Wait(10000), "channel still open");
             return host;
         }
@@ -89,8 +91,27 @@ namespace RevitConverter.Tests
                 Assert.That(objects.Where(o => o.Kind == "camera").Select(o => o["name"]), Is.EquivalentTo(new[] { "{3D}", "Camera 1" }));
                 Assert.That(objects.Single(o => o.Kind == "bim")["data"], Does.Contain("Wattage = 60 W\r\n"));
                 Assert.That(objects.Single(o => o.Kind == "daylight")["exposure"], Is.EqualTo("13.5"));
+                Assert.That(objects.Any(o => o.Kind == "rpc"), Is.False, "RPC off");
+                Assert.That(objects.Count(o => o.Kind == "progress"), Is.EqualTo(2), "one range a walked view");
                 Assert.That(objects.Last()["text"], Is.EqualTo(Config.Message.Stage_Done));
                 Assert.That(File.Exists(Path.Combine(project, "sceneassets", "photometric", "Downlight 1.ies")));
+            }
+        }
+
+        [Test]
+        public void RpcOn_SendsTheContentWithItsTypeAndParameters_AtTheChosenDetail()
+        {
+            // view 0, no combining, RPC, geometry detail 7
+            using (var host = Import(new[] { "0", "0", "0", "0", "0", "0", "0", "0", "1", "0", "7", "0.5" }, out var exitCode, out var project))
+            {
+                Assert.That(exitCode, Is.EqualTo(0));
+                var rpc = host.Objects.Single(o => o.Kind == "rpc");
+                Assert.That(rpc["referringName"], Is.EqualTo("RPC Tree - Deciduous: Red Maple"));
+                Assert.That(rpc["transform"], Is.EqualTo("1 0 0 0 1 0 0 0 1 24 8 0"), "placed at (12, 4, 0), scale 1/0.5");
+                Assert.That(rpc["typeId"], Is.EqualTo("RedMaple[12]"));
+                Assert.That(rpc.Values.Where(v => v.Key == "param").Select(v => v.Value), Is.EquivalentTo(new[] { "Height:9.1 m", "Season:Summer" }));
+                Assert.That(rpc["params"], Is.EqualTo("Mark = Tree 1\r\n"), "asset values join the BIM text only with BIM on");
+                Assert.That(converterOutput, Does.Contain("walked at level of detail 7"));
             }
         }
 

@@ -53,6 +53,7 @@ namespace RevitConverter
             public const string Error_ViewNotFound = "The file has no printable 3D view to import.";
             public const string Stage_ConnectRevit = "Connecting to Revit";
             public const string Stage_Done = "Done";
+            public const string Stage_ExportRPC = "Exporting RPC content";
             public const string Stage_Import = "Importing";
             public const string Stage_OpenRevit = "Opening the Revit file";
             public const string Stage_OpenUpgradeRevit = "Opening and upgrading the Revit file";

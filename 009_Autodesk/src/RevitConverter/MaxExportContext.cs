@@ -10,8 +10,8 @@ namespace RevitConverter
 {
     /// <summary>
     /// The export context the engine walks over a 3D view: it turns elements, instances, polymeshes,
-    /// materials, lights and views into RevitElement/RevitMesh/material data and sends them to the host
-    /// through the bridge, one object per element or, with a combine mode, one per combined group.
+    /// materials, lights, RPC content and views into RevitElement/RevitMesh/material data and sends them to
+    /// the host through the bridge, one object per element or, with a combine mode, one per combined group.
     /// </summary>
     public class MaxExportContext : IExportContext
     {
@@ -47,6 +47,7 @@ namespace RevitConverter
         private readonly List<RevitElement> combineElements = new List<RevitElement>();
         private readonly List<RevitMesh> combineMeshes = new List<RevitMesh>();
         private readonly List<RevitMesh> elementMeshes = new List<RevitMesh>();
+        private readonly List<RevitRPC> rpcs = new List<RevitRPC>();
         private readonly List<Tuple<string, RevitElement>> bimQueries = new List<Tuple<string, RevitElement>>();
         private readonly HashSet<string> categories = new HashSet<string>();
         private readonly HashSet<string> families = new HashSet<string>();
@@ -109,6 +110,7 @@ namespace RevitConverter
 
         public void Finish()
         {
+            ExportRPCs();
             if (options.CombineMode == Config.CombineOption.None || !options.ExportGeometry)
                 return;
 
@@ -131,6 +133,35 @@ namespace RevitConverter
             }
             combineElements.Clear();
             combineMeshes.Clear();
+        }
+
+        /// <summary>
+        /// Sends the RPC content met: its type id and "name:value" parameters from the asset, and as BIM
+        /// text its properties and, with BIM on, the asset's values.
+        /// </summary>
+        private void ExportRPCs()
+        {
+            if (rpcs.Count == 0)
+                return;
+            MaxBridge.Instance.QueueReportProgressStage(Config.Message.Stage_ExportRPC);
+            foreach (var rpc in rpcs)
+            {
+                Util.Log("Export RPC - " + rpc.name);
+                var item = Util.IEDB_CreateRPC(rpc.name, rpc.referringName, Util.ConvertMatrix(rpc.transform));
+                var paramBuffer = string.Concat(rpc.properties.Select(p => Util.FormatParameter(p.name, p.value)));
+                foreach (var p in rpc.asset?.Properties ?? new List<Property>())
+                {
+                    if (p.name == "RPCTypeId")
+                        Util.IEDB_RPC_SetTypeId(item, p.value);
+                    else
+                        Util.IEDB_RPC_AddParam(item, p.name + ":" + p.value);
+                    if (options.ExportBIM)
+                        paramBuffer += Util.FormatParameter(p.name, p.value);
+                }
+                Util.IEDB_RPC_AddParamBuffer(item, paramBuffer);
+                MaxBridge.Instance.QueueObject(item);
+            }
+            rpcs.Clear();
         }
 
         private IList<RevitMesh> CombinedMeshes(IList<CombinedData> combinedData, string name)
@@ -157,6 +188,7 @@ namespace RevitConverter
 
         public RenderNodeAction OnViewBegin(ViewNode node)
         {
+            node.LevelOfDetail = options.DetailLevel;
             var view = document.GetElement(node.ViewId) as View3D;
             if (options.ExportCameras && view != null && exportedViews.Add(view.Id.IntegerValue))
             {
@@ -366,6 +398,21 @@ namespace RevitConverter
 
             if (options.ExportBIM && currentElement != null)
                 bimQueries.Add(Tuple.Create(light.Name + " [" + currentElement.id + "]", currentElement));
+        }
+
+        public void OnRPC(RPCNode node)
+        {
+            if (!options.ExportRPCs || currentElement == null)
+                return;
+            var placement = transforms.Peek().Multiply(node.GetTransform());
+            rpcs.Add(new RevitRPC
+            {
+                name = currentElement.name + " [" + currentElement.id + "]",
+                referringName = currentElement.familyType,
+                asset = node.GetAsset() == null ? null : new AssetWrapper(node.GetAsset()),
+                transform = new Transform(placement) { Origin = placement.Origin.Multiply(options.Revit2MaxScaleFactor) },
+                properties = currentElement.instanceProps.Select(p => new Property(p.Definition.Name, p.AsValueString())).ToList(),
+            });
         }
 
         private void SendMesh(string name, IList<RevitMesh> meshes)

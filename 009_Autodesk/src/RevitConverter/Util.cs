@@ -138,10 +138,36 @@ namespace RevitConverter
             return true;
         }
 
+        /// <summary> The transform as 12 numbers: the X, Y and Z basis, then the origin </summary>
+        public static double[] ConvertMatrix(Transform transform)
+        {
+            return new[] { transform.BasisX, transform.BasisY, transform.BasisZ, transform.Origin }.SelectMany(v => new[] { v.X, v.Y, v.Z }).ToArray();
+        }
+
         // The host's data-exchange library
         public static IntPtr IEDB_CreateBimData(string name, string data)
         {
             return IEDB.Exchange.IEDB_CreateBimData(name, data);
+        }
+
+        public static IntPtr IEDB_CreateRPC(string name, string referringName, double[] matrix)
+        {
+            return IEDB.Exchange.IEDB_CreateRPC(name, referringName, matrix);
+        }
+
+        public static void IEDB_RPC_SetTypeId(IntPtr rpc, string typeId)
+        {
+            IEDB.Exchange.IEDB_RPC_SetTypeId(rpc, typeId);
+        }
+
+        public static void IEDB_RPC_AddParam(IntPtr rpc, string param)
+        {
+            IEDB.Exchange.IEDB_RPC_AddParam(rpc, param);
+        }
+
+        public static void IEDB_RPC_AddParamBuffer(IntPtr rpc, string buffer)
+        {
+            IEDB.Exchange.IEDB_RPC_AddParamBuffer(rpc, buffer);
         }
 
         public static IntPtr IEDB_CreateDayLight(bool createSkylight)
