@@ -249,7 +249,7 @@ namespace Autodesk.CALNORO.Import.TwelveD
 
         private static IList<VesperSpline> GenerateVesperSpline(this StringSuper elm, ConversionPackage package)
         {
-            if (!elm.CanBuild(BuildTargetType.LandStudio))
+            if (elm == null || !elm.CanBuild(BuildTargetType.LandStudio))
             {
                 return null;
             }
@@ -353,14 +353,15 @@ namespace Autodesk.CALNORO.Import.TwelveD
                     int a = face.IndexA + numverts;
                     int b = face.IndexB + numverts;
                     int c = face.IndexC + numverts;
+                    int facemat = defaultmat;
 
                     if (hasColors)
                     {
-                        // A colour match overwrites defaultmat and carries over to later faces of
-                        // this TIN that match no colour pattern.
+                        // A colour match sets this face's material; faces of this TIN that match
+                        // no colour pattern keep the TIN's default material.
                         foreach (MaterialExpressionPair material in package.TinColorMaterials.Where(material => material.Expression.IsMatch(tin.Colors[currentFaceIndex])))
                         {
-                            defaultmat = material.Material;
+                            facemat = material.Material;
                             break;
                         }
                     }
@@ -369,11 +370,11 @@ namespace Autodesk.CALNORO.Import.TwelveD
                     // the shift is the same for all three.
                     if (ReverseFaceOrder(tin.Points[face.IndexA], tin.Points[face.IndexB], tin.Points[face.IndexC]))
                     {
-                        mesh.Faces.Add(new VesperTriangleFace(c, b, a, defaultmat));
+                        mesh.Faces.Add(new VesperTriangleFace(c, b, a, facemat));
                     }
                     else
                     {
-                        mesh.Faces.Add(new VesperTriangleFace(a, b, c, defaultmat));
+                        mesh.Faces.Add(new VesperTriangleFace(a, b, c, facemat));
                     }
 
                     currentFaceIndex++;
