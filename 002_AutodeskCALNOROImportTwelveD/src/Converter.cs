@@ -336,16 +336,16 @@ namespace Autodesk.CALNORO.Import.TwelveD
 
                 if (model.IsValid || includeInvalidModels)
                 {
-                    // Shows the count of problem elements whatever the include flags are. Only the
-                    // total shown is reduced for each category that is excluded.
+                    // Shows the count of problem elements whatever the include flags are. The
+                    // total shown counts the elements that the include flags let through.
                     int numberOfProblemElements = model.InvalidElementCount + model.UnsupportedElementCount + model.UnavailableElementCount;
-                    int numberOfTotalElements = model.ValidSupportedElementCount;
-                    if (!includeInvalidElements)
-                        numberOfTotalElements -= model.InvalidElementCount;
-                    if (!includeUnsupportedElements)
-                        numberOfTotalElements -= model.UnsupportedElementCount;
-                    if (!includeUnavailableElements)
-                        numberOfTotalElements -= model.UnavailableElementCount;
+                    int numberOfTotalElements = 0;
+                    for (int j = 0; j < model.Elements.Count; j++)
+                    {
+                        StringElement element = model[j];
+                        if ((element.IsValid || includeInvalidElements) && (element.IsSupported || includeUnsupportedElements) && (!element.IsUnavailable || includeUnavailableElements))
+                            numberOfTotalElements++;
+                    }
 
                     modelItems[i] = new ListViewItem(model.Name.ToUpperInvariant());
                     modelItems[i].SubItems.Add(numberOfTotalElements.ToString());
