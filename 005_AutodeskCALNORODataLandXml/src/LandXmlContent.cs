@@ -111,7 +111,7 @@ namespace Autodesk.CALNORO.Data.LandXml {
         /// </summary>
         public void ResolvePointReferences() {
             // Go through each selected CgPoints first and resolve references
-            foreach (LandXmlCgPoints cg in CgPoints.Where(p => p.HasPointReferences && p.IsSelected)) {
+            foreach (LandXmlCgPoints cg in SelectedCgPoints.Where(p => p.HasPointReferences)) {
                 cg.ResolvePointReferences(PointBag);
             }
 
