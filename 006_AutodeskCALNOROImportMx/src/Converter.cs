@@ -250,13 +250,13 @@ namespace Autodesk.CALNORO.Import.Mx
 					// The error count always includes all three kinds, whatever the include flags
 					// say.
 					var numItemErrors = model.InvalidElementCount + model.UnsupportedElementCount + model.UnavailableElementCount;
-					var numItemValids = model.ValidSupportedElementCount;
-					if (!includeInvalidElements)
-						numItemValids -= model.InvalidElementCount;
-					if (!includeUnsupportedElements)
-						numItemValids -= model.UnsupportedElementCount;
-					if (!includeUnavailableElements)
-						numItemValids -= model.UnavailableElementCount;
+					var numItemValids = 0;
+					for (var ielement = 0; ielement < model.ElementCount; ielement++)
+					{
+						var element = model[ielement];
+						if ((element.IsValid || includeInvalidElements) && (element.IsSupported || includeUnsupportedElements) && (!element.IsUnavailable || includeUnavailableElements))
+							numItemValids++;
+					}
 
 					// Items are placed at the model's index, leaving null gaps for skipped models
 					// that are compacted below.
