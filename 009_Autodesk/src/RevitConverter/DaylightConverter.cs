@@ -12,7 +12,9 @@ namespace RevitConverter
 			// A skylight is created only for sun-based lighting sources; artificial-only schemes
 			// get none.
 			bool bCreateSkylight = (lightingSource == LightingSource.ExteriorSun ||
-					lightingSource == LightingSource.InteriorSun);
+					lightingSource == LightingSource.InteriorSun ||
+					lightingSource == LightingSource.ExteriorSunAndArtificial ||
+					lightingSource == LightingSource.InteriorSunAndArtificial);
             var pDayLight = Util.IEDB_CreateDayLight(bCreateSkylight);
             // Exposure is applied after the sun, and a Revit internal error in exposure still lets
             // the daylight object be queued with the sun data.
