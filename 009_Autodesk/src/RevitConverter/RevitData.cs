@@ -62,7 +62,7 @@ namespace RevitConverter
         }
 
         /// <summary>
-        /// Deep copy: every array is cloned, so a null array in the source throws here.
+        /// Deep copy: every array is cloned; a null normal or UV face index array stays null.
         /// </summary>
         public RevitMesh(RevitMesh mesh)
         {
@@ -75,10 +75,10 @@ namespace RevitConverter
 
             FaceIdxArray = (int[]) mesh.FaceIdxArray.Clone();
             VertexArray = (double[]) mesh.VertexArray.Clone();
-            NormalFaceIndex = (int[]) mesh.NormalFaceIndex.Clone();
+            NormalFaceIndex = (int[]) mesh.NormalFaceIndex?.Clone();
             NormalArray = (float[]) mesh.NormalArray.Clone();
             UvArray = (float[]) mesh.UvArray.Clone();
-            UvFaceIndex = (int[]) mesh.UvFaceIndex.Clone();
+            UvFaceIndex = (int[]) mesh.UvFaceIndex?.Clone();
         }
     }
 
