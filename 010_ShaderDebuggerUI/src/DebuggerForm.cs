@@ -244,6 +244,8 @@ namespace ShaderDebuggerUI
 					ClearAllShaders();
 				}
 
+				mCurrentMaterial = null;
+				mCurrentSchemeKey = null;
 				mShaders = value;
 
 				if (mShaders != null)
