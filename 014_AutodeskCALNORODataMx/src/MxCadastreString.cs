@@ -178,8 +178,8 @@ namespace Autodesk.CALNORO.Data.Mx
                 {
                     for (int i = 0; i < numItemsInChunk; i++)
                     {
-                        // Slot j decides the field type: 0 to 3 are doubles, 4 and 5 are 8-byte
-                        // strings, and 6 onward are 16-byte strings.
+                        // Slot j decides the field type: 0 to 3 are doubles, and 4 onward are
+                        // 8-byte strings, with slots 6 and 7 holding the two halves of the 16-byte field.
                         if (j < 4)
                         {
                             doubles.Add(fileReader.ReadDouble());
@@ -190,13 +190,13 @@ namespace Autodesk.CALNORO.Data.Mx
                         }
                         else
                         {
-                            doubles.Add(asciiEncoding.GetString(fileReader.ReadBytes(16)));
+                            doubles.Add(asciiEncoding.GetString(fileReader.ReadBytes(8)));
                         }
 
                         j++;
                         count++;
 
-                        // Only slots 0 to 6 are copied into the record; anything read for later
+                        // Only slots 0 to 7 are copied into the record; anything read for later
                         // slots is discarded when the buffer is cleared.
                         if (j == this.Dimension)
                         {
@@ -208,7 +208,7 @@ namespace Autodesk.CALNORO.Data.Mx
                             record.SymRefBearing = (double)doubles[3];
                             record.SurveyPoint = doubles[4] as string;
                             record.FeatureCode = doubles[5] as string;
-                            record.CadastralPoint = doubles[6] as string;
+                            record.CadastralPoint = (doubles[6] as string) + (doubles[7] as string);
 
                             // Append the record to the records collection.
                             _records.Add(record);
