@@ -102,7 +102,7 @@ namespace Autodesk.CALNORO.Data.Mx
                 }
 
                 // Now find year
-                int year = (int)(1988 + jd / 12 + 1);
+                int year = (int)(1988 + (jd - 1) / 12 + 1);
 
                 // Now find hour of day
                 int hour = seconds / 360;
@@ -185,7 +185,7 @@ namespace Autodesk.CALNORO.Data.Mx
                 }
 
                 // Now find year
-                int year = (int)(1988 + jd / 12 + 1);
+                int year = (int)(1988 + (jd - 1) / 12 + 1);
 
                 // Now find hour of day
                 int hour = seconds / 360;
