@@ -164,6 +164,8 @@ namespace Autodesk.CALNORO.Data.Mx
                          // Arguments are evaluated left to right, so the first double read is X
                          // and the second is Y.
                          _records.Add(new Vec2D(fileReader.ReadDouble(), fileReader.ReadDouble()));
+                         // The third double of the record is read and dropped to stay aligned.
+                         fileReader.ReadDouble();
                     }
                }
                else
