@@ -189,7 +189,7 @@ namespace Autodesk.CALNORO.Data.Mx
                          chunkToRead += 1;
                          // Continuation data begins at the start of the next 2016-byte chunk. The
                          // 16 bytes after each payload are skipped.
-                         bytesToSeek = 2016 * chunkToRead;
+                         bytesToSeek = 2016 * (Int64)chunkToRead;
                          fileStream.Seek(bytesToSeek, SeekOrigin.Begin);
 
                          // A full payload gives 250 doubles. The final chunk reads only the
