@@ -224,7 +224,7 @@ namespace Autodesk.CALNORO.Data.Mx
                          chunkToRead += 1;
                          // Each continuation begins at offset 0 of the next 2016-byte chunk. The
                          // 16 bytes past each payload are skipped.
-                         bytesToSeek = 2016 * chunkToRead;
+                         bytesToSeek = 2016 * (Int64)chunkToRead;
                          fileStream.Seek(bytesToSeek, SeekOrigin.Begin);
 
                          // At most 250 doubles are read per chunk. The final chunk reads only the
