@@ -153,7 +153,7 @@ namespace Autodesk.CALNORO.Data.Mx
                         var y = fileReader.ReadDouble( );
                         var z = fileReader.ReadDouble( );
 
-                        var signature = string.Format( "{0:R}{1:R}{2:R}", x, y, z );
+                        var signature = string.Format( "{0:R}|{1:R}|{2:R}", x, y, z );
 
                         if( pointHash.ContainsKey( signature ) )
                         {
@@ -213,13 +213,13 @@ namespace Autodesk.CALNORO.Data.Mx
                             if( !skipAdjoining )
                             {
                                 face = new MxTriangulationFace( groupCode, pointIndex[ 2 ], pointIndex[ 1 ], pointIndex[ 0 ],
-                                    adjoining[ 2 ], adjoining[ 1 ], adjoining[ 0 ],
-                                    pointRef[ 2 ], pointRef[ 1 ], pointRef[ 0 ] );
+                                    adjoining[ 1 ], adjoining[ 0 ], adjoining[ 2 ],
+                                    pointRef[ 1 ], pointRef[ 0 ], pointRef[ 2 ] );
                             }
                             else
                             {
                                 face = new MxTriangulationFace( groupCode, pointIndex[ 2 ], pointIndex[ 1 ], pointIndex[ 0 ],
-                                    pointRef[ 2 ], pointRef[ 1 ], pointRef[ 0 ] );
+                                    pointRef[ 1 ], pointRef[ 0 ], pointRef[ 2 ] );
                             }
                         }
                         else
@@ -227,7 +227,7 @@ namespace Autodesk.CALNORO.Data.Mx
                             if( !skipAdjoining )
                             {
                                 face = new MxTriangulationFace( groupCode, pointIndex[ 2 ], pointIndex[ 1 ], pointIndex[ 0 ],
-                                    adjoining[ 2 ], adjoining[ 1 ], adjoining[ 0 ] );
+                                    adjoining[ 1 ], adjoining[ 0 ], adjoining[ 2 ] );
                             }
                             else
                             {
