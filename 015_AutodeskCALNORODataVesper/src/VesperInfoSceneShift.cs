@@ -221,12 +221,13 @@ namespace Autodesk.CALNORO.Data.Vesper
 				thisFilePosition = VesperFormat.WriteChunkHead(bw, doublePrecision);
 				VesperFormat.WriteBinString(bw, FileName);
 				VesperFormat.WriteBinString(bw, FilePath);
-				// Unlike the scene shift, this method never calls WriteChunkLength with the head
-				// position, so the chunk length is not written back here.
+				// Like the scene shift, this method calls WriteChunkLength with the head
+				// position, so the chunk length is written back after the children.
 				for (int ic = 0; ic < Elements.Count; ic++)
 				{
 					Elements[ic].Write(bw, doublePrecision);
 				}
+				VesperFormat.WriteChunkLength(bw, doublePrecision, thisFilePosition);
 			}
 			catch (Exception e)
 			{ throw new VesperException(string.Format(CultureInfo.InvariantCulture, Localizer.Get("ExceptionWritingElement"), ElementType), e, VesperExceptionReason.FileIO); }
@@ -330,7 +331,7 @@ namespace Autodesk.CALNORO.Data.Vesper
 			try
 			{
 				thisFilePosition = VesperFormat.WriteChunkHead(bw, doublePrecision);
-				// This order has to match Read. Like the 12d source, this element does not call
+				// This order has to match Read. Like the 12d source, this element calls
 				// WriteChunkLength after writing its children.
 				VesperFormat.WriteBinString(bw, FileName);
 				VesperFormat.WriteBinString(bw, FilePath);
@@ -344,6 +345,7 @@ namespace Autodesk.CALNORO.Data.Vesper
 				{
 					Elements[ic].Write(bw, doublePrecision);
 				}
+				VesperFormat.WriteChunkLength(bw, doublePrecision, thisFilePosition);
 			}
 			catch (Exception e)
 			{ throw new VesperException(string.Format(CultureInfo.InvariantCulture, Localizer.Get("ExceptionWritingElement"), ElementType), e, VesperExceptionReason.FileIO); }
