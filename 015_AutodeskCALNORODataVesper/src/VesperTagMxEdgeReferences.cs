@@ -107,6 +107,7 @@ namespace Autodesk.CALNORO.Data.Vesper
 				// The count prefix comes first and has to match what Write emits: an Int32
 				// followed by that many strings.
 				int count = br.ReadInt32();
+				_references.Clear();
 				for (i = 0; i < count; i++)
 					_references.Add(VesperFormat.ReadBinString(br));
 
