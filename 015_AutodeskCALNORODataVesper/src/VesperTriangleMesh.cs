@@ -378,9 +378,9 @@ namespace Autodesk.CALNORO.Data.Vesper
                     triangle[k].Y = surfacePoints[j + 1] + shiftY;
                     triangle[k].Z = surfacePoints[j + 2];
                     // The round-trip format keeps every bit of each double, which is what makes
-                    // equal strings mean equal values; the three numbers are joined without a
+                    // equal strings mean equal values; the three numbers are joined with a comma
                     // separator.
-                    triangleString[k] = string.Format(CultureInfo.InvariantCulture, "{0:R}{1:R}{2:R}", triangle[k].X, triangle[k].Y, triangle[k].Z);
+                    triangleString[k] = string.Format(CultureInfo.InvariantCulture, "{0:R},{1:R},{2:R}", triangle[k].X, triangle[k].Y, triangle[k].Z);
                     j += 3;
                 }
 
@@ -575,7 +575,7 @@ namespace Autodesk.CALNORO.Data.Vesper
                     triangle[k].X = surfacePoints[j] + shiftX;
                     triangle[k].Y = surfacePoints[j + 1] + shiftY;
                     triangle[k].Z = surfacePoints[j + 2];
-                    triangleString[k] = string.Format(CultureInfo.InvariantCulture, "{0:R}{1:R}{2:R}", triangle[k].X, triangle[k].Y, triangle[k].Z);
+                    triangleString[k] = string.Format(CultureInfo.InvariantCulture, "{0:R},{1:R},{2:R}", triangle[k].X, triangle[k].Y, triangle[k].Z);
                     j += 3;
                 }
 
@@ -629,7 +629,7 @@ namespace Autodesk.CALNORO.Data.Vesper
 
                     // Texture vertices are merged separately from the mesh vertices, on u and v
                     // only, so two corners at different heights can share one texture vertex.
-                    var textureTriangleString = string.Format(CultureInfo.InvariantCulture, "{0:R}{1:R}", textureTriangle[k].X, textureTriangle[k].Y);
+                    var textureTriangleString = string.Format(CultureInfo.InvariantCulture, "{0:R},{1:R}", textureTriangle[k].X, textureTriangle[k].Y);
                     if (textureVerticesShared.ContainsKey(textureTriangleString)) // global hash table to find is vertex exists?
                     {
                         // Point to already existing vertex
