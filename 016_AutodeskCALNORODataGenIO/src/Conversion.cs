@@ -179,7 +179,7 @@ namespace Autodesk.CALNORO.Data.GenIO
         }
 
         // 453000 gives 45 + 30/60 = 45.5 degrees, which is about 0.7941 radians.
-        return ((deg) + (min / 60.0) + (sec / 3600.0)) * Math.PI / 180.0;
+        return Math.Sign(angle) * ((Math.Abs(deg)) + (Math.Abs(min) / 60.0) + (sec / 3600.0)) * Math.PI / 180.0;
       }
       catch (Exception ex)
       {
