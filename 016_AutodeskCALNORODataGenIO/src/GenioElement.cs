@@ -808,9 +808,9 @@ namespace Autodesk.CALNORO.Data.GenIO
                 if (orderIndex < 5 && orderIndex < LocalStringOption.Dimension)
                 {
                     // Order entries are 1-based field numbers. They are applied relative to the
-                    // start of the array, not to the current point, so for points after the first
-                    // they point back into the first point's fields.
-                    orderedFieldsIndex = LocalOrderOption[orderIndex] - 1;
+                    // start of the current point.
+                    orderedFieldsIndex = (nextDimensionIndex - LocalStringOption.Dimension) +
+                                         LocalOrderOption[orderIndex] - 1;
                 }
 
                 orderedFields[rawFieldsIndex] = rawFields[orderedFieldsIndex];
