@@ -87,7 +87,7 @@ namespace Autodesk.CALNORO.Data.GenIO
         internal bool ConvertFields(ref string[] fields)
         {
             var i = 0;
-            while (i < fields.Length)
+            while (i + 1 < fields.Length)
             {
                 var record = new Record();
 
@@ -100,6 +100,8 @@ namespace Autodesk.CALNORO.Data.GenIO
                 }
                 else
                 {
+                    if (i + 4 > fields.Length)
+                        return false;
 
                     record.Vector.Z = Conversion.GetGenioDouble(fields[i++].Trim());
                     record.Chainage = Conversion.GetGenioDouble(fields[i++].Trim());
