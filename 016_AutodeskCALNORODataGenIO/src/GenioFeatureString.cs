@@ -144,12 +144,12 @@ namespace Autodesk.CALNORO.Data.GenIO
                 // Z
                 item.Z = Conversion.GetGenioDouble(fields[i++].Trim());
 
-                // The shift does not change the sign of a coordinate only when the origin is small
-                // enough, since breaks are read from those signs afterwards.
+                // The shift is applied to the magnitude so the sign of each coordinate is kept,
+                // since breaks are read from those signs afterwards.
                 if (LocalStringOption.IsUsingOrigin)
                 {
-                    item.X += LocalStringOption.OriginX;
-                    item.Y += LocalStringOption.OriginY;
+                    item.X = item.X < 0 ? -(-item.X + LocalStringOption.OriginX) : item.X + LocalStringOption.OriginX;
+                    item.Y = item.Y < 0 ? -(-item.Y + LocalStringOption.OriginY) : item.Y + LocalStringOption.OriginY;
                 }
 
                 _records.Add(item);
