@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
+using System.Globalization;
 
 namespace Autodesk.CALNORO.Data.GenIO
 {
@@ -201,6 +202,7 @@ namespace Autodesk.CALNORO.Data.GenIO
 
       // Write GENIO 300 record.
       genioString295.AppendFormat(
+        CultureInfo.InvariantCulture,
         "300,LB={0},SC={1},CF={2},LE={3},LN={4},\r\n",
         Label,
         localStartChainage,
@@ -211,6 +213,7 @@ namespace Autodesk.CALNORO.Data.GenIO
       // CE and CT take the plain and spiral station intervals; the unit flag ME or IM closes this
       // same 305 line.
       genioString295.AppendFormat(
+        CultureInfo.InvariantCulture,
         "305,CE={0},CT={1},",
         StationInterval,
         StationIntervalSpirals);
