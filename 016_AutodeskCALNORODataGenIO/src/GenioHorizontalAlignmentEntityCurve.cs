@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Text;
 using Ignytion.Math.Core;
 
@@ -99,7 +100,7 @@ namespace Autodesk.CALNORO.Data.GenIO
       {
         if (previousEntity == null)
         {
-          localOutputChunk.AppendFormat(
+          localOutputChunk.AppendFormat(CultureInfo.InvariantCulture,
             "301,{0},{1}L,X1={2},Y1={3},RA={4}\r\n",
             index,
             GetHandChar(IsClockwise),
@@ -111,7 +112,7 @@ namespace Autodesk.CALNORO.Data.GenIO
 
         if ((nextEntity == null) && (!isOutputComplete))
         {
-          localOutputChunk.AppendFormat(
+          localOutputChunk.AppendFormat(CultureInfo.InvariantCulture,
             "301,{0},{1}L,X1={2},Y1={3},RA={4}\r\n",
             index,
             GetHandChar(IsClockwise),
@@ -127,7 +128,7 @@ namespace Autodesk.CALNORO.Data.GenIO
           // handled above.
           if (previousEntity.ConstraintType == GenioHorizontalAlignmentEntityConstraintType.Fixed)
           {
-            localOutputChunk.AppendFormat(
+            localOutputChunk.AppendFormat(CultureInfo.InvariantCulture,
               "301,{0},{1}L,X1={2},Y1={3},RA={4}\r\n",
               index,
               GetHandChar(IsClockwise),
@@ -138,7 +139,7 @@ namespace Autodesk.CALNORO.Data.GenIO
           }
           else if (nextEntity.ConstraintType == GenioHorizontalAlignmentEntityConstraintType.Fixed)
           {
-            localOutputChunk.AppendFormat(
+            localOutputChunk.AppendFormat(CultureInfo.InvariantCulture,
               "301,{0},{1}L,X1={2},Y1={3},RA={4}\r\n",
               index,
               GetHandChar(IsClockwise),
@@ -149,7 +150,7 @@ namespace Autodesk.CALNORO.Data.GenIO
           }
           else if (previousEntity.ConstraintType == GenioHorizontalAlignmentEntityConstraintType.Floating)
           {
-            localOutputChunk.AppendFormat(
+            localOutputChunk.AppendFormat(CultureInfo.InvariantCulture,
               "301,{0},{1}L,X1={2},Y1={3},RA={4}\r\n",
               index,
               GetHandChar(IsClockwise),
@@ -160,7 +161,7 @@ namespace Autodesk.CALNORO.Data.GenIO
           }
           else if (nextEntity.ConstraintType == GenioHorizontalAlignmentEntityConstraintType.Floating)
           {
-            localOutputChunk.AppendFormat(
+            localOutputChunk.AppendFormat(CultureInfo.InvariantCulture,
               "301,{0},{1}L,X1={2},Y1={3},RA={4}\r\n",
               index,
               GetHandChar(IsClockwise),
@@ -171,7 +172,7 @@ namespace Autodesk.CALNORO.Data.GenIO
           }
           else
           {
-            localOutputChunk.AppendFormat(
+            localOutputChunk.AppendFormat(CultureInfo.InvariantCulture,
               "301,{0},{1}L,X1={2},Y1={3},RA={4}\r\n",
               index,
               GetHandChar(IsClockwise),
@@ -193,14 +194,14 @@ namespace Autodesk.CALNORO.Data.GenIO
             if (LocalConstraintType
               == GenioHorizontalAlignmentEntityConstraintType.Fixed)
             {
-              localOutputChunk.AppendFormat(
+              localOutputChunk.AppendFormat(CultureInfo.InvariantCulture,
                 "301,{0},{1}X,X1={2},Y1={3},X2={4}\r\n",
                 index,
                 GetHandChar(IsClockwise),
                 PassThroughPoint1.X,
                 PassThroughPoint1.Y,
                 PassThroughPoint2.X);
-              localOutputChunk.AppendFormat(
+              localOutputChunk.AppendFormat(CultureInfo.InvariantCulture,
                 "305,Y2={0},X3={1},Y3={2}\r\n",
                 PassThroughPoint2.Y,
                 PassThroughPoint3.X,
@@ -211,7 +212,7 @@ namespace Autodesk.CALNORO.Data.GenIO
             if (LocalConstraintType
               == GenioHorizontalAlignmentEntityConstraintType.Fixed)
             {
-              localOutputChunk.AppendFormat(
+              localOutputChunk.AppendFormat(CultureInfo.InvariantCulture,
                 "301,{0},{1}X,XC={2},YC={3},RA={4}\r\n",
                 index,
                 GetHandChar(IsClockwise),
@@ -224,13 +225,13 @@ namespace Autodesk.CALNORO.Data.GenIO
             if (LocalConstraintType
               == GenioHorizontalAlignmentEntityConstraintType.Fixed)
             {
-              localOutputChunk.AppendFormat(
+              localOutputChunk.AppendFormat(CultureInfo.InvariantCulture,
                 "301,{0},{1}X,XC={2},YC={3}\r\n",
                 index,
                 GetHandChar(IsClockwise),
                 Center[0],
                 Center[1]);
-              localOutputChunk.AppendFormat(
+              localOutputChunk.AppendFormat(CultureInfo.InvariantCulture,
                 "305,X1={0},Y1={1}\r\n",
                 PassThroughPoint1.X,
                 PassThroughPoint1.Y);
@@ -242,20 +243,20 @@ namespace Autodesk.CALNORO.Data.GenIO
             switch (LocalConstraintType)
             {
               case GenioHorizontalAlignmentEntityConstraintType.Fixed:
-                localOutputChunk.AppendFormat(
+                localOutputChunk.AppendFormat(CultureInfo.InvariantCulture,
                   "301,{0},{1}X,X1={2},Y1={3},RA={4}\r\n",
                   index,
                   GetHandChar(IsClockwise),
                   PassThroughPoint1.X,
                   PassThroughPoint1.Y,
                   localRadius);
-                localOutputChunk.AppendFormat(
+                localOutputChunk.AppendFormat(CultureInfo.InvariantCulture,
                   "305,X3={0},Y3={1}\r\n",
                   PassThroughPoint3.X,
                   PassThroughPoint3.Y);
                 break;
               case GenioHorizontalAlignmentEntityConstraintType.Free:
-                localOutputChunk.AppendFormat(
+                localOutputChunk.AppendFormat(CultureInfo.InvariantCulture,
                   "301,{0},{1}E,RA={2}\r\n",
                   index,
                   GetHandChar(IsClockwise),
@@ -267,20 +268,20 @@ namespace Autodesk.CALNORO.Data.GenIO
             switch (LocalConstraintType)
             {
               case GenioHorizontalAlignmentEntityConstraintType.Fixed:
-                localOutputChunk.AppendFormat(
+                localOutputChunk.AppendFormat(CultureInfo.InvariantCulture,
                   "301,{0},{1}X,X1={2},Y1={3},RA={4}\r\n",
                   index,
                   GetHandChar(IsClockwise),
                   PassThroughPoint1.X,
                   PassThroughPoint1.Y,
                   localRadius);
-                localOutputChunk.AppendFormat(
+                localOutputChunk.AppendFormat(CultureInfo.InvariantCulture,
                   "305,X3={0},Y3={1}\r\n",
                   PassThroughPoint3.X,
                   PassThroughPoint3.Y);
                 break;
               case GenioHorizontalAlignmentEntityConstraintType.Free:
-                localOutputChunk.AppendFormat(
+                localOutputChunk.AppendFormat(CultureInfo.InvariantCulture,
                   "301,{0},{1}E,RA={2}\r\n",
                   index,
                   GetHandChar(IsClockwise),
@@ -293,7 +294,7 @@ namespace Autodesk.CALNORO.Data.GenIO
             if (LocalConstraintType
               == GenioHorizontalAlignmentEntityConstraintType.Free)
             {
-              localOutputChunk.AppendFormat(
+              localOutputChunk.AppendFormat(CultureInfo.InvariantCulture,
                 "301,{0},{1}E,RA={2}\r\n",
                 index,
                 GetHandChar(IsClockwise),
