@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Text;
 
 namespace Autodesk.CALNORO.Data.GenIO
@@ -73,6 +74,7 @@ namespace Autodesk.CALNORO.Data.GenIO
       }
 
       localOutputChunk.AppendFormat(
+        CultureInfo.InvariantCulture,
         "301,{0},{1}L,X1={2},Y1={3},RA={4},\r\n",
         index,
         GetHandChar(ArcInIsClockwise),
@@ -81,6 +83,7 @@ namespace Autodesk.CALNORO.Data.GenIO
         localRadius);
       // Only the spiral length is written; SpiralOutA is never output.
       localOutputChunk.AppendFormat(
+        CultureInfo.InvariantCulture,
         "305,T{0}={1}\r\n",
         GetSpiralTypeChar(_spiralOutType),
         SpiralOutLength);
