@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Text;
 
 namespace Autodesk.CALNORO.Data.GenIO
@@ -93,6 +94,7 @@ namespace Autodesk.CALNORO.Data.GenIO
       }
 
       localOutputChunk.AppendFormat(
+        CultureInfo.InvariantCulture,
         "301,{0},{1}L,X1={2},Y1={3},RA={4},\r\n",
         index,
         GetHandChar(ArcIsClockwise),
@@ -101,6 +103,7 @@ namespace Autodesk.CALNORO.Data.GenIO
         localRadius);
       // Spiral1 is written as a T length here; Spiral1A and Spiral2A are never output.
       localOutputChunk.AppendFormat(
+        CultureInfo.InvariantCulture,
         "305,T{0}={1}\r\n",
         GetSpiralTypeChar(_spiral1Type),
         Spiral1Length);
@@ -137,6 +140,7 @@ namespace Autodesk.CALNORO.Data.GenIO
       StringBuilder localOutputChunk = new StringBuilder();
 
       localOutputChunk.AppendFormat(
+        CultureInfo.InvariantCulture,
         "305,L{0}={1}\r\n",
         GetSpiralTypeChar(_spiral2Type),
         Spiral2Length);
