@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Text;
 
 namespace Autodesk.CALNORO.Data.GenIO
@@ -72,6 +73,7 @@ namespace Autodesk.CALNORO.Data.GenIO
       }
 
       localOutputChunk.AppendFormat(
+        CultureInfo.InvariantCulture,
         "301,{0},{1}L,X2={2},Y2={3},RA={4},\r\n",
         index,
         GetHandChar(ArcOutIsClockwise),
@@ -80,6 +82,7 @@ namespace Autodesk.CALNORO.Data.GenIO
         localRadius);
       // SpiralInA is never written; only the length goes out as L.
       localOutputChunk.AppendFormat(
+        CultureInfo.InvariantCulture,
         "305,L{0}={1}\r\n",
         GetSpiralTypeChar(_spiralInType),
         SpiralInLength);
