@@ -108,7 +108,7 @@ namespace Autodesk.CALNORO.Data.GenIO
     {
       get
       {
-        return GenioHorizontalAlignmentEntityType.SpiralCurveSpiralSpiralCurveSpiralGroup;
+        return GenioHorizontalAlignmentEntityType.SpiralCurveSpiralCurveSpiralGroup;
       }
     }
 
