@@ -72,7 +72,7 @@ namespace Autodesk.CALNORO.Data.GenIO
 
             if (double.IsInfinity(Spiral1RadiusOut))
             {
-                stringBuilder.AppendFormat("305,T{0}={1}\r\n", GetSpiralTypeChar(_spiral1Type), Spiral1Length);
+                stringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "305,T{0}={1}\r\n", GetSpiralTypeChar(_spiral1Type), Spiral1Length);
             }
             else
             {
@@ -88,7 +88,7 @@ namespace Autodesk.CALNORO.Data.GenIO
 
                 // Both spiral lengths and the outgoing radius of spiral 1 go into one record, so
                 // in this branch the entity writes nothing for its neighbours.
-                stringBuilder.AppendFormat("301,{0},{1}E,L{2}={3},T{4}={5},RA={6}\r\n", index, cDirection, GetSpiralTypeChar(_spiral1Type), Spiral1Length, GetSpiralTypeChar(_spiral2Type), Spiral2Length, radiusOut1);
+                stringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "301,{0},{1}E,L{2}={3},T{4}={5},RA={6}\r\n", index, cDirection, GetSpiralTypeChar(_spiral1Type), Spiral1Length, GetSpiralTypeChar(_spiral2Type), Spiral2Length, radiusOut1);
 
             }
 
@@ -122,7 +122,7 @@ namespace Autodesk.CALNORO.Data.GenIO
 
             if (double.IsInfinity(Spiral1RadiusOut))
             {
-                stringBuilder.AppendFormat("305,L{0}={1}\r\n", GetSpiralTypeChar(_spiral2Type), Spiral2Length);
+                stringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "305,L{0}={1}\r\n", GetSpiralTypeChar(_spiral2Type), Spiral2Length);
             }
 
             if (outputUpperCase == false)
