@@ -75,8 +75,8 @@ namespace Autodesk.CALNORO.Data.GenIO
 
             // Spiral 1 is not written in this chunk; the entity before this one appends it by
             // calling GetOutputChunkAdditionAsFromNext.
-            stringBuilder.AppendFormat("301,{0},{1}L,X2={2},Y2={3},RA={4},\r\n", index, GetHandChar(ArcIsClockwise), ArcEndEasting, ArcEndNorthing, radiusArc);
-            stringBuilder.AppendFormat("305,L{0}={1}\r\n", GetSpiralTypeChar(_spiral2Type), Spiral2Length);
+            stringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "301,{0},{1}L,X2={2},Y2={3},RA={4},\r\n", index, GetHandChar(ArcIsClockwise), ArcEndEasting, ArcEndNorthing, radiusArc);
+            stringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "305,L{0}={1}\r\n", GetSpiralTypeChar(_spiral2Type), Spiral2Length);
 
             if (previousEntity != null)
             {
@@ -104,7 +104,7 @@ namespace Autodesk.CALNORO.Data.GenIO
         public override string GetOutputChunkAdditionAsFromNext(bool outputUpperCase)
         {
             System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
-            stringBuilder.AppendFormat("305,T{0}={1}\r\n", GetSpiralTypeChar(_spiral1Type), Spiral1Length);
+            stringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "305,T{0}={1}\r\n", GetSpiralTypeChar(_spiral1Type), Spiral1Length);
 
             if(outputUpperCase == false)
             {
