@@ -42,7 +42,7 @@ namespace Autodesk.CALNORO.Data.GenIO
 
             // Only the end point and the spiral length are written; TangentOutLength and SpiralInA
             // are not part of the record.
-            stringBuilder.AppendFormat("301,{0},SL,X2={1},Y2={2},L{3}={4}\r\n", index, TangentOutEndEasting, TangentOutEndNorthing, GetSpiralTypeChar(_spiralInType), SpiralInLength);
+            stringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "301,{0},SL,X2={1},Y2={2},L{3}={4}\r\n", index, TangentOutEndEasting, TangentOutEndNorthing, GetSpiralTypeChar(_spiralInType), SpiralInLength);
 
             // Neighbour additions follow this record, so a 305 line they produce continues record
             // number index.
