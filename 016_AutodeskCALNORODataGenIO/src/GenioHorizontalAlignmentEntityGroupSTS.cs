@@ -56,7 +56,7 @@ namespace Autodesk.CALNORO.Data.GenIO
 
             // The incoming spiral is tagged L and the outgoing one T, matching the order used by
             // the other group records.
-            stringBuilder.AppendFormat("301,{0},SE,L{1}={2},T{3}={4}\r\n", index, GetSpiralTypeChar(_spiralInType), SpiralInLength, GetSpiralTypeChar(_spiralOutType), SpiralOutLength);
+            stringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "301,{0},SE,L{1}={2},T{3}={4}\r\n", index, GetSpiralTypeChar(_spiralInType), SpiralInLength, GetSpiralTypeChar(_spiralOutType), SpiralOutLength);
 
             // The previous and next entities may add 305 lines, and these attach to this record
             // because they are appended directly after it.
