@@ -41,7 +41,7 @@ namespace Autodesk.CALNORO.Data.GenIO
 
             // X1/Y1 is the tangent's start, unlike GroupST, which writes X2/Y2 for the tangent's
             // end.
-            stringBuilder.AppendFormat("301,{0},SL,X1={1},Y1={2},T{3}={4}\r\n", index, TangentInStartEasting, TangentInStartNorthing, GetSpiralTypeChar(_spiralOutType), SpiralOutLength);
+            stringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "301,{0},SL,X1={1},Y1={2},T{3}={4}\r\n", index, TangentInStartEasting, TangentInStartNorthing, GetSpiralTypeChar(_spiralOutType), SpiralOutLength);
 
             if (previousEntity != null)
             {
