@@ -50,7 +50,7 @@ namespace Autodesk.CALNORO.Data.GenIO
                 // (index 0) is written.
                 if (previousEntity == null)
                 {
-                    stringBuilder.AppendFormat("301,{0},SL,X1={1},Y1={2},\r\n", index, Easting[0], Northing[0]);
+                    stringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "301,{0},SL,X1={1},Y1={2},\r\n", index, Easting[0], Northing[0]);
                     mustStop = true;
                 }
 
@@ -58,7 +58,7 @@ namespace Autodesk.CALNORO.Data.GenIO
                 // neither neighbour has already been handled by the start-point rule.
                 if(nextEntity == null && mustStop == false)
                 {
-                    stringBuilder.AppendFormat("301,{0},SL,X1={1},Y1={2},\r\n", index, Easting[1], Northing[1]);
+                    stringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "301,{0},SL,X1={1},Y1={2},\r\n", index, Easting[1], Northing[1]);
                     mustStop = true;
                 }
 
@@ -71,27 +71,27 @@ namespace Autodesk.CALNORO.Data.GenIO
                     // the end on the previous-entity side and the start on the next-entity side.
                     if (previousEntity.ConstraintType == GenioHorizontalAlignmentEntityConstraintType.Fixed)
                     {
-                        stringBuilder.AppendFormat("301,{0},SL,X1={1},Y1={2},\r\n", index, Easting[1], Northing[1]);
+                        stringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "301,{0},SL,X1={1},Y1={2},\r\n", index, Easting[1], Northing[1]);
                         mustStop = true;
                     }
                     else if (nextEntity.ConstraintType == GenioHorizontalAlignmentEntityConstraintType.Fixed)
                     {
-                        stringBuilder.AppendFormat("301,{0},SL,X1={1},Y1={2},\r\n", index, Easting[0], Northing[0]);
+                        stringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "301,{0},SL,X1={1},Y1={2},\r\n", index, Easting[0], Northing[0]);
                         mustStop = true;
                     }
                     else if (previousEntity.ConstraintType == GenioHorizontalAlignmentEntityConstraintType.Floating)
                     {
-                        stringBuilder.AppendFormat("301,{0},SL,X1={1},Y1={2},\r\n", index, Easting[1], Northing[1]);
+                        stringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "301,{0},SL,X1={1},Y1={2},\r\n", index, Easting[1], Northing[1]);
                         mustStop = true;
                     }
                     else if (nextEntity.ConstraintType == GenioHorizontalAlignmentEntityConstraintType.Floating)
                     {
-                        stringBuilder.AppendFormat("301,{0},SL,X1={1},Y1={2},\r\n", index, Easting[0], Northing[0]);
+                        stringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "301,{0},SL,X1={1},Y1={2},\r\n", index, Easting[0], Northing[0]);
                         mustStop = true;
                     }
                     else 
                     {
-                        stringBuilder.AppendFormat("301,{0},SL,X1={1},Y1={2},\r\n", index, Easting[1], Northing[1]);
+                        stringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "301,{0},SL,X1={1},Y1={2},\r\n", index, Easting[1], Northing[1]);
                         mustStop = true;
                     }
                 }
@@ -109,7 +109,7 @@ namespace Autodesk.CALNORO.Data.GenIO
                             {
                                 case GenioHorizontalAlignmentEntityConstraintType.Floating:
                                     {
-                                        stringBuilder.AppendFormat("301,{0},SL,X1={1},Y1={2},\r\n", index, Easting[0], Northing[0]);
+                                        stringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "301,{0},SL,X1={1},Y1={2},\r\n", index, Easting[0], Northing[0]);
                                     }
                                     break;
                                 case GenioHorizontalAlignmentEntityConstraintType.Fixed:
@@ -129,8 +129,8 @@ namespace Autodesk.CALNORO.Data.GenIO
                                 // tangents here, because their X and Y are read without checks.
                                 case GenioHorizontalAlignmentEntityConstraintType.Fixed:
                                     {
-                                        stringBuilder.AppendFormat("301,{0},SX,X1={1},Y1={2},\r\n", index, PassThroughPoint1.X, PassThroughPoint1.Y);
-                                        stringBuilder.AppendFormat("305,X2={0},Y2={1}\r\n", PassThroughPoint2.X, PassThroughPoint2.Y);
+                                        stringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "301,{0},SX,X1={1},Y1={2},\r\n", index, PassThroughPoint1.X, PassThroughPoint1.Y);
+                                        stringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "305,X2={0},Y2={1}\r\n", PassThroughPoint2.X, PassThroughPoint2.Y);
                                     }
                                     break;
                                 case GenioHorizontalAlignmentEntityConstraintType.Floating:
@@ -148,8 +148,8 @@ namespace Autodesk.CALNORO.Data.GenIO
                             {
                                 case GenioHorizontalAlignmentEntityConstraintType.Fixed:
                                     {
-                                        stringBuilder.AppendFormat("301,{0},SX,X1={1},Y1={2},\r\n", index, PassThroughPoint1.X, PassThroughPoint1.Y);
-                                        stringBuilder.AppendFormat("305,X2={0},Y2={1}\r\n", PassThroughPoint2.X, PassThroughPoint2.Y);
+                                        stringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "301,{0},SX,X1={1},Y1={2},\r\n", index, PassThroughPoint1.X, PassThroughPoint1.Y);
+                                        stringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "305,X2={0},Y2={1}\r\n", PassThroughPoint2.X, PassThroughPoint2.Y);
                                     }
                                     break;
                                 case GenioHorizontalAlignmentEntityConstraintType.Floating:
