@@ -231,13 +231,13 @@ namespace Autodesk.CALNORO.Data.GenIO
                 theRecord.Volume3 = Conversion.GetGenioDouble(fields[i++].Trim());
                 theRecord.Volume4 = Conversion.GetGenioDouble(fields[i++].Trim());
 
-                // The origin shift touches only X and Y. For example, with the origin at (1000,
-                // 2000), a raw point (5, -3) is stored as (1005, 1997). Z and all the volumes stay
-                // as read.
+                // The origin shift touches only X and Y, and keeps their sign. For example, with the
+                // origin at (1000, 2000), a raw point (5, -3) is stored as (1005, -2003). Z and all
+                // the volumes stay as read.
                 if (LocalStringOption.IsUsingOrigin)
                 {
-                    theRecord.Vector.X += LocalStringOption.OriginX;
-                    theRecord.Vector.Y += LocalStringOption.OriginY;
+                    theRecord.Vector.X = theRecord.Vector.X < 0 ? theRecord.Vector.X - LocalStringOption.OriginX : theRecord.Vector.X + LocalStringOption.OriginX;
+                    theRecord.Vector.Y = theRecord.Vector.Y < 0 ? theRecord.Vector.Y - LocalStringOption.OriginY : theRecord.Vector.Y + LocalStringOption.OriginY;
                 }
 
                 _records.Add(theRecord);
