@@ -318,9 +318,8 @@ namespace Autodesk.CALNORO.Data.GenIO
             int lCount = 0;
             for (int i = 0; i < _elements.Count; i++)
             {
-                // Unlike ValidSupportedElementCount, this filter does not skip unavailable
-                // elements, so there can be more matches than slots.
-                if (!_elements[i].IsValid || !_elements[i].IsSupported) continue;
+                // Same filter as ValidSupportedElementCount, so matches fit the slots.
+                if (!_elements[i].IsValid || !_elements[i].IsSupported || _elements[i].IsUnavailable) continue;
 
                 lItems[lCount] = _elements[i].ListItem;
                 lCount++;
