@@ -300,7 +300,7 @@ namespace Autodesk.CALNORO.Data.GenIO
             for (int i = 0; i < _records.Count; i++)
             {
                 // Format X - MX will blow up not-very-gracefully if this value gets integer, so always do it as float.
-                output.AppendFormat("{0}{1}\n",
+                output.AppendFormat("{0}{1}\r\n",
                     GenioFormatter.AsD2317(_records[i].X),
                     GenioFormatter.AsD2317(_records[i].Y));
             }
