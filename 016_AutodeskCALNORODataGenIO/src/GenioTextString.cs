@@ -147,11 +147,11 @@ namespace Autodesk.CALNORO.Data.GenIO
         rec.CircleBearing = Conversion.GetGenioDouble(fields[index++].Trim());
         for (int i = index; i < fields.Length; i++)
         {
-          // The loop tests fields[index], not fields[i]; when an empty field is met, index does
-          // not advance.
-          if (!string.IsNullOrEmpty(fields[index]))
-            rec.TextString += fields[index++];
+          // Every remaining non-empty field is appended; empty fields are skipped.
+          if (!string.IsNullOrEmpty(fields[i]))
+            rec.TextString += fields[i];
         }
+        index = fields.Length;
         // If the origin option is specified, then update...
         if (LocalStringOption.IsUsingOrigin)
         {
