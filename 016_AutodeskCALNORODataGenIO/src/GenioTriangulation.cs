@@ -321,17 +321,17 @@ namespace Autodesk.CALNORO.Data.GenIO
                         if (!skipPointRefs)
                         {
                             if (!skipAdjoining)
-                                face = new GenioTriangulationFace(grpCode, vDict[2], vDict[1], vDict[0], adjA[2], adjA[1],
-                                                                  adjA[0], refC[2], refC[1], refC[0]);
+                                face = new GenioTriangulationFace(grpCode, vDict[2], vDict[1], vDict[0], adjA[1], adjA[0],
+                                                                  adjA[2], refC[1], refC[0], refC[2]);
                             else
-                                face = new GenioTriangulationFace(grpCode, vDict[2], vDict[1], vDict[0], refC[2], refC[1],
-                                                                  refC[0]);
+                                face = new GenioTriangulationFace(grpCode, vDict[2], vDict[1], vDict[0], refC[1], refC[0],
+                                                                  refC[2]);
                         }
                         else
                         {
                             if (!skipAdjoining)
-                                face = new GenioTriangulationFace(grpCode, vDict[2], vDict[1], vDict[0], adjA[2], adjA[1],
-                                                                  adjA[0]);
+                                face = new GenioTriangulationFace(grpCode, vDict[2], vDict[1], vDict[0], adjA[1], adjA[0],
+                                                                  adjA[2]);
                             else
                                 face = new GenioTriangulationFace(grpCode, vDict[2], vDict[1], vDict[0]);
                         }
