@@ -141,6 +141,7 @@ namespace Autodesk.CALNORO.Data.GenIO
       // The empty fields and the trailing 2 are fixed values written for every profile;
       // localRecordCount is the doubled count from above.
       localOutputChunk.AppendFormat(
+        System.Globalization.CultureInfo.InvariantCulture,
         "{0}{1},{2},{3},,,,{4},2\r\n",
         localGenioString,
         Label,
