@@ -76,6 +76,7 @@ namespace Autodesk.CALNORO.Data.GenIO
         {
             _isValid = false;
             _errorCondition = string.Empty;
+            _angleStatement = angle;
 
             // Angles are optional data, but if they are defined they can not be empty
             if (string.IsNullOrEmpty(angle))
@@ -131,7 +132,7 @@ namespace Autodesk.CALNORO.Data.GenIO
                 throw new GenioException(Localizer.GetString("ExceptionOptionAngleMissingStatement"), GenioErrorReason.OrderParser, this);
             }
 
-            var argument = condensed.Remove(0, angle.StartsWith("017,", StringComparison.OrdinalIgnoreCase) ? 4 : 3);
+            var argument = condensed.Remove(0, condensed.StartsWith("017,", StringComparison.OrdinalIgnoreCase) ? 4 : 3);
             if (string.IsNullOrEmpty(argument))
             {
                 _errorCondition = Localizer.GetString("ErrOptionAngleCondensedToZero");
