@@ -96,6 +96,7 @@ namespace Autodesk.CALNORO.Data.GenIO
         {
             _isValid = false;
             _errorCondition = string.Empty;
+            _formatStatement = format;
 
             // All formats are required.
             if (string.IsNullOrEmpty(format))
