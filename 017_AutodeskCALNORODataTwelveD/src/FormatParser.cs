@@ -942,7 +942,12 @@ namespace Autodesk.CALNORO.Data.TwelveD
             }
             
             // Any other first character leaves BooleanValue unchanged but the token is still
-            // accepted. An empty raw value would throw here on the index.
+            // accepted. An empty raw value is reported as an unexpected token.
+            if (string.IsNullOrEmpty(token.RawValue))
+            {
+                HandleUnexpectedToken(token);
+                return null;
+            }
             switch (token.RawValue.ToUpperInvariant()[0])
             {
                 // Specified a false-like indicator
@@ -975,6 +980,11 @@ namespace Autodesk.CALNORO.Data.TwelveD
                 return null;
             }
             
+            if (string.IsNullOrEmpty(token.RawValue))
+            {
+                HandleUnexpectedToken(token);
+                return null;
+            }
             switch (token.RawValue.ToUpperInvariant()[0])
             {
                 // Specified a left-like indicator
