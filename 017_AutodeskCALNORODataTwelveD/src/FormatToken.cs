@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using System.Globalization;
 
 namespace Autodesk.CALNORO.Data.TwelveD
 {
@@ -64,7 +65,7 @@ namespace Autodesk.CALNORO.Data.TwelveD
         public bool ConvertToNumericalValue()
         {
             double result = 0;
-            if (!double.TryParse(RawValue, out result))
+            if (!double.TryParse(RawValue, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out result))
             {
                 FailedConversion = true;
                 return false;
