@@ -241,6 +241,8 @@ namespace Autodesk.CALNORO.Data.TwelveD
             _currentLine = values[3];
             _currentColumn = values[4];
             _currentPosition = values[5];
+            if (!_useMemoryTokenizer)
+                _streamReader.BaseStream.Seek(_currentPosition, SeekOrigin.Begin);
         }
 
         public void UndoNextAll()
@@ -433,7 +435,7 @@ namespace Autodesk.CALNORO.Data.TwelveD
                 {
                     _consume();
                     ch = _lookAhead(0);
-                    if (ch == '"')
+                    if (ch == '"' || ch == '\\')
                         _consume();
                     continue;
                 }
@@ -616,6 +618,8 @@ namespace Autodesk.CALNORO.Data.TwelveD
             _currentLine = currentLine;
             _currentColumn = currentColumn;
             _currentPosition = currentPosition;
+            if (!_useMemoryTokenizer)
+                _streamReader.BaseStream.Seek(_currentPosition, SeekOrigin.Begin);
 
             return result;
         }
