@@ -39,9 +39,14 @@ namespace Autodesk.CALNORO.Data.TwelveD
             get
             {
                 Ignytion.Math.Geometry2D.Boundary b = new Ignytion.Math.Geometry2D.Boundary();
-                // The boundary covers only the centre; start, end and the arc's sweep are not
-                // applied.
+                // The boundary covers the centre, start and end, and the full circle's box so
+                // that the arc's sweep is always contained.
                 b.Apply(Center);
+                b.Apply(Start);
+                b.Apply(End);
+                double r = System.Math.Abs(Radius);
+                b.Apply(new Vec3D(Center.X - r, Center.Y - r, Center.Z));
+                b.Apply(new Vec3D(Center.X + r, Center.Y + r, Center.Z));
                 return b;
             }
         }
