@@ -146,9 +146,8 @@ namespace Autodesk.CALNORO.Data.TwelveD
             int index = 0;
             foreach (var element in _elements)
             {
-                // This test leaves out IsUnavailable, which the count includes; if any valid,
-                // supported element is unavailable the array overflows and throws.
-                if (element.IsValid && element.IsSupported)
+                // This test matches the one that ValidateScannedData uses for the count.
+                if (element.IsValid && element.IsSupported && !element.IsUnavailable)
                 {
                     arr[index] = element.ListItem;
                     ++index;
@@ -259,7 +258,7 @@ namespace Autodesk.CALNORO.Data.TwelveD
 
             // if we're here then model is valid (at least some members are valid)
             // but the status is set to mixed since some members may be invalid or unsupported..etc.
-            if (InvalidElementCount + UnsupportedElementCount + UnavailableElementCount < _elements.Count)
+            if (ValidSupportedElementCount > 0)
             {
                 Status = StringModelStatus.Mixed;
             }
