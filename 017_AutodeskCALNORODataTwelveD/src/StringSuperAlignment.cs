@@ -2221,7 +2221,7 @@ namespace Autodesk.CALNORO.Data.TwelveD
             return coordinateArray;
         }
         /// <summary>
-        /// Uses the same layout as the parameterless overload, with each Z slot written as 0.0.
+        /// Uses the same layout as the parameterless overload, with each Z slot written as defaultZ.
         /// </summary>
         public override double[] GetCoordinateArray(double defaultZ)
         {
@@ -2235,7 +2235,7 @@ namespace Autodesk.CALNORO.Data.TwelveD
                 tmpIndex = newCoordIndex;
                 coordinateArray[tmpIndex] = _horizontalData.Data[i].X;
                 coordinateArray[tmpIndex + 1] = _horizontalData.Data[i].Y;
-                coordinateArray[tmpIndex + 2] = 0.0;
+                coordinateArray[tmpIndex + 2] = defaultZ;
                 newCoordIndex += 3;
             }
 
