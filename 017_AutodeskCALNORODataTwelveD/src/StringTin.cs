@@ -170,6 +170,7 @@ namespace Autodesk.CALNORO.Data.TwelveD
         {
             _faces.Clear();
             _points.Clear();
+            _colors.Clear();
             _modelNames.Clear();
             base.Cleanup();
         }
