@@ -363,10 +363,15 @@ namespace Autodesk.CALNORO.Import.Genio
 
                 // Element counts.
                 var invalidCount = model.InvalidElementCount + model.UnsupportedElementCount + model.UnavailableElementCount;
-                var availableCount = model.ValidSupportedElementCount;
-                if (!includeInvalidElements) availableCount -= model.InvalidElementCount;
-                if (!includeUnsupportedElements) availableCount -= model.UnsupportedElementCount;
-                if (!includeUnavailableElements) availableCount -= model.UnavailableElementCount;
+                var availableCount = 0;
+                for (var elementIndex = 0; elementIndex < model.ElementCount; elementIndex++)
+                {
+                    var element = model[elementIndex];
+                    if (!element.IsValid && !includeInvalidElements) continue;
+                    if (!element.IsSupported && !includeUnsupportedElements) continue;
+                    if (element.IsUnavailable && !includeUnavailableElements) continue;
+                    availableCount++;
+                }
 
                 // Model item.
                 models[index] = new ListViewItem(model.Name);
