@@ -504,7 +504,9 @@ namespace VelmeNex
                         objNode.AppendChild(propertyNode);
                         object value = property.GetValue(obj, null);
                         if (null != value)
-                            propertyNode.AppendChild(SerializeProperty(document, value));
+                            propertyNode.AppendChild(IsConvertible(property.PropertyType)
+                                ? SerializeProperty(document, value)
+                                : SerializeObject(document, value));
                     }
                 }
 
