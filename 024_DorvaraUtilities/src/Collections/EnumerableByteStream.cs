@@ -64,7 +64,8 @@ namespace Dorvara.Utilities.Collections
 			{
 				if(list != null)
 					position = value;
-				throw new NotSupportedException();
+				else
+					throw new NotSupportedException();
 			}
 		}
 
@@ -75,10 +76,17 @@ namespace Dorvara.Utilities.Collections
 			Contract.CheckArgument(offset + count <= buffer.Length, "offset + count must be less than or equal to buffer.Length");
 
 			int i;
+			if(list != null)
+			{
+				for(i = 0; i < count && position < list.Count; i++)
+					buffer[offset + i] = list[(int)position++];
+				return i;
+			}
 			// Stops at count or at the end of the enumeration, so a result below count, down to 0,
 			// marks the end.
 			for(i = 0; i < count && iterator.MoveNext(); i++)
 				buffer[offset + i] = iterator.Current;
+			position += i;
 			return i;
 		}
 
@@ -97,7 +105,7 @@ namespace Dorvara.Utilities.Collections
 					newPosition = position + offset;
 					break;
 				case SeekOrigin.End:
-					newPosition = Length - offset;
+					newPosition = Length + offset;
 					break;
 				default: 
 					throw new ArgumentException("origin");
