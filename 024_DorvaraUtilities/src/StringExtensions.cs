@@ -65,7 +65,9 @@ namespace Dorvara.Utilities
  
 		public static int SHA1Hash([NotNull] Stream stream)
 		{
-			var hash = Sha1.ComputeHash(stream);
+			byte[] hash;
+			lock (Sha1)
+				hash = Sha1.ComputeHash(stream);
 			int result = 0;
 			for (int i = 0; i < hash.Length; ++i)
 				result ^= hash[i] << ((i % sizeof(int)) * 8);
