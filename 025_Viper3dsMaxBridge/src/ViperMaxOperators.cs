@@ -2701,7 +2701,7 @@ namespace Viper3dsMaxBridge
                 {
                     // Each frame is wrapped in the geometry-offset transforms, so the frames are
                     // given in graphics space rather than centre-of-mass space.
-                    var cn = new Constraint { ConstraintType = Constraint.Type.Generic6Dof, NumBodies = 2, Rb1 = rigidBody1, Frame1 = (BulletToXnaMatrix(rigidBody2.BsGeomOffsetTransformInv)  * frame1) * BulletToXnaMatrix(rigidBody1.BsGeomOffsetTransform), Rb2 = rigidBody2, Frame2 = (BulletToXnaMatrix(rigidBody1.BsGeomOffsetTransformInv) * frame2) * BulletToXnaMatrix(rigidBody2.BsGeomOffsetTransform), RotationOrder = rotationOrder };
+                    var cn = new Constraint { ConstraintType = Constraint.Type.Generic6Dof, NumBodies = 2, Rb1 = rigidBody1, Frame1 = (BulletToXnaMatrix(rigidBody1.BsGeomOffsetTransformInv)  * frame1) * BulletToXnaMatrix(rigidBody1.BsGeomOffsetTransform), Rb2 = rigidBody2, Frame2 = (BulletToXnaMatrix(rigidBody2.BsGeomOffsetTransformInv) * frame2) * BulletToXnaMatrix(rigidBody2.BsGeomOffsetTransform), RotationOrder = rotationOrder };
                     cn.BsConstraint = new BulletSharp.Generic6DofSpring2Constraint(cn.Rb1.BsRigidBody, cn.Rb2.BsRigidBody, XnaToBulletMatrix(cn.Frame1), XnaToBulletMatrix(cn.Frame2), (BulletSharp.RotateOrder)rotationOrder);
                     return cn;
                 }
