@@ -711,7 +711,7 @@ namespace Viper3dsMaxBridge
                 }
             }
 
-            string MXSFunctionParams = parameters.Any() ? String.Join(" ", parameters.Select(p => p.InputName)) : "";
+            string MXSFunctionParams = parameters.Any() ? String.Join(" ", parameters.Select(p => ToMAXScriptIdentifier(p.InputName))) : "";
             string MXSFunctionParamDocs = String.Join("", parameters.Select(ConstructArgDoc));
             string DeclareLocals = DeclareLocal(parameters, asset.Type);
             string InitializeLocals = String.Join("", parameters.Select(p => InitializeLocal(p, asset.Type)));
@@ -1247,7 +1247,7 @@ namespace Viper3dsMaxBridge
 {0})", indent, propName, GetMcgStructName(), SanitizeStringForMaxscript(inputNode.InputName));
                     // The label is padded with two leading spaces.
                     return string.Format(@"{0}EditText {1} ""{5}{3}"" text:""{4}"" labelOnTop:true align:#center width:140
-{0}on {1} changed arg do ( mcgOps.StringParameterEdit {1} MyString )
+{0}on {1} changed arg do ( mcgOps.StringParameterEdit {1} {2} )
 {0}on {1} entered arg do (
 {0}	{2} = {1}.text
 {0}	mcgOps.StringParameterEdit {1} {2}
