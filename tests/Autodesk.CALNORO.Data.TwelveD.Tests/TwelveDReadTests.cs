@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using Autodesk.CALNORO.Data.TwelveD;
 using Ignytion.Math.Core;
 using NUnit.Framework;
@@ -15,10 +17,10 @@ namespace Autodesk.CALNORO.Data.TwelveD.Tests
             get { return Path.Combine(TestContext.CurrentContext.TestDirectory, "Data", "sample.12da"); }
         }
 
-        internal static StringModelContainer Scan(string file)
+        internal static StringModelContainer Scan(string file, bool useMemory = true)
         {
             var container = new StringModelContainer();
-            container.Reader.CreateParser(file, true, true, true, true, false, true, false, false, false, 500,
+            container.Reader.CreateParser(file, useMemory, true, true, true, false, true, false, false, false, 500,
                 0.0, 0.0, null, null, null, null, false);
             container.Scan();
             return container;
@@ -192,6 +194,65 @@ namespace Autodesk.CALNORO.Data.TwelveD.Tests
             Assert.That(kerb.ErrorCondition, Is.EqualTo("Cannot create file stream: " + file));
             var ex = Assert.Throws<TwelveDFormatException>(() => container.Reader.Parser.Tokenizer.Start(kerb.DataStartToken, kerb.DataEndToken));
             Assert.That(ex.Reason, Is.EqualTo(TwelveDFormatExceptionReason.Tokenizer));
+        }
+
+        [Test]
+        public void Read_NumbersUseThePointWhateverTheCulture()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var kerb = ReadAll<String2D>(Scan(SamplePath), "KERB1");
+                Assert.That(kerb.GetCoordinateArray(), Is.EqualTo(new[] { 100, 200, 12.5, 110, 200, 12.5, 110, 210, 12.5 }));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Test]
+        public void Scan_FileModeAndEscapedBackslashKeepEveryElement()
+        {
+            var fromFile = Scan(SamplePath, false);
+            Assert.That(fromFile.Models.Select(m => m.Name), Is.EqualTo(new[] { "Roads", "Surface" }));
+            Assert.That(fromFile.GetModel("ROADS").Elements.Select(e => e.Name), Is.EqualTo(Scan(SamplePath).GetModel("ROADS").Elements.Select(e => e.Name)));
+
+            // A name ending in an escaped backslash closes at its quote.
+            var container = ScanText("string 3d { name \"A\\\\\" data { 1 2 3 4 5 6 } }\nstring 3d { name \"B\" data { 1 2 3 4 5 6 } }");
+            Assert.That(container.Models.SelectMany(m => m.Elements).Select(e => e.Name).Last(), Is.EqualTo("B"));
+            Assert.That(container.Models.SelectMany(m => m.Elements).Count(), Is.EqualTo(2));
+        }
+
+        [Test]
+        public void EmptyClosedValue_IsABadTokenNotAnException()
+        {
+            var container = ScanText("string super { name \"S\" closed \"\" data_2d { 0 0 5 0 } }");
+            var super = ReadAll<StringSuper>(container, "S");
+
+            Assert.That(super.IsValidRead, Is.True);
+            Assert.That(super.ReadClosed, Is.False);
+            Assert.That(container.Reader.Parser.BadTokens, Is.Not.Empty);
+        }
+
+        [Test]
+        public void ValidOnlyListItems_LeaveOutUnavailableElements()
+        {
+            var roads = Scan(SamplePath).GetModel("ROADS");
+            roads.Elements[0].IsUnavailable = true;
+            roads.ValidateScannedData();
+
+            Assert.That(roads.GetElementListItems(true).Length, Is.EqualTo(6));
+        }
+
+        [Test]
+        public void ArcBoundary_ContainsStartAndEnd()
+        {
+            var box = ReadAll<StringArc>(Scan(SamplePath), "ARC1").Boundary2D;
+
+            Assert.That(new[] { box.MinX, box.MinY }, Is.All.LessThanOrEqualTo(100.0));
+            Assert.That(new[] { box.MaxX, box.MaxY }, Is.All.GreaterThanOrEqualTo(110.0));
         }
     }
 }
