@@ -159,5 +159,38 @@ namespace Autodesk.CALNORO.Import.TwelveD.Tests
             Assert.That(converter.SelectAllElements(false, false, false, true), Is.EqualTo(0));
             Assert.That(converter.Convert(), Is.Null);
         }
+        [Test]
+        public void ModelRowsCountTheListedElements()
+        {
+            var converter = OpenSample();
+
+            // ROADS: seven usable strings and one unsupported text string.
+            var roads = converter.GetModelListViewItems(false, false, false, false).Single(r => r.Text == "ROADS");
+            Assert.That(new[] { roads.SubItems[1].Text, roads.SubItems[2].Text }, Is.EqualTo(new[] { "7", "1" }));
+            roads = converter.GetModelListViewItems(true, true, true, false).Single(r => r.Text == "ROADS");
+            Assert.That(roads.SubItems[1].Text, Is.EqualTo("8"));
+        }
+
+        [Test]
+        public void TinFaceMatchingNoColourKeepsTheTinMaterial()
+        {
+            var file = Path.GetTempFileName();
+            File.WriteAllText(file, "model \"M\"\ntin { name \"T\" points { 0 0 0 1 0 0 0 1 0 1 1 0 } triangles { 1 2 3 2 4 3 } colours { road grass } }");
+            var converter = new Converter();
+            converter.Initialize();
+            converter.Initialize(file);
+            converter.ReadContent();
+            converter.DefaultMaterialId = 1;
+            converter.TinColorMaterials.Add(new MaterialExpressionPair("road", 9));
+
+            Assert.That(converter.SelectAllElements(false, false, false, true), Is.EqualTo(1));
+            converter.Read();
+            Assert.That(converter.Convert(), Is.Empty);
+            converter.Write(_vspPath);
+            File.Delete(file);
+
+            var mesh = (VesperTriangleMesh)ReadBack(_vspPath).GetElements(VesperElementType.TriangleMesh, false).Single();
+            Assert.That(mesh.Faces.Select(f => f.MaterialId), Is.EqualTo(new[] { 9, 1 }));
+        }
     }
 }
