@@ -25,7 +25,7 @@ namespace Autodesk.CALNORO.Import.LandXml
 
 		public static string GetString(string name)
 		{
-			return manager.GetString(name, CultureInfo.CurrentCulture);
+			return manager.GetString(name, CultureInfo.CurrentUICulture);
 		}
 	}
 }
