@@ -27,7 +27,7 @@ namespace Autodesk.CALNORO.Data.LandXml
     /// </summary>
     public static string GetString( string name )
     {
-      return manager.GetString( name, System.Globalization.CultureInfo.CurrentCulture );
+      return manager.GetString( name, System.Globalization.CultureInfo.CurrentUICulture );
     }
 
     static private readonly System.Resources.ResourceManager manager =
