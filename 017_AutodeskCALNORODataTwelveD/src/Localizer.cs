@@ -26,7 +26,7 @@ namespace Autodesk.CALNORO.Data.TwelveD
 
         public static string GetString(string name)
         {
-            return _manager.GetString(name, CultureInfo.CurrentCulture);
+            return _manager.GetString(name, CultureInfo.CurrentUICulture);
         }
     }
 }
