@@ -27,7 +27,7 @@ namespace Autodesk.CALNORO.Import.Genio
 		{
 			// Uses the current UI thread's culture at call time and returns null for a missing
 			// name.
-			return manager.GetString(name, CultureInfo.CurrentCulture);
+			return manager.GetString(name, CultureInfo.CurrentUICulture);
 		}
 	}
 }
