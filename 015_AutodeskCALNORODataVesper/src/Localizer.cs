@@ -24,9 +24,8 @@ namespace Autodesk.CALNORO.Data.Vesper
         /// <returns>The value for the resource, localized for the caller's current culture settings. If an appropriate resource set exists for the current culture settings, then that value is used; otherwise, the current default culture's value is used.</returns>
         public static string Get(string name)
         {
-            // Uses CurrentCulture rather than CurrentUICulture, so messages follow the formatting
-            // culture of the thread; a missing name returns null.
-            return Manager.GetString(name, CultureInfo.CurrentCulture);
+            // Uses the thread's CurrentUICulture; a missing name returns null.
+            return Manager.GetString(name, CultureInfo.CurrentUICulture);
         }
     }
 }
