@@ -53,9 +53,10 @@ namespace Autodesk.CALNORO.Import.Mx.Tests
             // Model rows: the empty model is listed only on request.
             var modelRows = converter.GetModelListViewItems(false, false, false, false);
             Assert.That(modelRows.Select(r => r.Text), Is.EqualTo(new[] { "SURVEY" }));
-            // Pinned: the valid count starts from the valid, supported elements (6) and still
-            // subtracts the invalid (1) and unsupported (1) ones the flags leave out.
-            Assert.That(modelRows[0].SubItems[1].Text, Is.EqualTo("4"));
+            // The valid count is the number of elements the same flags list: the 6 valid,
+            // supported ones here, or all 8 when every flag is set.
+            Assert.That(modelRows[0].SubItems[1].Text, Is.EqualTo("6"));
+            Assert.That(converter.GetModelListViewItems(true, true, true, false)[0].SubItems[1].Text, Is.EqualTo("8"));
             Assert.That(modelRows[0].SubItems[2].Text, Is.EqualTo("2"));
             Assert.That(converter.GetModelListViewItems(false, false, false, true).Length, Is.EqualTo(2));
 
