@@ -15,7 +15,8 @@ namespace Autodesk.CALNORO.Data.Mx
     {
         /// <summary>
         /// One record spans ten stored values: four doubles, two 8-byte ASCII fields and one
-        /// 16-byte ASCII field, so the 16-byte field counts as two value slots.
+        /// 16-byte ASCII field, so the 16-byte field counts as two value slots; the last two slots
+        /// are not used.
         /// </summary>
         public struct Record
         {
@@ -161,6 +162,8 @@ namespace Autodesk.CALNORO.Data.Mx
                     record.SurveyPoint = asciiEncoding.GetString(fileReader.ReadBytes(8));
                     record.FeatureCode = asciiEncoding.GetString(fileReader.ReadBytes(8));
                     record.CadastralPoint = asciiEncoding.GetString(fileReader.ReadBytes(16));
+                    // The last two value slots of the record are read and dropped to stay aligned.
+                    fileReader.ReadBytes(16);
 
                     // Append the record to the records collection.
                     _records.Add(record);
