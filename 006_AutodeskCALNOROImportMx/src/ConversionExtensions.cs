@@ -101,12 +101,12 @@ namespace Autodesk.CALNORO.Import.Mx
                 // change the sign of the cross product.
                 if (ReverseFaceOrder(elm.Points[face.IndexA], elm.Points[face.IndexB], elm.Points[face.IndexC]))
                 {
-                    // When a face is reversed, its references are reversed too so that each one
-                    // stays with its vertex.
+                    // When a face is reversed, its edge references are reordered too so that each
+                    // one stays with its edge.
                     mesh.Faces.Add(new VesperTriangleFace(face.IndexC, face.IndexB, face.IndexA, materialId));
-                    references.References.Add(face.ReferenceC);
                     references.References.Add(face.ReferenceB);
                     references.References.Add(face.ReferenceA);
+                    references.References.Add(face.ReferenceC);
                 }
                 else
                 {
