@@ -100,9 +100,9 @@ namespace Autodesk.CALNORO.Import.Genio
                 if (ReverseFaceOrder(elm.Points[face.IndexA], elm.Points[face.IndexB], elm.Points[face.IndexC]))
                 {
                     mesh.Faces.Add(new VesperTriangleFace(face.IndexC, face.IndexB, face.IndexA, materialId));
-                    references.References.Add(face.ReferenceC);
                     references.References.Add(face.ReferenceB);
                     references.References.Add(face.ReferenceA);
+                    references.References.Add(face.ReferenceC);
                 }
                 else
                 {
