@@ -86,6 +86,109 @@ namespace Autodesk.CALNORO.Import.Mx.Tests
             }
         }
 
+        private static string WriteChunks(byte[] data)
+        {
+            var path = Path.Combine(Path.GetTempPath(), "mx-" + System.Guid.NewGuid() + ".mx");
+            File.WriteAllBytes(path, data);
+            return path;
+        }
+
+        private static byte[] CadastreRecord(int n)
+        {
+            var stream = new MemoryStream();
+            var writer = new BinaryWriter(stream);
+            foreach (var value in new[] { 100.0 + n, 200.0 + n, 10.0 + n, 0.5 * n })
+                writer.Write(value);
+            writer.Write(System.Text.Encoding.ASCII.GetBytes("SP00000" + n + "FC00000" + n + "CADASTRALPOINT0" + n + "unusedslots8and9"));
+            return stream.ToArray();
+        }
+
+        [Test]
+        public void ReadsCadastreRecordsInOneChunkAndAcrossChunks()
+        {
+            var records = Enumerable.Range(1, 3).SelectMany(CadastreRecord).ToArray();
+            Assert.That(records.Length, Is.EqualTo(3 * 80));
+
+            // Two records at the start of one chunk; three records of which the first 15 values
+            // fill the end of chunk 1 and the other 15 start chunk 2.
+            var data = new byte[2 * 2016];
+            System.Array.Copy(records, 0, data, 0, 160);
+            var single = new MxCadastreString("CAD1", 0, 2, 1, 1, 1, 0, "");
+            var spanning = new MxCadastreString("CAD2", 0, 3, 1, 1, 471, 0, "");
+            var data2 = new byte[2 * 2016];
+            System.Array.Copy(records, 0, data2, 1880, 120);
+            System.Array.Copy(records, 120, data2, 2016, 120);
+
+            foreach (var pair in new[] { System.Tuple.Create(single, data), System.Tuple.Create(spanning, data2) })
+            {
+                var path = WriteChunks(pair.Item2);
+                try
+                {
+                    using (var stream = new FileStream(path, FileMode.Open, FileAccess.Read))
+                    using (var reader = new BinaryReader(stream))
+                        pair.Item1.Read(stream, reader);
+                    var last = pair.Item1[pair.Item1.NumRecords - 1];
+                    var n = pair.Item1.NumRecords;
+                    Assert.That(last.Vector, Is.EqualTo(new Vec3D(100.0 + n, 200.0 + n, 10.0 + n)), pair.Item1.Name);
+                    Assert.That(new[] { last.SurveyPoint, last.FeatureCode, last.CadastralPoint },
+                        Is.EqualTo(new[] { "SP00000" + n, "FC00000" + n, "CADASTRALPOINT0" + n }), pair.Item1.Name);
+                }
+                finally
+                {
+                    File.Delete(path);
+                }
+            }
+        }
+
+        [Test]
+        public void OptimizedTriangleReadKeepsDistinctVerticesAndEdgeDataOnTheirEdges()
+        {
+            var data = new byte[2016];
+            var writer = new BinaryWriter(new MemoryStream(data));
+            // Triangle 0 runs clockwise; triangle 1 has two vertices whose digits join to the same text.
+            foreach (var value in new[] { 0.0, 0, 1, 0, 10, 1, 10, 0, 1 })
+                writer.Write(value);
+            writer.Seek(136, SeekOrigin.Begin);
+            foreach (var value in new[] { 1.0, 23, 4, 12, 3, 4, 5, 50, 4 })
+                writer.Write(value);
+            writer.Seek(1376, SeekOrigin.Begin);
+            foreach (var adjoining in new[] { 11, 12, 13 })
+                writer.Write(adjoining);
+            writer.Seek(1376 + 36, SeekOrigin.Begin);
+            writer.Write(System.Text.Encoding.ASCII.GetBytes("E_ABE_BCE_CAROAD"));
+            writer.Seek(1376 + 64 + 48, SeekOrigin.Begin);
+            writer.Write(System.Text.Encoding.ASCII.GetBytes("ROAD"));
+
+            var path = WriteChunks(data);
+            try
+            {
+                var triangulation = new MxTriangulation("TRIN", 0, 2, 1, 1, 1, 0, "");
+                using (var stream = new FileStream(path, FileMode.Open, FileAccess.Read))
+                using (var reader = new BinaryReader(stream))
+                    triangulation.ReadOptimized(stream, reader, false, false, false, (name, current, total) => { });
+
+                Assert.That(triangulation.Points.Count, Is.EqualTo(6));
+                // Turned round to C-B-A: edge C-B was B-C, edge B-A was A-B, edge A-C was C-A.
+                var face = triangulation.Faces[0];
+                Assert.That(new[] { face.IndexA, face.IndexB, face.IndexC }, Is.EqualTo(new[] { 2, 1, 0 }));
+                Assert.That(new[] { face.ReferenceA, face.ReferenceB, face.ReferenceC }, Is.EqualTo(new[] { "E_BC", "E_AB", "E_CA" }));
+                Assert.That(new[] { face.AdjoiningA, face.AdjoiningB, face.AdjoiningC }, Is.EqualTo(new[] { 12, 11, 13 }));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Test]
+        public void DecemberTimeStampKeepsItsYear()
+        {
+            // Period 408 is the twelfth month of the 34th year after 1988, like 397 to 407 before it.
+            var model = new MxModel("M", 1, 1, 408153600, 0);
+            Assert.That(model.TimeStampDelimitedString, Is.EqualTo("2022$12$15$10$0$0"));
+            Assert.That(new MxModel("M", 1, 1, 407153600, 0).TimeStampDelimitedString, Is.EqualTo("2022$11$15$10$0$0"));
+        }
+
         [Test]
         public void FileThatIsNotMxRaisesMxException()
         {
