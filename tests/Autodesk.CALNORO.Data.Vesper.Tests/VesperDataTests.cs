@@ -226,5 +226,23 @@ namespace Autodesk.CALNORO.Data.Vesper.Tests
             Assert.That(ex.InnerException.Message, Is.EqualTo("Error reading TriangleMesh."));
             Assert.That(ex.InnerException.InnerException, Is.InstanceOf<EndOfStreamException>());
         }
+
+        [Test]
+        public void SourceElementsStoreTheirChunkLength()
+        {
+            foreach (var doublePrecision in new[] { true, false })
+            {
+                foreach (VesperElement source in new VesperElement[] { new VesperInfoXmlSource("site.xml", "/data"), new VesperInfoTwelveDSource("site.12da", "/data") })
+                {
+                    source.Elements.Add(new VesperInfoSceneShift(-1000, -2000));
+                    var stream = new MemoryStream();
+                    source.Write(new BinaryWriter(stream), doublePrecision);
+                    var lengthSize = doublePrecision ? 8 : 4;
+                    stream.Position = 0;
+                    var reader = new BinaryReader(stream);
+                    Assert.That(doublePrecision ? reader.ReadInt64() : reader.ReadInt32(), Is.EqualTo(stream.Length - lengthSize), source.ElementType.ToString());
+                }
+            }
+        }
     }
 }

@@ -43,6 +43,20 @@ namespace Autodesk.CALNORO.Data.Vesper.Tests
             Assert.That(Corners(flipped.Faces), Is.EqualTo(new[] { new[] { 2, 1, 0, 2 }, new[] { 1, 2, 3, 2 } }));
         }
 
+        [Test]
+        public void FromSurfacePoints_KeepsPointsWhoseDigitsJoinAlike()
+        {
+            // (1, 23, 4) and (12, 3, 4) give the same digits when joined, as do u,v (1, 23) and (12, 3).
+            var soup = new double[] { 1, 23, 4,   12, 3, 4,   5, 50, 4 };
+            var mesh = new VesperTriangleMesh();
+            Assert.That(mesh.FromSurfacePoints(soup, 1, 0, 0), Is.EqualTo(3));
+
+            var textured = new VesperTriangleMesh();
+            textured.FromSurfacePoints(soup, 1, 1, 1, 0, 0);
+            Assert.That(textured.Vertices.Count, Is.EqualTo(3));
+            Assert.That(textured.TextureVertices.Count, Is.EqualTo(3));
+        }
+
         private static List<int[]> Corners(IList<VesperTriangleFace> faces)
         {
             var list = new List<int[]>();
