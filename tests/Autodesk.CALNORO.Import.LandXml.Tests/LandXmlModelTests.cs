@@ -10,6 +10,23 @@ namespace Autodesk.CALNORO.Import.LandXml.Tests
     public class LandXmlModelTests
     {
         [Test]
+        public void ResolvePointReferences_ResolvesASelectedGroupUnderAnUnselectedParent()
+        {
+            var content = new LandXmlContent();
+            content.PointBag["BM1"] = new Vec3D(1, 2, 3);
+            var parent = new LandXmlCgPoints { Name = "A" };
+            var child = new LandXmlCgPoints { Name = "B", Parent = parent, IsSelected = true };
+            var childPoint = new LandXmlCgPoint("", "", "", "bm1");
+            child.Points.Add(childPoint);
+            parent.CgPoints.Add(child);
+            content.CgPoints.Add(parent);
+
+            content.ResolvePointReferences();
+
+            Assert.That(childPoint.Coordinate, Is.EqualTo(new Vec3D(1, 2, 3)));
+        }
+
+        [Test]
         public void ResolvePointReferences_UsesUpperCaseIdsAndOnlySelectedElements()
         {
             var content = new LandXmlContent();
