@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Text;
 
 namespace Autodesk.CALNORO.Data.GenIO
@@ -84,6 +85,7 @@ namespace Autodesk.CALNORO.Data.GenIO
 
       // L carries the in-spiral and T the out-spiral; the A parameters are never written.
       localOutputChunk.AppendFormat(
+        CultureInfo.InvariantCulture,
         "301,{0},{1}E,RA={2},L{3}={4},T{5}={6}\r\n",
         index,
         GetHandChar(ArcIsClockwise),
