@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Text;
 
 namespace Autodesk.CALNORO.Data.GenIO
@@ -135,6 +136,7 @@ namespace Autodesk.CALNORO.Data.GenIO
       }
 
       localOutputChunk.AppendFormat(
+        CultureInfo.InvariantCulture,
         "301,{0},{1}L,X2={2},Y2={3},RA={4},\r\n",
         index,
         GetHandChar(Arc1IsClockwise),
@@ -142,12 +144,14 @@ namespace Autodesk.CALNORO.Data.GenIO
         Arc1EndNorthing,
         localRadius1);
       localOutputChunk.AppendFormat(
+        CultureInfo.InvariantCulture,
         "305,L{0}={1}\r\n",
         GetSpiralTypeChar(_spiral1Type),
         Spiral1Length);
       // The second arc has no coordinates; its placement relies on the first arc's end point and
       // the spirals.
       localOutputChunk.AppendFormat(
+        CultureInfo.InvariantCulture,
         "301,{0},{1}E,RA={2},L{3}={4},T{5}={6}\r\n",
         index,
         GetHandChar(Arc2IsClockwise),
