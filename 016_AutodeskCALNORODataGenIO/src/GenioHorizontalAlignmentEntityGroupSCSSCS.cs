@@ -118,13 +118,13 @@ namespace Autodesk.CALNORO.Data.GenIO
 
             // The trailing comma after RA is part of the record, and the 305 line that follows
             // continues this 301 record.
-            stringBuilder.AppendFormat("301,{0},{1}L,X2={2},Y2={3},RA={4},\r\n", index, GetHandChar(Arc1IsClockwise), Arc1EndEasting, Arc1EndNorthing, radiusArc1);
+            stringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "301,{0},{1}L,X2={2},Y2={3},RA={4},\r\n", index, GetHandChar(Arc1IsClockwise), Arc1EndEasting, Arc1EndNorthing, radiusArc1);
             // Spiral 1 is tagged L and spiral 2 is tagged T, each prefixed with the character
             // GetSpiralTypeChar returns for its type.
-            stringBuilder.AppendFormat("305,L{0}={1},T{2}={3}\r\n", GetSpiralTypeChar(_spiral1Type), Spiral1Length, GetSpiralTypeChar(_spiral2Type), Spiral2Length);
+            stringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "305,L{0}={1},T{2}={3}\r\n", GetSpiralTypeChar(_spiral1Type), Spiral1Length, GetSpiralTypeChar(_spiral2Type), Spiral2Length);
             // The same index is used again, so both arcs of the group are written under one record
             // number.
-            stringBuilder.AppendFormat("301,{0},{1}E,RA={2},L{3}={4},T{5}={6}\r\n", index, GetHandChar(Arc2IsClockwise), radiusArc2, GetSpiralTypeChar(_spiral3Type), Spiral3Length, GetSpiralTypeChar(_spiral4Type), Spiral4Length);
+            stringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "301,{0},{1}E,RA={2},L{3}={4},T{5}={6}\r\n", index, GetHandChar(Arc2IsClockwise), radiusArc2, GetSpiralTypeChar(_spiral3Type), Spiral3Length, GetSpiralTypeChar(_spiral4Type), Spiral4Length);
             
             // Neighbours may add lines that belong to this record, so their additions are appended
             // after this entity's own lines and before the case is applied.
