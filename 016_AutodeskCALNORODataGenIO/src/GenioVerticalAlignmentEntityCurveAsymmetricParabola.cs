@@ -34,13 +34,13 @@ namespace Autodesk.CALNORO.Data.GenIO
             // rely on the previous entity's end point.
             if (previousEntity == null)
             {
-                stringBuilder.AppendFormat("{0},{1},{2},,,{3},{4},0.000\r\n", indentSpace, Station[0], Elevation[0], HighLowPointStation, HighLowPointElevation);
-                stringBuilder.AppendFormat("{0},,,,,{1},{2},{3}\r\n", indentSpace, Station[1], Elevation[1], Grade[1]);
+                stringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "{0},{1},{2},,,{3},{4},0.000\r\n", indentSpace, Station[0], Elevation[0], HighLowPointStation, HighLowPointElevation);
+                stringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "{0},,,,,{1},{2},{3}\r\n", indentSpace, Station[1], Elevation[1], Grade[1]);
             }
             else
             {
-                stringBuilder.AppendFormat("{0},,,,,{1},{2},0.000\r\n", indentSpace, HighLowPointStation, HighLowPointElevation);
-                stringBuilder.AppendFormat("{0},,,,,{1},{2},{3}\r\n", indentSpace, Station[1], Elevation[1], Grade[1]);
+                stringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "{0},,,,,{1},{2},0.000\r\n", indentSpace, HighLowPointStation, HighLowPointElevation);
+                stringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "{0},,,,,{1},{2},{3}\r\n", indentSpace, Station[1], Elevation[1], Grade[1]);
             }
 
             return stringBuilder.ToString();
