@@ -42,11 +42,11 @@ namespace Autodesk.CALNORO.Data.GenIO
             // fixed, as well as when there is no previous entity.
             if ((previousEntity == null) || ((_constraintType == GenioVerticalAlignmentEntityConstraintType.Fixed) && (previousEntity._constraintType == GenioVerticalAlignmentEntityConstraintType.Fixed)))
             {
-                stringBuilder.AppendFormat("{0}{1},{2},{3},,,{4},{5}\r\n", indentSpace, radiusOut, Station[0], Elevation[0], Station[1], Elevation[1]);
+                stringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},{2},{3},,,{4},{5}\r\n", indentSpace, radiusOut, Station[0], Elevation[0], Station[1], Elevation[1]);
             }
             else
             {
-                stringBuilder.AppendFormat("{0}{1},,,,,{2},{3}\r\n", indentSpace, radiusOut, Station[1], Elevation[1]);
+                stringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "{0}{1},,,,,{2},{3}\r\n", indentSpace, radiusOut, Station[1], Elevation[1]);
             }
 
             return stringBuilder.ToString();
