@@ -26,11 +26,11 @@ namespace Autodesk.CALNORO.Data.GenIO
             {
                 // The leading 0 fills the radius field that the curves use, so a grade is written
                 // as a curve of zero radius.
-                stringBuilder.AppendFormat("{0}0,{1},{2},,,{3},{4}\r\n", indentSpace, Station[0], Elevation[0], Station[1], Elevation[1]);
+                stringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "{0}0,{1},{2},,,{3},{4}\r\n", indentSpace, Station[0], Elevation[0], Station[1], Elevation[1]);
             }
             else
             {
-                stringBuilder.AppendFormat("{0}0,,,,,{1},{2}\r\n", indentSpace, Station[1], Elevation[1]);
+                stringBuilder.AppendFormat(System.Globalization.CultureInfo.InvariantCulture, "{0}0,,,,,{1},{2}\r\n", indentSpace, Station[1], Elevation[1]);
             }
 
             return stringBuilder.ToString();
