@@ -436,13 +436,11 @@ namespace Autodesk.CALNORO.Data.GenIO
 
             for (int x = 0; x < _records.Count; x++)
             {
-                // Each record line is written as two D-exponent fields with no separator, ended by
-                // LF only.
-                sb.AppendFormat("{0}{1}\n", GenioFormatter.AsD2317(_records[x].X), GenioFormatter.AsD2317(_records[x].Y));
+                // Each record line is written as two D-exponent fields with no separator.
+                sb.AppendFormat("{0}{1}\r\n", GenioFormatter.AsD2317(_records[x].X), GenioFormatter.AsD2317(_records[x].Y));
             }
 
-            // A zero X/Y pair ends the string on output. Unlike the record lines, this line ends
-            // with CR LF.
+            // A zero X/Y pair ends the string on output.
             sb.Append("0.00000000000000000D+000.00000000000000000D+00\r\n");
             return sb.ToString();
         }
