@@ -196,10 +196,10 @@ namespace Autodesk.CALNORO.Data.GenIO
                 // Always apply origin overrides if specified.
                 if (LocalStringOption.IsUsingOrigin)
                 {
-                    // The origin shift applies to every stored record, including records that
-                    // carry discontinuity designations.
-                    rec.X += LocalStringOption.OriginX;
-                    rec.Y += LocalStringOption.OriginY;
+                    // The shift keeps the sign of each coordinate, since discontinuities are read
+                    // from those signs afterwards.
+                    rec.X = rec.X < 0 ? rec.X - LocalStringOption.OriginX : rec.X + LocalStringOption.OriginX;
+                    rec.Y = rec.Y < 0 ? rec.Y - LocalStringOption.OriginY : rec.Y + LocalStringOption.OriginY;
                 }
 
                 // Expand capacity as we fill it.
