@@ -214,11 +214,11 @@ namespace Autodesk.CALNORO.Data.GenIO
                 theRecord.Bearing = Conversion.GetGenioDouble(fields[i++].Trim());
 
                 // Only X and Y are shifted; Z, offset and bearing are kept as read. For example,
-                // with the origin at (10, 20), the point (-1, 4) becomes (9, 24).
+                // with the origin at (10, 20), the point (-1, 4) becomes (-11, 24).
                 if (LocalStringOption.IsUsingOrigin)
                 {
-                    theRecord.Vector.X += LocalStringOption.OriginX;
-                    theRecord.Vector.Y += LocalStringOption.OriginY;
+                    theRecord.Vector.X = theRecord.Vector.X < 0 ? theRecord.Vector.X - LocalStringOption.OriginX : theRecord.Vector.X + LocalStringOption.OriginX;
+                    theRecord.Vector.Y = theRecord.Vector.Y < 0 ? theRecord.Vector.Y - LocalStringOption.OriginY : theRecord.Vector.Y + LocalStringOption.OriginY;
                 }
 
                 _records.Add(theRecord);
