@@ -28,7 +28,7 @@ namespace Autodesk.CALNORO.Data.GenIO.Tests
                 File.Delete(_path);
         }
 
-        private static GenioReader Read(string path, bool optimized = true, bool ignoreDuplicates = true)
+        private static GenioReader Read(string path, bool optimized = true, bool ignoreDuplicates = true, bool skipAdjoining = true)
         {
             var reader = new GenioReader
             {
@@ -37,7 +37,7 @@ namespace Autodesk.CALNORO.Data.GenIO.Tests
                 KeepDataInMemory = true,
                 IgnoreDuplicateStrings = ignoreDuplicates,
                 SkipNullTriangles = true,
-                SkipAdjoiningTriangleData = true,
+                SkipAdjoiningTriangleData = skipAdjoining,
                 SkipPointLabelReferences = true,
                 OptimizedTriangleReading = optimized,
             };
@@ -106,6 +106,85 @@ namespace Autodesk.CALNORO.Data.GenIO.Tests
 
             Assert.That(element.OrderOption.IsDefaultOrder, Is.False);
             Assert.That(Coordinates(element), Is.EqualTo(new[] { new Vec3D(1000, 2000, 5), new Vec3D(1010, 2010, 6) }));
+
+            // Two points per record: the order applies within each point.
+            File.WriteAllText(_path, "MODEL,ORDER\r\nGENIO\r\n001FORMAT(3D23.17)\r\n003,ORDR,4=2,2,1,3,\r\n080,S001,,7=7703\r\n" +
+                "0.20000000000000000D+040.10000000000000000D+040.50000000000000000D+01\r\n" +
+                "0.20100000000000000D+040.10100000000000000D+040.60000000000000000D+01\r\n" +
+                GenioFormatter.Terminator3D2317 + GenioFormatter.Terminator3D2317 + "999\r\nFINISH\r\n");
+
+            Assert.That(Coordinates(Read(_path).Data[0][0]), Is.EqualTo(new[] { new Vec3D(1000, 2000, 5), new Vec3D(1010, 2010, 6) }));
+        }
+
+        [Test]
+        public void OriginKeepsBreakSigns()
+        {
+            // Origin (1000, 2000); a negative X marks a start and a negative Y an end.
+            File.WriteAllText(_path, "MODEL,ORIGIN\r\nGENIO\r\n001FORMAT(3D23.17)\r\n080,F001,,5=   -1000.0,   -2000.0,7703\r\n" +
+                GenioFormatter.AsD2317(5) + GenioFormatter.AsD2317(6) + GenioFormatter.AsD2317(1) + "\r\n" +
+                GenioFormatter.AsD2317(-7) + GenioFormatter.AsD2317(8) + GenioFormatter.AsD2317(2) + "\r\n" +
+                GenioFormatter.AsD2317(9) + GenioFormatter.AsD2317(-10) + GenioFormatter.AsD2317(3) + "\r\n" +
+                GenioFormatter.Terminator3D2317 + "001FORMAT(2D23.17)\r\n080,S002,MXO,5=   -1000.0,   -2000.0,7702\r\n" +
+                GenioFormatter.AsD2317(-7) + GenioFormatter.AsD2317(8) + "\r\n" + GenioFormatter.Terminator2D2317 + "999\r\n");
+
+            var model = Read(_path).Data[0];
+
+            Assert.That(Coordinates(model[0]), Is.EqualTo(new[] { new Vec3D(1005, 2006, 1), new Vec3D(-1007, 2008, 2), new Vec3D(1009, -2010, 3) }));
+            Assert.That(model[0].Discontinuities, Is.EqualTo(new[] { GenioDiscontinuity.None, GenioDiscontinuity.Start, GenioDiscontinuity.End }));
+            Assert.That(model[1].ElementType, Is.EqualTo(GenioElementType.MXOsppString));
+            Assert.That(model[1].GetCoordinate(0).X, Is.EqualTo(-1007));
+        }
+
+        [Test]
+        public void OptimizedReadKeepsAdjoiningTrianglesOnTheirEdges()
+        {
+            var tin = new GenioTriangulation(new OptionTriangulation("090,T001,TRIN,7709,2,", 0, 0));
+            tin.AddPoint(new Vec3D(1000, 2000, 1));
+            tin.AddPoint(new Vec3D(1010, 2000, 2));
+            tin.AddPoint(new Vec3D(1010, 2010, 3));
+            tin.AddPoint(new Vec3D(1000, 2010, 4));
+            tin.AddFace(new GenioTriangulationFace("GR01", 0, 1, 2, 4, 5, 6));
+            // Clockwise: edge 0-3 has 7, edge 3-2 has 8, edge 2-0 has 9.
+            tin.AddFace(new GenioTriangulationFace("RD01", 0, 3, 2, 7, 8, 9));
+            File.WriteAllText(_path, "MODEL,TIN\r\nGENIO\r\n" + tin.GetOutputChunk(false) + "999\r\n");
+
+            var faces = ((GenioTriangulation)Read(_path, skipAdjoining: false).Data[0][0]).Faces;
+
+            // Turned round to 2-3-0, the edges 2-3, 3-0 and 0-2 keep 8, 7 and 9.
+            Assert.That(faces.Select(f => "" + f.IndexA + f.IndexB + f.IndexC + ":" + f.AdjoiningA + f.AdjoiningB + f.AdjoiningC), Is.EqualTo(new[] { "012:456", "230:879" }));
+        }
+
+        [Test]
+        public void AlignmentWritersIgnoreTheCurrentCulture()
+        {
+            var road = new GenioHorizontalAlignment { Label = "MC00", StartChainage = 12.5, StationInterval = 12.5, StationIntervalSpirals = 2.5, IsMetric = true, OutputUpperCase = true };
+            road.AddRecord(new GenioHorizontalAlignmentEntityTangent
+            {
+                ConstraintType = GenioHorizontalAlignmentEntityConstraintType.Fixed,
+                TangentConstraintType = GenioHorizontalAlignmentEntityTangentConstraintType.TwoPoints,
+                PassThroughPoint1 = new Vec3D(1000.5, 2000.25, 0),
+                PassThroughPoint2 = new Vec3D(1100.5, 2000.25, 0),
+            });
+            var profile = new GenioVerticalAlignment { Label = "MC00", ModelName = "ROAD", Chainage = new Vec2D(12.5, 112.5) };
+            profile.AddRecord(new GenioVerticalAlignmentEntityTangent { Station = new Vec2D(12.5, 112.5), Elevation = new Vec2D(10.25, 12.75) });
+            road.Profiles.Add(profile);
+
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            string invariant, comma;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
+                invariant = road.GetOutputChunk(false);
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                comma = road.GetOutputChunk(false);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            Assert.That(invariant, Does.Contain("X1=1000.5,Y1=2000.25,").And.Contain(",12.5,112.5,"));
+            Assert.That(comma, Is.EqualTo(invariant));
         }
 
         [Test]
@@ -129,6 +208,9 @@ namespace Autodesk.CALNORO.Data.GenIO.Tests
             Assert.That(Conversion.GetGenioAngleInRadians(90, degrees.AngleType), Is.EqualTo(Math.PI / 2).Within(1e-12));
             Assert.That(new OptionAngle("017 DMS", 0, 0).AngleType, Is.EqualTo(OptionAngleType.Dms));
             Assert.That(Conversion.GetGenioAngleInRadians(453000, OptionAngleType.Dms), Is.EqualTo(45.5 * Math.PI / 180).Within(1e-12));
+            Assert.That(Conversion.GetGenioAngleInRadians(-453000, OptionAngleType.Dms), Is.EqualTo(-45.5 * Math.PI / 180).Within(1e-12));
+            Assert.That(Conversion.GetGenioAngleInRadians(-300, OptionAngleType.Dms), Is.EqualTo(-0.05 * Math.PI / 180).Within(1e-12));
+            Assert.That(new OptionAngle("017 ,DEGR", 0, 0).AngleType, Is.EqualTo(OptionAngleType.Degrees));
             Assert.That(Conversion.GetGenioAngleInRadians(2450000, OptionAngleType.Quads), Is.EqualTo(0.75 * Math.PI).Within(1e-12));
 
             var unknown = new OptionAngle("017,FURL", 0, 0);
