@@ -138,6 +138,9 @@ namespace Autodesk.CALNORO.Import.Genio.Tests
             Assert.That(converter.GetElement("SURVEY", "P001").IsUnavailable, Is.True);
             Assert.That(model.InvalidElementCount, Is.EqualTo(1));
             Assert.That(model.Status, Is.EqualTo(GenioModelStatus.Mixed));
+            // The available count matches the element rows listed with the same filters.
+            Assert.That(converter.GetModelListViewItems(false, false, false, false).Single().SubItems[1].Text, Is.EqualTo("1"));
+            Assert.That(converter.GetModelListViewItems(false, false, true, false).Single().SubItems[1].Text, Is.EqualTo("2"));
 
             Assert.That(converter.SelectAllElements(false, false, false, true), Is.EqualTo(1));
             Assert.That(converter.Convert(), Is.Empty);
