@@ -74,8 +74,8 @@ namespace RevitConverter
                 normals[i + 2] = (float)n.Z;
             }
             var faces = (int[])mesh.FaceIdxArray.Clone();
-            var normalFaces = (int[])mesh.NormalFaceIndex.Clone();
-            var uvFaces = (int[])mesh.UvFaceIndex.Clone();
+            var normalFaces = (int[])mesh.NormalFaceIndex?.Clone();
+            var uvFaces = (int[])mesh.UvFaceIndex?.Clone();
             if (mirrored)
             {
                 ReverseWinding(faces);
@@ -87,6 +87,8 @@ namespace RevitConverter
 
         private static void ReverseWinding(int[] triangles)
         {
+            if (triangles == null)
+                return;
             for (int i = 0; i + 2 < triangles.Length; i += 3)
             {
                 var t = triangles[i + 1];
