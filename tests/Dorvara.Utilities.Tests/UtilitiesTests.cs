@@ -84,9 +84,21 @@ namespace Dorvara.Utilities.Tests
 			var buffer = new byte[5];
 			Assert.AreEqual(3, stream.Read(buffer, 1, 4));
 			CollectionAssert.AreEqual(new byte[] { 0, 1, 2, 3, 0 }, buffer);
-			Assert.Throws<NotSupportedException>(() => stream.Seek(0, SeekOrigin.Begin));
+			Assert.AreEqual(0, stream.Seek(0, SeekOrigin.Begin));
 
 			Assert.AreEqual(2, new[] { 5, 6, 7 }.IndexOf(x => x > 6));
+		}
+
+		[Test]
+		public void ByteStreamTracksPositionAndSeeks()
+		{
+			var stream = new EnumerableByteStream(new byte[] { 1, 2, 3, 4 });
+			var buffer = new byte[2];
+			Assert.AreEqual(2, stream.Read(buffer, 0, 2));
+			Assert.AreEqual(2, stream.Position);
+			Assert.AreEqual(1, stream.Seek(-3, SeekOrigin.End));
+			Assert.AreEqual(2, stream.Read(buffer, 0, 2));
+			CollectionAssert.AreEqual(new byte[] { 2, 3 }, buffer);
 		}
 
 		[Test]
