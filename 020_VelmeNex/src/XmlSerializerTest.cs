@@ -154,6 +154,22 @@ namespace VelmeNex
             Assert.AreEqual(DataObject.DefaultArrayValue, deserializedData[6]);
             Assert.IsNull(deserializedData[7]);
         }
+
+        public class LooseObject
+        {
+            public object Value { get; set; }
+            public int? Count { get; set; }
+        }
+
+        [Test]
+        public void TestObjectAndNullablePropertiesRoundTrip()
+        {
+            serializer.Serialize(stringBuilder, new LooseObject { Value = 2.5, Count = 7 });
+            LooseObject deserialized = (LooseObject)serializer.DeserializeXml(stringBuilder.ToString());
+
+            Assert.AreEqual(2.5, deserialized.Value);
+            Assert.AreEqual(7, deserialized.Count);
+        }
         #endregion
     }
 }
