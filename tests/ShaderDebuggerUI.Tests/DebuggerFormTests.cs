@@ -54,6 +54,25 @@ namespace ShaderDebuggerUI.Tests
 		}
 
 		[Test]
+		public void NewShadersWhileASchemeIsSelectedLeaveTheNewEntriesIntact()
+		{
+			var form = (DebuggerForm)API.CreateForm();
+			form.Shaders = new Dictionary<string, Dictionary<string, ShaderContent>> { { "Brick", Schemes("Solid", "brick solid") } };
+			form.Show();
+			var tree = (TreeView)form.Controls["mExistingShaders"];
+			var content = (RichTextBox)form.Controls["mShaderContent"];
+			tree.SelectedNode = tree.Nodes[0].Nodes[0];
+
+			var shaders = new Dictionary<string, Dictionary<string, ShaderContent>> { { "Brick", Schemes("Solid", "new solid", "Wire", "new wire") } };
+			form.Shaders = shaders;
+			tree.SelectedNode = tree.Nodes[0].Nodes[1];
+
+			Assert.AreEqual("new wire", content.Text);
+			Assert.AreEqual("new solid", shaders["Brick"]["Solid"].mCurrent);
+			form.Close();
+		}
+
+		[Test]
 		public void RemovingTheLastShaderOfAMaterialDropsTheMaterial()
 		{
 			var form = (DebuggerForm)API.CreateForm();
