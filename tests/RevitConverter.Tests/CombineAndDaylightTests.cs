@@ -54,6 +54,20 @@ namespace RevitConverter.Tests
                 Is.EqualTo("Category Name = Floors\r\nFamily Name = F\r\nType Name = Floor: A\r\n"));
             Assert.That(CombineHelper.BuildCombineData(null, meshes), Is.Null);
         }
+
+        [Test]
+        public void CopiesMeshesWithoutNormalAndUvFaceIndices()
+        {
+            var mesh = new RevitMesh("g", "Wood", new[] { 0, 1, 2 }, new double[] { 0, 0, 0, 1, 0, 0, 0, 1, 0 }, null,
+                new float[] { 0, 0, 1, 0, 0, 1 }, null, new float[] { 0, 0, 1, 0, 0, 1, 0, 0, 1 });
+
+            var copy = new RevitMesh(mesh);
+            var mirrored = Util.TransformMesh(mesh, Transform.CreateReflection(XYZ.BasisX), true);
+
+            Assert.That(new[] { copy.NormalFaceIndex, copy.UvFaceIndex, mirrored.NormalFaceIndex, mirrored.UvFaceIndex }, Is.All.Null);
+            Assert.That(copy.FaceIdxArray, Is.EqualTo(new[] { 0, 1, 2 }).And.Not.SameAs(mesh.FaceIdxArray));
+            Assert.That(mirrored.FaceIdxArray, Is.EqualTo(new[] { 0, 2, 1 }));
+        }
     }
 
     public class DaylightTests
@@ -106,6 +120,12 @@ namespace RevitConverter.Tests
             Assert.That(double.Parse(d["longitude"]), Is.EqualTo(-74).Within(1e-4));
             Assert.That(new[] { d["exposure"], d["temperature"], d["fNumber"] }, Is.EqualTo(new[] { "10", "5000", "1" }));
             Assert.That(double.Parse(d["filmSpeed"]), Is.EqualTo(0.3).Within(1e-6));
+        }
+
+        [Test]
+        public void SunWithArtificialLightGetsASkylight()
+        {
+            Assert.That(Export(false, LightingSource.InteriorSunAndArtificial)["skylight"], Is.EqualTo("1"));
         }
 
         [Test]
