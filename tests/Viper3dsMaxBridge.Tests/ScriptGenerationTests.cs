@@ -66,5 +66,15 @@ namespace Viper3dsMaxBridge.Tests
             Assert.AreEqual("'3d_box'", ViperToMAXScript.ToMAXScriptIdentifier("3d box", true));
             Assert.AreEqual("my_tool", ViperToMAXScript.ToMAXScriptIdentifier("my-tool", true));
         }
+
+        [Test]
+        public void ParameterNamesInScriptMatchTheirLocals()
+        {
+            // A script function's parameters carry the formatted names its argument array uses.
+            StringAssert.Contains("function _function my_value = (", CompileTool("Spaced_kind", "Output: MAXScript function", Param("Single", "my value")));
+            // A text parameter's edit handler hands over the parameter itself.
+            StringAssert.Contains("on label_EditText changed arg do ( mcgOps.StringParameterEdit label_EditText label )",
+                CompileTool("Text_kind", "Output: utility", Param("String", "label")));
+        }
     }
 }
