@@ -154,5 +154,20 @@ namespace Viper3dsMaxBridge.Tests
             Assert.AreEqual(8f, heightAfterOneSecond(false), 0.05f);
             Assert.AreEqual(7f, heightAfterOneSecond(true), 0.05f);
         }
+
+        /// <summary>Each 6-dof frame is placed by its own body's offset: the hanging body's offset does not move the anchor's frame.</summary>
+        [Test]
+        public void Generic6DofFramesUseOwnBodyOffsets()
+        {
+            var anchor = Node("CreateRigidBody", Node("TranslationMatrix", Node("Vector3", 0f, 0f, 10f)), Node("Vector3", 0f, 0f, 0f),
+                Node("Icosahedron", 0.5f), Node("CreateRigidBodyDynamics", 0f, 0.5f, 0f, 0f, 0f, 0f), Node("Vector3", 0f, 0f, 0f), false);
+            var hanging = Node("CreateRigidBody", Node("TranslationMatrix", Node("Vector3", 0f, 0f, 8f)), Node("Vector3", 0f, 0f, 0.5f),
+                Node("Icosahedron", 0.5f), Node("CreateRigidBodyDynamics", 1f, 0.5f, 0f, 0f, 0f, 0f), Node("Vector3", 0f, 0f, 0f), false);
+            var constraint = Node("CreateGeneric6DofConstraint", anchor, Node("TranslationMatrix", Node("Vector3", 0f, 0f, -1f)),
+                hanging, Node("TranslationMatrix", Node("Vector3", 0f, 0f, 1f)), 0);
+            var world = Node("AddConstraint", Node("AddRigidBody", Node("AddRigidBody", Node("CreateWorld", 0), anchor), hanging), constraint);
+            var stepped = Node("StepSimulation", Node("SetGravity", world, Node("Vector3", 0f, 0f, -10f)), 4800);
+            Assert.AreEqual(8f, ((Matrix)Eval(Node("GetRigidBodyWorldTransform", stepped, Node("GetRigidBodyByIndex", stepped, 1)))).Translation.Z, 0.05f);
+        }
     }
 }
