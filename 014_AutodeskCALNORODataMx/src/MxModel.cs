@@ -829,11 +829,9 @@ namespace Autodesk.CALNORO.Data.Mx
 
 
 
-            // When the faults sum to the element count or more without any single all-case, the
-            // status is left as set before this call or as AllInvalid.
-            if (this.InvalidElementCount +
-                this.UnsupportedElementCount +
-                this.UnavailableElementCount < this._elements.Count)
+            // Mixed as soon as one element is valid, supported and available, also when other
+            // elements count in more than one fault.
+            if (this.ValidSupportedElementCount > 0)
             {
 
                 this._status = MxModelStatus.Mixed;
