@@ -408,9 +408,9 @@ namespace Autodesk.CALNORO.Data.GenIO
                 return IsValid;
             }
 
-            // Mixed keeps _isValid true; with more invalid and unsupported than elements, the
-            // status from an earlier check or run stays.
-            if ((InvalidElementCount + UnsupportedElementCount) < _elements.Count)
+            // Mixed keeps _isValid true; it is set as soon as one element is valid, supported and
+            // available, also when other elements count in more than one fault.
+            if (ValidSupportedElementCount > 0)
             {
                 _status = GenioModelStatus.Mixed;
             }
