@@ -2205,16 +2205,14 @@ namespace Autodesk.CALNORO.Data.TwelveD
         public override double[] GetCoordinateArray()
         {
             double[] coordinateArray = new double[(_horizontalData.Data.Count * 3)];
-            int tmpIndex;
             int i = 0;
             int newCoordIndex = 0;
 
             for (; i < _horizontalData.Data.Count; ++i)
             {
-                tmpIndex = newCoordIndex;
-                coordinateArray[tmpIndex] = _horizontalData.Data[i].X;
-                coordinateArray[tmpIndex + 1] = _horizontalData.Data[i].Y;
-                coordinateArray[tmpIndex + 2] = 0.0;
+                coordinateArray[newCoordIndex] = _horizontalData.Data[i].X;
+                coordinateArray[newCoordIndex + 1] = _horizontalData.Data[i].Y;
+                coordinateArray[newCoordIndex + 2] = 0.0;
                 newCoordIndex += 3;
             }
 
@@ -2226,16 +2224,14 @@ namespace Autodesk.CALNORO.Data.TwelveD
         public override double[] GetCoordinateArray(double defaultZ)
         {
             double[] coordinateArray = new double[(_horizontalData.Data.Count * 3)];
-            int tmpIndex;
             int i = 0;
             int newCoordIndex = 0;
 
             for (; i < _horizontalData.Data.Count; ++i)
             {
-                tmpIndex = newCoordIndex;
-                coordinateArray[tmpIndex] = _horizontalData.Data[i].X;
-                coordinateArray[tmpIndex + 1] = _horizontalData.Data[i].Y;
-                coordinateArray[tmpIndex + 2] = defaultZ;
+                coordinateArray[newCoordIndex] = _horizontalData.Data[i].X;
+                coordinateArray[newCoordIndex + 1] = _horizontalData.Data[i].Y;
+                coordinateArray[newCoordIndex + 2] = defaultZ;
                 newCoordIndex += 3;
             }
 
