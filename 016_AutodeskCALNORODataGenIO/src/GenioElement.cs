@@ -490,7 +490,7 @@ namespace Autodesk.CALNORO.Data.GenIO
                 int fieldIndex = 0;
 
                 // Starting a new vertex.
-                int formattedField = (0);
+                int formattedField = 0;
 
                 // A record can span several lines. Blank lines are skipped, and reaching the end
                 // of the file mid-record throws.
@@ -579,7 +579,7 @@ namespace Autodesk.CALNORO.Data.GenIO
                 int fieldIndex = 0;
 
                 // Starting a new vertex.
-                int formattedField = (0);
+                int formattedField = 0;
                 bool lastLine = false;
 
                 while (fieldIndex != rawFieldCount)
@@ -668,7 +668,7 @@ namespace Autodesk.CALNORO.Data.GenIO
             while (!done)
             {
                 int fieldIndex = 0;
-                int formattedField = (0);
+                int formattedField = 0;
                 bool lastLineRead = false;
 
                 // Continue reading until a full vertex is produced or end of string encountered.
