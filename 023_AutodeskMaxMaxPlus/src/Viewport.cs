@@ -80,9 +80,9 @@ namespace Autodesk.Max.MaxPlus
         {
             // The returned point is wrapped with ownership, so the caller's Dispose of it releases
             // the native result.
-            Point3 tmp = new Point3(MaxPlusPINVOKE.Viewport_GetPointOnCP(swigCPtr, IPoint2.getCPtr(ps)), true);
+            Point3 ret = new Point3(MaxPlusPINVOKE.Viewport_GetPointOnCP(swigCPtr, IPoint2.getCPtr(ps)), true);
             if (MaxPlusPINVOKE.SWIGPendingException.Pending) throw MaxPlusPINVOKE.SWIGPendingException.Retrieve();
-            return tmp;
+            return ret;
         }
         
         /// <summary>
