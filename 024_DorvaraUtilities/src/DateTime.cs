@@ -53,7 +53,7 @@ namespace Dorvara.Utilities
 		public static System.DateTime GetLastSecondOfTheWeek(System.DateTime date)
 		{
 			var result = GetLastSecondOfTheDay(date);
-			result = result.AddDays((int)7 - ((date.DayOfWeek == DayOfWeek.Sunday) ? 7 : (int)date.DayOfWeek));
+			result = result.AddDays(7 - ((date.DayOfWeek == DayOfWeek.Sunday) ? 7 : (int)date.DayOfWeek));
 			return result;
 		}
  
@@ -153,7 +153,7 @@ namespace Dorvara.Utilities
  
 		public static System.DateTime GetEndOfWeek(System.DateTime date)
 		{
-			var result = date.AddDays((int)7 - ((date.DayOfWeek == DayOfWeek.Sunday) ? 7 : (int)date.DayOfWeek));
+			var result = date.AddDays(7 - ((date.DayOfWeek == DayOfWeek.Sunday) ? 7 : (int)date.DayOfWeek));
 			return result;
 		}
 	}
