@@ -61,10 +61,9 @@ namespace Dorvara.Utilities.Marshaling {
 		public static NativeValueProperty<T> Create<TManaged>(NativeWrapper<TManaged> wrapper, string fieldName, bool readOnly) {
 			// Only the computed field address is kept, not the wrapper. The wrapper's memory must
 			// therefore stay valid for as long as this property is used.
-			var propertyType = new NativeValueProperty<T>(
+			return new NativeValueProperty<T>(
 				wrapper.NativePointer.OffsetOf<TManaged>(fieldName),
 				readOnly);
-			return propertyType;
 		}
 
 		public T Value {

@@ -350,10 +350,9 @@ namespace Dorvara.Utilities.Marshaling {
 		/// </summary>
 		/// <typeparam name="TManaged">A proxy type of the true underlying native structure.</typeparam>
 		public static NativeWrapperProperty<T> Create<TManaged>(NativeWrapper<TManaged> wrapper, string fieldName, bool readOnly) {
-			var propertyType = new NativeWrapperProperty<T>(
+			return new NativeWrapperProperty<T>(
 				wrapper.NativePointer.OffsetOf<TManaged>(fieldName),
 				readOnly);
-			return propertyType;
 		}
 
 		public T Value {
