@@ -105,13 +105,13 @@ namespace Dorvara.Utilities
  
 		public static string GetValidFilePath(string arbitraryString)
 		{
-			var charArray = new StringBuilder(arbitraryString);
-			for (int i = 0; i < charArray.Length; ++i)
+			var builder = new StringBuilder(arbitraryString);
+			for (int i = 0; i < builder.Length; ++i)
 			{
-				if (InvalidFileNameChars.Contains(charArray[i]))
-					charArray[i] = '_';
+				if (InvalidFileNameChars.Contains(builder[i]))
+					builder[i] = '_';
 			}
-			return charArray.ToString();
+			return builder.ToString();
 		}
  
 		[NotNull]
