@@ -636,14 +636,13 @@ namespace Autodesk.ViperGeometry3D
 
             public static IArray<Vector3> MeshVertices(TriMesh mesh)
             {
-                // The cast to object compares the reference directly, skipping any overloaded ==
-                // on TriMesh. A null mesh yields an empty array instead of throwing.
-                return (object)mesh != null ? mesh.Vertices : ImmutableArray.Nil<Vector3>();
+                // A null mesh yields an empty array instead of throwing.
+                return mesh != null ? mesh.Vertices : ImmutableArray.Nil<Vector3>();
             }
 
             public static IArray<int> MeshIndices(TriMesh mesh)
             {
-                return (object)mesh != null ? mesh.Indices : ImmutableArray.Nil<int>();
+                return mesh != null ? mesh.Indices : ImmutableArray.Nil<int>();
             }
 
             public static IArray<int> VertexIndexLookup(TriMesh mesh, int index)
