@@ -159,11 +159,6 @@ namespace Viper3dsMaxBridge
 
         public static string GetMapChannelName(int id)
         {
-            // These locals shadow the class constants of the same values.
-            const int ALPHA_MAP = -2;
-            const int ILLUMINATION_MAP = -1;
-            const int VERTEX_COLOR_MAP = 0;
-            const int UV_MAP = 1;
             // Valid ids run from -2 to 99. Ids -2 to 1 map to the named channels and the rest map
             // to "map channel N".
             if (id < ALPHA_MAP || id > (MESH_MAPS - 1))
@@ -226,8 +221,8 @@ namespace Viper3dsMaxBridge
         /// the specified index, or <c>null</c> if it doesn't exist.</returns>
         public IndirectChannel<Vector3> GetCustomMapChannel(int n)
         {
-            // The literal 2 equals FIRST_CUSTOM_MAP. Valid ids are 2 to 99.
-            if (n < 2 || n >= MESH_MAPS)
+            // Valid ids are 2 to 99.
+            if (n < FIRST_CUSTOM_MAP || n >= MESH_MAPS)
             {
                 throw new ArgumentOutOfRangeException(string.Format(Resources.Resource.CustomMapChannelIdNotInRange, n, FIRST_CUSTOM_MAP, MESH_MAPS - 1));
             }
