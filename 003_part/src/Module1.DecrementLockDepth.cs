@@ -23,7 +23,7 @@ unsafe partial class Module1
             // Runs only when the last outstanding Begin has been matched, not on every call.
             if (LockDepth == 0)
             {
-                adp();
+                FreeLockObject();
             }
         }
     }

@@ -24,7 +24,7 @@ unsafe partial class Module1
         {
         // The holder must be destroyed before its memory is freed so its GCHandle is released
         // first.
-        abi((msclr.ca*)p); delete((void*)(p), 8);;
+        DestroyConnectionHolder((msclr.ca*)p); delete((void*)(p), 8);;
         }
     }
 }

@@ -22,7 +22,7 @@ unsafe partial class Module1
         if (p != null)
         {
         // Destroys the holder, then frees its 8 bytes.
-        tw((msclr.af*)p); delete((void*)(p), 8);;
+        DestroyGraphObjectModelHolder((msclr.af*)p); delete((void*)(p), 8);;
         }
     }
     

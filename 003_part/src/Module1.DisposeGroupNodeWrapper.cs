@@ -23,7 +23,7 @@ unsafe partial class Module1
         {
         // Destroy before freeing the 8 bytes, so the holder's handle is released while it is still
         // valid.
-        abd((msclr.bv*)p); delete((void*)(p), 8);;
+        DestroyGroupNodeHolder((msclr.bv*)p); delete((void*)(p), 8);;
         }
     }
 }

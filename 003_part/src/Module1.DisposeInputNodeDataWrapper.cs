@@ -22,7 +22,7 @@ unsafe partial class Module1
         if (p != null)
         {
         // The destroy call must come before the 8-byte free, because it reads the holder.
-        abf((msclr.bw*)p); delete((void*)(p), 8);;
+        DestroyInputNodeHolder((msclr.bw*)p); delete((void*)(p), 8);;
         }
     }
 }

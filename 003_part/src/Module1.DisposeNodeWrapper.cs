@@ -23,7 +23,7 @@ unsafe partial class Module1
         if (p != null)
         {
         // Destroy, then free 8 bytes; the holder must be live when destroyed.
-        abe((msclr.ag*)p); delete((void*)(p), 8);;
+        DestroyNodeHolder((msclr.ag*)p); delete((void*)(p), 8);;
         }
     }
 }

@@ -22,7 +22,7 @@ unsafe partial class Module1
         if (p != null)
         {
         // Destroys the holder, which releases its handle, then frees the 8 bytes it occupied.
-        abh((msclr.bz*)p); delete((void*)(p), 8);;
+        DestroySlotHolder((msclr.bz*)p); delete((void*)(p), 8);;
         }
     }
 }

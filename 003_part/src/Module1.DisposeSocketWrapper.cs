@@ -23,7 +23,7 @@ unsafe partial class Module1
         if (p != null)
         {
         // Destroy first, then free the 8-byte holder; reversing the two would touch freed memory.
-        abg((msclr.bx*)p); delete((void*)(p), 8);;
+        DestroySocketHolder((msclr.bx*)p); delete((void*)(p), 8);;
         }
     }
 }

@@ -19,7 +19,7 @@ unsafe partial class Module1
         {
             // Blocks until the monitor on the stored object can be taken; a null object makes
             // Monitor.Enter throw.
-            System.Threading.Monitor.Enter(ado());
+            System.Threading.Monitor.Enter(GetLockObject());
         }
     }
 }

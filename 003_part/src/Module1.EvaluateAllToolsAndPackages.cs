@@ -17,12 +17,11 @@ unsafe partial class Module1
     {
         // The builder starts empty so the wrapper appends to a valid instance; it is passed by
         // ref, so the wrapper may replace it before the text is copied out.
-        System.Text.StringBuilder allPackageErrorLog = null;
-        allPackageErrorLog = new System.Text.StringBuilder("");
+        System.Text.StringBuilder allPackageErrorLog = new System.Text.StringBuilder("");
         // Runs every tool and package evaluation; all error text gathers in the one builder.
         Wrapper.EvaluateAllToolsAndPackages(ref allPackageErrorLog);
         // Copies the gathered text into the native buffer the caller passed, after evaluation has
         // finished.
-        sj(allPackageErrorLog, errorLog);
+        CopyToErrorLog(allPackageErrorLog, errorLog);
     }
 }

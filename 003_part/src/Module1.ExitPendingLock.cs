@@ -18,7 +18,7 @@ unsafe partial class Module1
     {
         {
             // Must come from the thread that entered, or Monitor.Exit throws.
-            System.Threading.Monitor.Exit(ado());
+            System.Threading.Monitor.Exit(GetLockObject());
         }
     }
 }

@@ -14,13 +14,13 @@ unsafe partial class Module1
 {
     internal static int GetGroupBackgroundColorFirst(GroupNodeWrapper* _This)
     {
-        int R = 0;
-        int r2 = 0;
-        int r4 = 0;
-        int r3 = 0;
+        int r = 0;
+        int b = 0;
+        int g = 0;
+        int a = 0;
         // Only the first out argument is used; the other three are filled and discarded.
-        GetGroupNode(*(GroupNodeHandlePtr**)(_This)).GetBackgroundColor(ref r3, ref R, ref r4, ref r2);
+        GetGroupNode(*(GroupNodeHandlePtr**)(_This)).GetBackgroundColor(ref a, ref r, ref g, ref b);
         // Returns the value written to the first out argument, the a position of
         // SetBackgroundColor.
-        return (int)r3;    }
+        return a;    }
 }

@@ -14,12 +14,12 @@ unsafe partial class Module1
 {
     internal static int GetGroupBackgroundColorFourth(GroupNodeWrapper* _This)
     {
-        int R = 0;
-        int r4 = 0;
-        int r2 = 0;
-        int r3 = 0;
-        // R receives the fourth out argument, the b position in the setter's order.
-        GetGroupNode(*(GroupNodeHandlePtr**)(_This)).GetBackgroundColor(ref r2, ref r3, ref r4, ref R);
+        int b = 0;
+        int g = 0;
+        int a = 0;
+        int r = 0;
+        // b receives the fourth out argument, the b position in the setter's order.
+        GetGroupNode(*(GroupNodeHandlePtr**)(_This)).GetBackgroundColor(ref a, ref r, ref g, ref b);
         // Returns the fourth channel; the other three outputs are ignored.
-        return (int)R;    }
+        return b;    }
 }

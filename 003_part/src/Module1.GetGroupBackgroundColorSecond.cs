@@ -14,12 +14,12 @@ unsafe partial class Module1
 {
     internal static int GetGroupBackgroundColorSecond(GroupNodeWrapper* _This)
     {
-        int R = 0;
-        int r4 = 0;
-        int r3 = 0;
-        int r2 = 0;
-        // R receives the second out argument, the r position in the setter's order.
-        GetGroupNode(*(GroupNodeHandlePtr**)(_This)).GetBackgroundColor(ref r2, ref R, ref r4, ref r3);
+        int r = 0;
+        int g = 0;
+        int b = 0;
+        int a = 0;
+        // r receives the second out argument, the r position in the setter's order.
+        GetGroupNode(*(GroupNodeHandlePtr**)(_This)).GetBackgroundColor(ref a, ref r, ref g, ref b);
         // Returns the second channel; the other three outputs are ignored.
-        return (int)R;    }
+        return r;    }
 }

@@ -14,12 +14,12 @@ unsafe partial class Module1
 {
     internal static int GetGroupBackgroundColorThird(GroupNodeWrapper* _This)
     {
-        int R = 0;
-        int r3 = 0;
-        int r4 = 0;
-        int r2 = 0;
-        // R receives the third out argument, the g position in the setter's order.
-        GetGroupNode(*(GroupNodeHandlePtr**)(_This)).GetBackgroundColor(ref r2, ref r3, ref R, ref r4);
+        int g = 0;
+        int r = 0;
+        int b = 0;
+        int a = 0;
+        // g receives the third out argument, the g position in the setter's order.
+        GetGroupNode(*(GroupNodeHandlePtr**)(_This)).GetBackgroundColor(ref a, ref r, ref g, ref b);
         // Returns the third channel; the other three outputs are ignored.
-        return (int)R;    }
+        return g;    }
 }

@@ -15,7 +15,7 @@ unsafe partial class Module1
     /// <summary>
     /// Reads the slot index from the managed slot behind the wrapper's handle.
     /// </summary>
-    internal static int GetSlotIndex2(SlotWrapper* _This)
+    internal static int GetSlotIndex(SlotWrapper* _This)
     {
         return GetSlot(*(SlotHandlePtr**)(_This)).GetSlotIndex();    }
 }

@@ -20,7 +20,7 @@ unsafe partial class Module1
     {
         {
             // True whenever the stored object is non-null.
-            return ado() != null;
+            return GetLockObject() != null;
         }
     }
 }

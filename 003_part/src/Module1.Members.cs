@@ -18,7 +18,7 @@ unsafe partial class Module1
     /// Copies the text into a new zero-terminated wide buffer on the native heap and stores it in
     /// *errorLog; the native caller owns and frees the buffer.
     /// </summary>
-    internal static void sj(System.Text.StringBuilder text, char** errorLog)
+    internal static void CopyToErrorLog(System.Text.StringBuilder text, char** errorLog)
     {
         *errorLog = (char*)Marshal.StringToHGlobalUni(text.ToString()).ToPointer();
     }
@@ -26,7 +26,7 @@ unsafe partial class Module1
     /// <summary>
     /// Ends a model holder: the model it owns is disposed when disposable, then its GCHandle is freed.
     /// </summary>
-    internal static void tw(msclr.af* _This)
+    internal static void DestroyGraphObjectModelHolder(msclr.af* _This)
     {
         SetGraphObjectModel(_This, null);
         FreeObjectHandle((ObjectHandlePtr*)_This);
@@ -35,7 +35,7 @@ unsafe partial class Module1
     /// <summary>
     /// Ends a group node holder, disposing what it owns and freeing its GCHandle.
     /// </summary>
-    internal static void abd(msclr.bv* _This)
+    internal static void DestroyGroupNodeHolder(msclr.bv* _This)
     {
         SetGroupNodeHandle(_This, null);
         FreeGroupNodeHandle((GroupNodeHandlePtr*)_This);
@@ -44,7 +44,7 @@ unsafe partial class Module1
     /// <summary>
     /// Ends a node holder, disposing what it owns and freeing its GCHandle.
     /// </summary>
-    internal static void abe(msclr.ag* _This)
+    internal static void DestroyNodeHolder(msclr.ag* _This)
     {
         SetNodeHandle(_This, null);
         FreeNodeHandle((NodeHandlePtr*)_This);
@@ -53,7 +53,7 @@ unsafe partial class Module1
     /// <summary>
     /// Ends an input data holder, disposing what it owns and freeing its GCHandle.
     /// </summary>
-    internal static void abf(msclr.bw* _This)
+    internal static void DestroyInputNodeHolder(msclr.bw* _This)
     {
         SetInputNodeHandle(_This, null);
         FreeInputNodeHandle((InputNodeHandlePtr*)_This);
@@ -62,7 +62,7 @@ unsafe partial class Module1
     /// <summary>
     /// Ends a socket holder, disposing what it owns and freeing its GCHandle.
     /// </summary>
-    internal static void abg(msclr.bx* _This)
+    internal static void DestroySocketHolder(msclr.bx* _This)
     {
         SetSocketHandle(_This, null);
         FreeSocketHandle((SocketHandlePtr*)_This);
@@ -71,7 +71,7 @@ unsafe partial class Module1
     /// <summary>
     /// Ends a slot holder, disposing what it owns and freeing its GCHandle.
     /// </summary>
-    internal static void abh(msclr.bz* _This)
+    internal static void DestroySlotHolder(msclr.bz* _This)
     {
         SetSlotHandle(_This, null);
         FreeSlotHandle((SlotHandlePtr*)_This);
@@ -80,7 +80,7 @@ unsafe partial class Module1
     /// <summary>
     /// Ends a connection holder, disposing what it owns and freeing its GCHandle.
     /// </summary>
-    internal static void abi(msclr.ca* _This)
+    internal static void DestroyConnectionHolder(msclr.ca* _This)
     {
         SetConnectionHandle(_This, null);
         FreeConnectionHandle((ConnectionHandlePtr*)_This);
@@ -89,7 +89,7 @@ unsafe partial class Module1
     /// <summary>
     /// Stores the module lock object behind a new GCHandle in PendingValueHandle.
     /// </summary>
-    static internal void adn(object value)
+    static internal void StoreLockObject(object value)
     {
         PendingValueHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
     }
@@ -97,7 +97,7 @@ unsafe partial class Module1
     /// <summary>
     /// The module lock object, or null when none is stored.
     /// </summary>
-    static internal object ado()
+    static internal object GetLockObject()
     {
         System.ValueType handle = GetPendingValue();
         return handle == null ? null : ((GCHandle)handle).Target;
@@ -106,7 +106,7 @@ unsafe partial class Module1
     /// <summary>
     /// Releases the module lock object once the last lock depth has ended.
     /// </summary>
-    static internal void adp()
+    static internal void FreeLockObject()
     {
         if (PendingValueHandle != null)
         {
@@ -119,41 +119,41 @@ unsafe partial class Module1
     /// Per-process initialization was done (the process exit list is set up).
     /// </summary>
     [FixedAddressValueType]
-    static internal bool ro;
+    static internal bool ProcessInitialized;
 
     /// <summary>
     /// Native initialization was done.
     /// </summary>
     [FixedAddressValueType]
-    static internal bool ru;
+    static internal bool NativeInitialized;
 
     /// <summary>
     /// This module started the C runtime's native part, so it runs its exit cleanup.
     /// </summary>
     [FixedAddressValueType]
-    static internal bool rr;
+    static internal bool StartedNativeRuntime;
 
     /// <summary>
     /// The module finished loading in this app domain.
     /// </summary>
     [FixedAddressValueType]
-    static internal bool rm;
+    static internal bool ModuleLoaded;
 
     /// <summary>
     /// How many loads hold the module; the last unload ends the per-process state.
     /// </summary>
     [FixedAddressValueType]
-    static internal int rp;
+    static internal int LoadCount;
 
     /// <summary>
     /// Encoded start and end of the per-process exit list, and its capacity in entries.
     /// </summary>
     [FixedAddressValueType]
-    static internal delegate*<void>* rc;
+    static internal delegate*<void>* ProcessExitListBegin;
     [FixedAddressValueType]
-    static internal delegate*<void>* rg;
+    static internal delegate*<void>* ProcessExitListEnd;
     [FixedAddressValueType]
-    static internal ulong rd;
+    static internal ulong ProcessExitListCapacity;
 
     [FixedAddressValueType]
     static internal __scrt_native_startup_state __scrt_current_native_startup_state;
@@ -186,7 +186,7 @@ unsafe partial class Module1
     /// <summary>
     /// Per-process initialization belongs to the default app domain.
     /// </summary>
-    static internal bool aeh()
+    static internal bool InDefaultAppDomain()
     {
         return AppDomain.CurrentDomain.IsDefaultAppDomain();
     }
@@ -194,7 +194,7 @@ unsafe partial class Module1
     /// <summary>
     /// This module always carries a native half to start.
     /// </summary>
-    static internal bool aei()
+    static internal bool HasNativePart()
     {
         return true;
     }
@@ -203,7 +203,7 @@ unsafe partial class Module1
     /// Initializes the default app domain: runs the keep-alive callback there (this runtime has only
     /// the one domain).
     /// </summary>
-    static internal void ael()
+    static internal void InitializeDefaultAppDomain()
     {
         KeepAliveCookie(null);
     }
@@ -212,21 +212,21 @@ unsafe partial class Module1
     /// The load stages after the reference count is taken: default domain, per-process exit list,
     /// native part, this domain's exit list, then registration for unload.
     /// </summary>
-    static internal void aez(e.LanguageSupport* languageSupport)
+    static internal void RunLoadStages(e.LanguageSupport* languageSupport)
     {
         MarkAppDomainInitFailed(languageSupport);
-        if (aeh() && !ro)
+        if (InDefaultAppDomain() && !ProcessInitialized)
         {
-            ro = _initatexit_m() != 0;
+            ProcessInitialized = _initatexit_m() != 0;
         }
-        if (aei() && !ru && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized)
+        if (HasNativePart() && !NativeInitialized && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized)
         {
             __scrt_current_native_startup_state = __scrt_native_startup_state.initialized;
-            rr = true;
-            ru = true;
+            StartedNativeRuntime = true;
+            NativeInitialized = true;
         }
         _initatexit_app_domain();
-        rm = true;
+        ModuleLoaded = true;
         MarkUnloadRegistrationFailed(languageSupport);
         UnloadHookInstalled = 1;
     }
@@ -234,7 +234,7 @@ unsafe partial class Module1
     /// <summary>
     /// Ends the per-process state in the default domain once the last load is gone.
     /// </summary>
-    static internal void afc()
+    static internal void EndProcessState()
     {
         OnExitCallback(null);
     }
@@ -252,7 +252,7 @@ unsafe partial class Module1
     /// </summary>
     static internal void _exit_callback()
     {
-        RunExitList(ref rc, ref rg);
+        RunExitList(ref ProcessExitListBegin, ref ProcessExitListEnd);
     }
 
     static void RunExitList(ref delegate*<void>* begin, ref delegate*<void>* end)

@@ -45,11 +45,11 @@ unsafe partial class Module1
             // 256 bytes hold 32 function pointers of 8 bytes each.
             IntPtr block = Marshal.AllocHGlobal(256);
             // The stored pointer is encoded; it must be decoded before it is dereferenced.
-            rc = (delegate*<void>*)EncodePointer(block.ToPointer());
+            ProcessExitListBegin = (delegate*<void>*)EncodePointer(block.ToPointer());
             // The end starts at the beginning, so the list starts empty.
-            rg = rc;
+            ProcessExitListEnd = ProcessExitListBegin;
             // 32 entries, the 256-byte block divided by 8-byte pointers.
-            rd = 32;
+            ProcessExitListCapacity = 32;
             result = 1;
         }
         return result;
@@ -117,13 +117,13 @@ unsafe partial class Module1
     {
         // Combines four conditions; the last requires the native startup state to be
         // uninitialized.
-        return (aeh() && !ro) || (aei() && !ru && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized);
+        return (InDefaultAppDomain() && !ProcessInitialized) || (HasNativePart() && !NativeInitialized && __scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     static internal bool IsModuleReady()
     {
-        return rm;
+        return ModuleLoaded;
     }
 
     static internal void ClearUnloadHookInstalled()
@@ -167,7 +167,7 @@ unsafe partial class Module1
     {
         // Sets the message first, so a failure in the next call reports this stage.
         SetLoadErrorMessage((LanguageHandlePtr*)languageSupport, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        ael();
+        InitializeDefaultAppDomain();
     }
 
     [System.Diagnostics.DebuggerStepThrough]
@@ -192,17 +192,17 @@ unsafe partial class Module1
     {
         // Runs the exit callback before clearing the startup state.
         _exit_callback();
-        ro = false;
+        ProcessInitialized = false;
         // Native runtime cleanup and the startup state reset happen only when the shown flag is
         // set.
-        if (rr)
+        if (StartedNativeRuntime)
         {
             _cexit();
             // Marks native startup as undone so a later check sees the uninitialized state.
             __scrt_current_native_startup_state = __scrt_native_startup_state.uninitialized;
-            rr = false;
+            StartedNativeRuntime = false;
         }
-        ru = false;
+        NativeInitialized = false;
         return 0;
     }
 
@@ -215,12 +215,12 @@ unsafe partial class Module1
         if (UnloadHookInstalled != 0 && System.Threading.Interlocked.Exchange(ref UnloadFlag, 1) == 0)
         {
             // Only the caller that takes the count to zero runs the final cleanup.
-            bool lastReference = System.Threading.Interlocked.Decrement(ref rp) == 0;
+            bool lastReference = System.Threading.Interlocked.Decrement(ref LoadCount) == 0;
             // The app exit callback runs on every unload, not only for the last reference.
             RunAppExitCallback();
             if (lastReference)
             {
-                afc();
+                EndProcessState();
             }
         }
     }
@@ -233,11 +233,11 @@ unsafe partial class Module1
         try
         {
             // Undoes the increment made in InitializeLanguageSupport.
-            bool lastReference = System.Threading.Interlocked.Decrement(ref rp) == 0;
+            bool lastReference = System.Threading.Interlocked.Decrement(ref LoadCount) == 0;
             RunAppExitCallback();
             if (lastReference)
             {
-                afc();
+                EndProcessState();
             }
         }
         catch (Exception nestedException)
@@ -288,10 +288,10 @@ unsafe partial class Module1
             {
                 // Placed in a finally inside a constrained region so the increment and the flag
                 // are set together, even under thread aborts.
-                System.Threading.Interlocked.Increment(ref rp);
+                System.Threading.Interlocked.Increment(ref LoadCount);
                 registered = true;
             }
-            aez(languageSupport);
+            RunLoadStages(languageSupport);
         }
         catch (Exception ex)
         {

@@ -16,12 +16,12 @@ unsafe partial class Module1
     /// Disposes the private part first, then frees the 8-byte wrapper itself if bit 0 of the flag
     /// asks for it.
     /// </summary>
-    internal static void* ReleaseGraphObjectModelWrapper(GraphObjectModelWrapper* _This, uint A_0)
+    internal static void* ReleaseGraphObjectModelWrapper(GraphObjectModelWrapper* _This, uint flags)
     {
     DisposeGraphObjectModelWrapper(_This);
         
         // The 8 bytes freed here match the wrapper's single pointer field.
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete((void*)_This, 8);
         }        return _This;

@@ -15,11 +15,11 @@ unsafe partial class Module1
     /// <summary>
     /// Disposes the input data wrapper, then frees its 8 bytes when bit 0 of the flag is set.
     /// </summary>
-    internal static void* ReleaseInputNodeDataWrapper(ViperGraphObjectModelWrapper.InputNodeDataWrapper* _This, uint A_0)
+    internal static void* ReleaseInputNodeDataWrapper(ViperGraphObjectModelWrapper.InputNodeDataWrapper* _This, uint flags)
     {
         DisposeInputNodeDataWrapper(_This);
         
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete((void*)_This, 8);
         }        return _This;

@@ -15,11 +15,11 @@ unsafe partial class Module1
     /// <summary>
     /// Disposes the node wrapper, then frees its 8 bytes when bit 0 of the flag is set.
     /// </summary>
-    internal static void* ReleaseNodeWrapper(ViperGraphObjectModelWrapper.NodeWrapper* _This, uint A_0)
+    internal static void* ReleaseNodeWrapper(ViperGraphObjectModelWrapper.NodeWrapper* _This, uint flags)
     {
         DisposeNodeWrapper(_This);
         
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete((void*)_This, 8);
         }        return _This;

@@ -12,10 +12,10 @@ using System.Runtime;
 
 unsafe partial class Module1
 {
-    internal static void ReleaseRefCountAl(std.al* _Param_1)
+    internal static void ReleaseRefCountAl(std.al* _This)
     {
     // The cast relies on this type sharing the string buffer layout that ReleaseStringBuffer
     // expects.
-    ReleaseStringBuffer((std.am._Bxty*)_Param_1);
+    ReleaseStringBuffer((std.am._Bxty*)_This);
     }
 }

@@ -12,10 +12,10 @@ using System.Runtime;
 
 unsafe partial class Module1
 {
-    internal static void ReleaseRefCountAm(std.am* _Param_1)
+    internal static void ReleaseRefCountAm(std.am* _This)
     {
     // Releases the buffer through its inner storage view, so the outer type needs no release of
     // its own.
-    ReleaseStringBuffer((std.am._Bxty*)_Param_1);
+    ReleaseStringBuffer((std.am._Bxty*)_This);
     }
 }

@@ -12,10 +12,10 @@ using System.Runtime;
 
 unsafe partial class Module1
 {
-    internal static void ReleaseRefCountAt(std.at* _Param_1)
+    internal static void ReleaseRefCountAt(std.at* _This)
     {
     // Drops one reference through the shared base; the object may be destroyed when the count
     // reaches zero.
-    ReleaseRefCountBase((std._Ref_count_base*)_Param_1);
+    ReleaseRefCountBase((std._Ref_count_base*)_This);
     }
 }

@@ -12,9 +12,9 @@ using System.Runtime;
 
 unsafe partial class Module1
 {
-    internal static void ReleaseRefCountCo(std.co* _Param_1)
+    internal static void ReleaseRefCountCo(std.co* _This)
     {
     // Drops one reference through the shared count base.
-    ReleaseRefCountBase((std._Ref_count_base*)_Param_1);
+    ReleaseRefCountBase((std._Ref_count_base*)_This);
     }
 }

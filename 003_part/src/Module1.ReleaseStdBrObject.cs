@@ -16,11 +16,11 @@ unsafe partial class Module1
     /// Destroys the group wrapper pointer holder, then frees its 16 bytes when bit 0 of the flag is
     /// set.
     /// </summary>
-    internal static void* ReleaseStdBrObject(std.br* _This, uint A_0)
+    internal static void* ReleaseStdBrObject(std.br* _This, uint flags)
     {
         DestroyGroupNodeWrapperPtr(_This);
         
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete((void*)_This, 16);
         }        return _This;

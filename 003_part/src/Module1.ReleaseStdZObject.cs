@@ -15,11 +15,11 @@ unsafe partial class Module1
     /// <summary>
     /// Destroys the string, then frees its 32 bytes when bit 0 of the flag is set.
     /// </summary>
-    internal static void* ReleaseStdZObject(std.z* _This, uint A_0)
+    internal static void* ReleaseStdZObject(std.z* _This, uint flags)
     {
         DestroyString(_This);
         
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete((void*)_This, 32);
         }        return _This;

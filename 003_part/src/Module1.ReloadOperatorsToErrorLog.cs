@@ -19,6 +19,6 @@ unsafe partial class Module1
         System.Text.StringBuilder allLoadErrorLog = new System.Text.StringBuilder("");
         Main.ReloadOperatorsWithMessages(allLoadErrorLog);
         // Hands the collected load messages back through the native out pointer.
-        sj(allLoadErrorLog, errorLog);
+        CopyToErrorLog(allLoadErrorLog, errorLog);
     }
 }

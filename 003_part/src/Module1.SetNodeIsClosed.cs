@@ -14,10 +14,10 @@ using System.Runtime;
 unsafe partial class Module1
 {
     /// <summary>
-    /// The parameter named open is passed straight to SetIsClosed, so true sets the closed state.
+    /// The value is passed straight to SetIsClosed, so true sets the closed state.
     /// </summary>
-    internal static void SetNodeIsClosed(NodeWrapper* _This, [MarshalAs(UnmanagedType.U1)] bool open)
+    internal static void SetNodeIsClosed(NodeWrapper* _This, [MarshalAs(UnmanagedType.U1)] bool isClosed)
     {
-        GetNode(*(NodeHandlePtr**)(_This)).SetIsClosed(open);
+        GetNode(*(NodeHandlePtr**)(_This)).SetIsClosed(isClosed);
     }
 }

@@ -18,6 +18,6 @@ unsafe partial class Module1
     {
         // The handle is cleared before the new value is stored.
         PendingValueHandle = null;
-        adn(value);
+        StoreLockObject(value);
     }
 }

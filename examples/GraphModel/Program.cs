@@ -81,7 +81,7 @@ static unsafe class Program
             foreach (var s in gom.Nodes[i].Slots)
             {
                 var slot = Wrap<SlotWrapper>(s);
-                Console.Write(" " + Module1.GetSlotIndex2(slot) + (Module1.SlotHasInputSocket(slot) ? " in" : "")
+                Console.Write(" " + Module1.GetSlotIndex(slot) + (Module1.SlotHasInputSocket(slot) ? " in" : "")
                     + (Module1.SlotHasOutputSocket(slot) ? " out" : "") + ";");
                 Module1.DisposeSlotWrapper(slot);
                 NativeMemory.Free(slot);

@@ -43,8 +43,8 @@ namespace ViperGraphObjectModelWrapper.Tests
         {
             // The DLL's load stages ran once: one load counted, native start-up done, unload handler in.
             Assert.IsTrue(Module1.IsModuleReady());
-            Assert.AreEqual(1, Module1.rp);
-            Assert.IsTrue(Module1.ro && Module1.ru && Module1.UnloadHookInstalled == 1);
+            Assert.AreEqual(1, Module1.LoadCount);
+            Assert.IsTrue(Module1.ProcessInitialized && Module1.NativeInitialized && Module1.UnloadHookInstalled == 1);
         }
 
         [Test]
@@ -89,7 +89,7 @@ namespace ViperGraphObjectModelWrapper.Tests
 
             var slotWrapper = Wrap<SlotWrapper>(new Slot(5, 2, false, true));
             Assert.AreEqual(5, Module1.GetSlotNodeId(slotWrapper));
-            Assert.AreEqual(2, Module1.GetSlotIndex2(slotWrapper));
+            Assert.AreEqual(2, Module1.GetSlotIndex(slotWrapper));
             Assert.IsFalse(Module1.SlotHasInputSocket(slotWrapper));
             Assert.IsTrue(Module1.SlotHasOutputSocket(slotWrapper));
             Module1.DisposeSlotWrapper(slotWrapper);
