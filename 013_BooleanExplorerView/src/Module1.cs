@@ -29,7 +29,7 @@ internal static unsafe class Module1
         return User32.NativeMethods.GetAsyncKeyState(virtualKey);
     }
 
-    internal static BooleanExplorerFactory* lh()
+    internal static BooleanExplorerFactory* GetExplorerFactory()
     {
         if (sFactory == null)
         {
@@ -38,12 +38,12 @@ internal static unsafe class Module1
         return sFactory;
     }
 
-    internal static IExplorerIO hx(BooleanExplorerFactory* factory, MaxSDK.Util.Path* path)
+    internal static IExplorerIO CreateExplorerIO(BooleanExplorerFactory* factory, MaxSDK.Util.Path* path)
     {
         return new INIExplorerIO(PathText(path));
     }
 
-    internal static IExplorerIO hy(BooleanExplorerFactory* factory)
+    internal static IExplorerIO CreateDefaultExplorerIO(BooleanExplorerFactory* factory)
     {
         return new INIExplorerIO(DefaultLayoutFile);
     }
@@ -51,7 +51,7 @@ internal static unsafe class Module1
     /// <summary>
     /// True when the path is missing or empty.
     /// </summary>
-    internal static bool lg(MaxSDK.Util.Path* path)
+    internal static bool IsPathEmpty(MaxSDK.Util.Path* path)
     {
         return string.IsNullOrEmpty(PathText(path));
     }
@@ -60,7 +60,7 @@ internal static unsafe class Module1
     /// Docks the dialog into the viewport window hParent at (x, y), h high and w wide, and makes
     /// it an extended viewport.
     /// </summary>
-    internal static void id(BooleanExplorerDialog dialog, HWND__* hParent, int x, int y, int h, int w)
+    internal static void DockInViewport(BooleanExplorerDialog dialog, HWND__* hParent, int x, int y, int h, int w)
     {
         Control parent = Control.FromHandle((IntPtr)hParent);
         if (parent != null)
@@ -74,13 +74,13 @@ internal static unsafe class Module1
         ManagedServices.AppSDK.AddExtendedViewport(dialog.Handle);
     }
 
-    internal static void kn(WStr* target, WStr* source)
+    internal static void CopyWStr(WStr* target, WStr* source)
     {
         string text = Marshal.PtrToStringUni(*(IntPtr*)source);
         *(IntPtr*)target = text == null ? IntPtr.Zero : Marshal.StringToHGlobalUni(text);
     }
 
-    internal static void ko(WStr* target)
+    internal static void ReleaseWStr(WStr* target)
     {
         Marshal.FreeHGlobal(*(IntPtr*)target);
         *(IntPtr*)target = IntPtr.Zero;

@@ -14,7 +14,7 @@ internal struct WStr
     [System.Runtime.CompilerServices.SpecialName]
     public static unsafe void CopyFrom(WStr* target, WStr* source)
     {
-        global::Module1.kn(target, source);
+        global::Module1.CopyWStr(target, source);
     }
 
     /// <summary>
@@ -23,6 +23,6 @@ internal struct WStr
     [System.Runtime.CompilerServices.SpecialName]
     public static unsafe void Release(WStr* target)
     {
-        global::Module1.ko(target);
+        global::Module1.ReleaseWStr(target);
     }
 }

@@ -24,7 +24,7 @@ namespace BooleanExplorerView
             if (null == state)
             {
                 BooleanExplorerCustomizationState defaults = new DefaultBooleanExplorerCustomizationState();
-                Module1.hy(Module1.lh()).ReadCustomizationState(defaults);
+                Module1.CreateDefaultExplorerIO(Module1.GetExplorerFactory()).ReadCustomizationState(defaults);
                 state = defaults;
             }
             ExplorerControl explorerControl = new ExplorerControl(new DataFacade(new SceneBooleanTraversal(), SceneBooleanPropertyRegistry.GetInstance(), new ThumbnailIconProperty()));
@@ -40,7 +40,7 @@ namespace BooleanExplorerView
             return dialog;
         }
 
-        private void nd()
+        private void DisposeManagedResources()
         {
             CloseBooleanExplorer();
             mAutoScrollTimer.Dispose();

@@ -38,12 +38,11 @@ namespace BooleanExplorerView
         /// </summary>
         private void HandleDialogClosing(object sender, FormClosingEventArgs args)
         {
-            BooleanExplorerManager booleanExplorerManager = this;
-            if (booleanExplorerManager.IsBooleanExplorerValid())
+            if (this.IsBooleanExplorerValid())
             {
                 // The saved state outlives the dialog and seeds the next BuildBooleanExplorer
                 // call.
-                booleanExplorerManager.mBooleanExplorerState = booleanExplorerManager.mBooleanExplorerDialog.SaveState();
+                this.mBooleanExplorerState = this.mBooleanExplorerDialog.SaveState();
             }
         }
 
@@ -101,19 +100,19 @@ namespace BooleanExplorerView
         /// </summary>
         private void HandleAutoScrollTimerTick(object sender, EventArgs e)
         {
-            bool flag;
+            bool primaryButtonUp;
             // When GetSystemMetrics(23) is non zero the buttons are swapped, so the right button
             // is polled as the primary one.
             if (Module1.GetSystemMetrics(23) == 0)
             {
-                flag = Module1.GetAsyncKeyState(1) == 0;
+                primaryButtonUp = Module1.GetAsyncKeyState(1) == 0;
             }
             else
             {
-                flag = Module1.GetAsyncKeyState(2) == 0;
+                primaryButtonUp = Module1.GetAsyncKeyState(2) == 0;
             }
-            // flag is true when the primary button is not down, which means the drag has ended.
-            if (flag || !IsBooleanExplorerVisible())
+            // The primary button is not down, which means the drag has ended.
+            if (primaryButtonUp || !IsBooleanExplorerVisible())
             {
                 this.mAutoScrollTimer.Enabled = false;
             }
@@ -182,15 +181,14 @@ namespace BooleanExplorerView
         /// </summary>
         private unsafe void SaveCurrentLayoutAsDefault(object sender, EventArgs args)
         {
-            BooleanExplorerManager booleanExplorerManager = this;
-            if (booleanExplorerManager.IsBooleanExplorerValid())
+            if (this.IsBooleanExplorerValid())
             {
-                booleanExplorerManager.mBooleanExplorerState = booleanExplorerManager.mBooleanExplorerDialog.SaveState();
+                this.mBooleanExplorerState = this.mBooleanExplorerDialog.SaveState();
             }
-            ICustomizationState customizationState = booleanExplorerManager.mBooleanExplorerState;
+            ICustomizationState customizationState = this.mBooleanExplorerState;
             if (null != customizationState)
             {
-                Module1.hy(Module1.lh()).WriteCustomizationState(customizationState);
+                Module1.CreateDefaultExplorerIO(Module1.GetExplorerFactory()).WriteCustomizationState(customizationState);
             }
         }
 
@@ -200,9 +198,8 @@ namespace BooleanExplorerView
         /// </summary>
         internal void ResetBooleanExplorer()
         {
-            BooleanExplorerManager booleanExplorerManager = this;
-            booleanExplorerManager.CloseBooleanExplorer();
-            booleanExplorerManager.mBooleanExplorerState = null;
+            this.CloseBooleanExplorer();
+            this.mBooleanExplorerState = null;
         }
 
         /// <summary>
@@ -212,23 +209,21 @@ namespace BooleanExplorerView
         [return: MarshalAs(UnmanagedType.U1)]
         public bool OpenBooleanExplorer()
         {
-            BooleanExplorerManager booleanExplorerManager = this;
-            if (booleanExplorerManager.IsBooleanExplorerValid())
+            if (this.IsBooleanExplorerValid())
             {
-                if (!booleanExplorerManager.mBooleanExplorerDialog.Visible)
+                if (!this.mBooleanExplorerDialog.Visible)
                 {
-                    booleanExplorerManager.mBooleanExplorerDialog.ShowModeless();
+                    this.mBooleanExplorerDialog.ShowModeless();
                 }
                 return true;
             }
-            booleanExplorerManager.mBooleanExplorerDialog = null;
-            BooleanExplorerManager booleanExplorerManager2 = booleanExplorerManager;
+            this.mBooleanExplorerDialog = null;
             BooleanExplorerDialog booleanExplorerDialog;
-            booleanExplorerManager2.mBooleanExplorerDialog = (booleanExplorerDialog = booleanExplorerManager2.BuildBooleanExplorer(booleanExplorerManager2.mBooleanExplorerState));
+            this.mBooleanExplorerDialog = (booleanExplorerDialog = this.BuildBooleanExplorer(this.mBooleanExplorerState));
             // Snapshots the state of the freshly built dialog so a save works even before it is
             // closed.
-            booleanExplorerManager2.mBooleanExplorerState = booleanExplorerDialog.SaveState();
-            booleanExplorerManager.mBooleanExplorerDialog.ShowModeless();
+            this.mBooleanExplorerState = booleanExplorerDialog.SaveState();
+            this.mBooleanExplorerDialog.ShowModeless();
             return true;
         }
 
@@ -238,12 +233,11 @@ namespace BooleanExplorerView
         [return: MarshalAs(UnmanagedType.U1)]
         public bool CloseBooleanExplorer()
         {
-            BooleanExplorerManager booleanExplorerManager = this;
-            if (booleanExplorerManager.IsBooleanExplorerValid())
+            if (this.IsBooleanExplorerValid())
             {
-                booleanExplorerManager.mBooleanExplorerDialog.Close();
+                this.mBooleanExplorerDialog.Close();
             }
-            booleanExplorerManager.mBooleanExplorerDialog = null;
+            this.mBooleanExplorerDialog = null;
             return true;
         }
 
@@ -261,15 +255,13 @@ namespace BooleanExplorerView
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool OpenBooleanExplorerInViewport(HWND__* hParent, int X, int Y, int H, int W)
         {
-            BooleanExplorerManager booleanExplorerManager = this;
-            if (!booleanExplorerManager.IsBooleanExplorerInViewport())
+            if (!this.IsBooleanExplorerInViewport())
             {
-                booleanExplorerManager.CloseBooleanExplorer();
-                BooleanExplorerManager booleanExplorerManager2 = booleanExplorerManager;
+                this.CloseBooleanExplorer();
                 BooleanExplorerDialog booleanExplorerDialog;
-                booleanExplorerManager2.mBooleanExplorerDialog = (booleanExplorerDialog = booleanExplorerManager2.BuildBooleanExplorer(booleanExplorerManager2.mBooleanExplorerState));
-                Module1.id(booleanExplorerDialog, hParent, X, Y, H, W);
-                booleanExplorerManager.mBooleanExplorerState = booleanExplorerManager.mBooleanExplorerDialog.SaveState();
+                this.mBooleanExplorerDialog = (booleanExplorerDialog = this.BuildBooleanExplorer(this.mBooleanExplorerState));
+                Module1.DockInViewport(booleanExplorerDialog, hParent, X, Y, H, W);
+                this.mBooleanExplorerState = this.mBooleanExplorerDialog.SaveState();
             }
             return true;
         }
@@ -308,29 +300,28 @@ namespace BooleanExplorerView
         }
 
         /// <summary>
-        /// Returns false when Module1.lg rejects the path or no writer is available; returns true
+        /// Returns false when Module1.IsPathEmpty rejects the path or no writer is available; returns true
         /// with nothing written when no state exists.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool SaveBooleanExplorer(Path* aConfigFilePath)
         {
-            BooleanExplorerManager booleanExplorerManager = this;
-            if (Module1.lg(aConfigFilePath))
+            if (Module1.IsPathEmpty(aConfigFilePath))
             {
                 return false;
             }
-            if (booleanExplorerManager.IsBooleanExplorerValid())
+            if (this.IsBooleanExplorerValid())
             {
-                booleanExplorerManager.mBooleanExplorerState = booleanExplorerManager.mBooleanExplorerDialog.SaveState();
+                this.mBooleanExplorerState = this.mBooleanExplorerDialog.SaveState();
             }
-            if (null != booleanExplorerManager.mBooleanExplorerState)
+            if (null != this.mBooleanExplorerState)
             {
-                IExplorerIO explorerIO = Module1.hx(Module1.lh(), aConfigFilePath);
+                IExplorerIO explorerIO = Module1.CreateExplorerIO(Module1.GetExplorerFactory(), aConfigFilePath);
                 if (null == explorerIO)
                 {
                     return false;
                 }
-                return explorerIO.WriteCustomizationState(booleanExplorerManager.mBooleanExplorerState);
+                return explorerIO.WriteCustomizationState(this.mBooleanExplorerState);
             }
             return true;
         }
@@ -342,12 +333,11 @@ namespace BooleanExplorerView
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool LoadBooleanExplorer(Path* aConfigFilePath)
         {
-            BooleanExplorerManager booleanExplorerManager = this;
-            if (Module1.lg(aConfigFilePath))
+            if (Module1.IsPathEmpty(aConfigFilePath))
             {
                 return false;
             }
-            IExplorerIO explorerIO = Module1.hx(Module1.lh(), aConfigFilePath);
+            IExplorerIO explorerIO = Module1.CreateExplorerIO(Module1.GetExplorerFactory(), aConfigFilePath);
             if (null == explorerIO)
             {
                 return false;
@@ -357,16 +347,16 @@ namespace BooleanExplorerView
             {
                 return false;
             }
-            booleanExplorerManager.mBooleanExplorerState = booleanExplorerCustomizationState;
+            this.mBooleanExplorerState = booleanExplorerCustomizationState;
             // A live dialog applies the loaded layout at once; otherwise the new state is used at
             // the next open.
-            if (booleanExplorerManager.IsBooleanExplorerValid())
+            if (this.IsBooleanExplorerValid())
             {
-                booleanExplorerManager.mBooleanExplorerDialog.LoadState(booleanExplorerCustomizationState);
+                this.mBooleanExplorerDialog.LoadState(booleanExplorerCustomizationState);
             }
             else
             {
-                booleanExplorerManager.mBooleanExplorerDialog = null;
+                this.mBooleanExplorerDialog = null;
             }
             return true;
         }
@@ -390,61 +380,43 @@ namespace BooleanExplorerView
                 ExplorerControl explorerControl = this.mBooleanExplorerDialog.ExplorerControl;
                 unsafe
                 {
-                    bool flag;
-                    bool flag2;
+                    bool hasControl;
                     if (null == explorerControl)
                     {
-                        flag = false;
+                        hasControl = false;
                     }
                     else
                     {
-                        flag = true;
-                    }
-                    if (!flag)
-                    {
-                        flag2 = false;
-                    }
-                    else
-                    {
-                        flag2 = true;
+                        hasControl = true;
                     }
                     // These checks run only in debug builds; in release a null control or facade
                     // throws at the next line.
-                    Debug.Assert(flag2);
+                    Debug.Assert(hasControl);
                 }
                 DataFacade dataFacade = explorerControl.DataFacade;
                 unsafe
                 {
-                    bool flag3;
-                    bool flag4;
-                    bool flag5;
+                    bool hasDataFacade;
+                    bool hasTraversal;
                     if (null == dataFacade)
                     {
-                        flag3 = false;
+                        hasDataFacade = false;
                     }
                     else
                     {
-                        flag3 = true;
+                        hasDataFacade = true;
                     }
-                    if (!flag3)
-                    {
-                        flag4 = false;
-                    }
-                    else
-                    {
-                        flag4 = true;
-                    }
-                    Debug.Assert(flag4);
+                    Debug.Assert(hasDataFacade);
                     Traversal traversal = dataFacade.Traversal;
                     if ((object)traversal == null)
                     {
-                        flag5 = false;
+                        hasTraversal = false;
                     }
                     else
                     {
-                        flag5 = true;
+                        hasTraversal = true;
                     }
-                    Debug.Assert(flag5);
+                    Debug.Assert(hasTraversal);
                     dataFacade.HandleNodePropertyChanged(traversal.CurrentRootNode, EventArgs.Empty);
                 }
             }
@@ -457,7 +429,7 @@ namespace BooleanExplorerView
         {
             if (disposing)
             {
-                this.nd();
+                this.DisposeManagedResources();
             }
         }
 
