@@ -77,13 +77,13 @@ namespace MaxBooleanBindings
 			{
 				// IndexOf uses Equals, so an equal node already present is returned and the new
 				// one dropped.
-				int num = children.IndexOf(child);
-				if (-1 == num)
+				int index = children.IndexOf(child);
+				if (-1 == index)
 				{
-					num = children.Count;
+					index = children.Count;
 					children.Add(child);
 				}
-				result = children[num];
+				result = children[index];
 			}
 			else
 			{

@@ -51,23 +51,23 @@ namespace MaxBooleanBindings
 				// Uses different selection flags from RemoveOperandsCommand, so the two commands
 				// can see different node sets.
 				TraversalNode[] selectedNodes = Explorer.GetSelectedNodes(false, true, true);
-				int num = 0;
+				int index = 0;
 				while (true)
 				{
-					if (num < selectedNodes.Length)
+					if (index < selectedNodes.Length)
 					{
-						TraversalNode obj = selectedNodes[num];
+						TraversalNode node = selectedNodes[index];
 						// Unlike RemoveOperandsCommand, subclasses of TraversalSceneNode also
 						// count here.
-						if (obj is TraversalSceneNode)
+						if (node is TraversalSceneNode)
 						{
 							break;
 						}
-						if (obj is INodeTraversalNodeBase)
+						if (node is INodeTraversalNodeBase)
 						{
 							break;
 						}
-						num++;
+						index++;
 						continue;
 					}
 					result = false;

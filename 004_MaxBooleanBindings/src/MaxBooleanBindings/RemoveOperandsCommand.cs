@@ -42,20 +42,20 @@ namespace MaxBooleanBindings
 			else
 			{
 				TraversalNode[] selectedNodes = Explorer.GetSelectedNodes(false, false, false);
-				int num = 0;
+				int index = 0;
 				// Valid as soon as one selected node is a plain scene node whose BoolIndex is
 				// nonzero; an empty selection gives false.
 				while (true)
 				{
-					if (num < selectedNodes.Length)
+					if (index < selectedNodes.Length)
 					{
-						TraversalNode obj = selectedNodes[num];
+						TraversalNode node = selectedNodes[index];
 						// Exact type test, so subclasses of TraversalSceneNode never count.
-						if (obj.GetType() == typeof(TraversalSceneNode) && (obj as TraversalSceneNode).BoolIndex() != 0)
+						if (node.GetType() == typeof(TraversalSceneNode) && (node as TraversalSceneNode).BoolIndex() != 0)
 						{
 							break;
 						}
-						num++;
+						index++;
 						continue;
 					}
 					result = false;
