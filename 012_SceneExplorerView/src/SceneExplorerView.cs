@@ -775,7 +775,7 @@ namespace SceneExplorerView {
 
             if (aggregationCount == 0 && updateStateRequested) {
                // The count is read once before the loop; a null slot in the array is skipped.
-               Int32 instanceCount = (Int32)SceneExplorerManager.Instance.GetInstancesCount();
+               Int32 instanceCount = SceneExplorerManager.Instance.GetInstancesCount();
                for (Int32 i = 0; i < instanceCount; ++i) {
                   SceneExplorerInstance instance = SceneExplorerManager.Instance.InstanceArray[i];
                   if (null != instance) {
