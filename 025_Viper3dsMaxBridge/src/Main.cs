@@ -352,8 +352,8 @@ namespace Viper3dsMaxBridge
 							XElement toolElement;
 							// Both calls use the non-short-circuit '&', so the tool XML is
 							// extracted even when name extraction fails, and errors from both land
-							// in the record. The class id and version are read only when neither
-							// extraction reports success.
+							// in the record. Both calls return true on failure, so the class id and
+							// version are read unless both extractions fail.
 							if (!(ViperPackage.ExtractToolName(archive, file, out toolName, record)
 								& ViperPackage.ExtractToolXml(archive, file, toolName + ViperFileExtensions.Instance.ToolFileExt, out toolElement, record)))
 							{
