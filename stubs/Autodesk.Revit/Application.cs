@@ -1,5 +1,5 @@
 // Stand-in for the building-design host's API: product start-up, application, opening documents,
-// failure processing, progress events and exceptions. Written from the calls of 009_Autodesk; not the
+// failure processing, progress events and exceptions. Written from the calls of RevitConverter; not the
 // host's code. It neither checks nor answers the client id and authorisation given to Product.Init.
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
 // Stand-in for the building-design host's API: the in-memory model (document, elements, views,
 // materials, lights, parameters), its collector and transactions. Written from the calls of
-// 009_Autodesk; not the host's code. Models are built in code (see SampleModel.cs).
+// RevitConverter; not the host's code. Models are built in code (see SampleModel.cs).
 using System;
 using System.Collections;
 using System.Collections.Generic;

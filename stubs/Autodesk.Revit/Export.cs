@@ -1,5 +1,5 @@
 // Stand-in for the building-design host's API: the custom export walk (CustomExporter, IExportContext
-// and its nodes). Written from the calls of 009_Autodesk; not the host's code.
+// and its nodes). Written from the calls of RevitConverter; not the host's code.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,5 @@
 // Stand-in for the building-design host's API: geometry value types (XYZ, UV, Transform, Color).
-// Written from the calls of 009_Autodesk; not the host's code.
+// Written from the calls of RevitConverter; not the host's code.
 using System;
 
 namespace Autodesk.Revit.DB

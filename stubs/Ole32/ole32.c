@@ -1,7 +1,7 @@
 /*
  * Stand-in for Windows' ole32 structured storage, for running the converter under Mono on Linux:
  * StgOpenStorageEx opens a compound file (MS-CFB) read-only and returns a COM IStorage whose
- * OpenStream gives a COM IStream (Read, Stat). Only what 009_Autodesk's Ole* classes call does work;
+ * OpenStream gives a COM IStream (Read, Stat). Only what RevitConverter's Ole* classes call does work;
  * the other methods answer E_NOTIMPL. Not Windows' code.
  */
 #include <stdint.h>

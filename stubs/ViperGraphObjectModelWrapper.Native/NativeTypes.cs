@@ -1,8 +1,8 @@
-// Stand-in for the native C++ types of the graph-model wrapper DLL (003_part) and of the libraries it
+// Stand-in for the native C++ types of the graph-model wrapper DLL (ViperGraphObjectModelWrapper) and of the libraries it
 // links (the C++ standard library, msclr, Qt, the C runtime). The managed half only passes pointers to
 // them and hands them to native functions, so each is an opaque block: sized where the managed half
 // frees it with delete(p, n) or reads a pointer-sized slot from it, empty otherwise. WStr, _GUID and
-// _EXCEPTION_POINTERS are 013_BooleanExplorerView's (the same host types).
+// _EXCEPTION_POINTERS are BooleanExplorerView's (the same host types).
 using System.Runtime.InteropServices;
 
 namespace std

@@ -1,5 +1,5 @@
 /*
- * Stand-in for the native half of the graph-model wrapper DLL (003_part), for running its managed
+ * Stand-in for the native half of the graph-model wrapper DLL (ViperGraphObjectModelWrapper), for running its managed
  * half on Linux: only the functions that managed code calls. Built into
  * libViperGraphObjectModelWrapper.so, which .NET loads for [DllImport("ViperGraphObjectModelWrapper")].
  * The layouts are this stand-in's own and match the sizes the managed half frees with delete:

@@ -1,6 +1,6 @@
 /*
  * Stand-in for the KERNEL32.dll functions that the graph-model wrapper's managed code calls
- * (003_part: EncodePointer when its exit lists are set up, DecodePointer when they are run), for
+ * (ViperGraphObjectModelWrapper: EncodePointer when its exit lists are set up, DecodePointer when they are run), for
  * running it on Linux. Built into
  * libKERNEL32.dll.so, which .NET loads for [DllImport("KERNEL32.dll")]. Not Windows' code.
  */

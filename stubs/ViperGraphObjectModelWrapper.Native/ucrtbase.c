@@ -1,6 +1,6 @@
 /*
  * Stand-in for the one C runtime (ucrtbase.dll) function that the graph-model wrapper's managed code
- * calls (003_part, Module1.OnExitCallback), for running it on Linux. Built into libucrtbase.dll.so,
+ * calls (ViperGraphObjectModelWrapper, Module1.OnExitCallback), for running it on Linux. Built into libucrtbase.dll.so,
  * which .NET loads for [DllImport("ucrtbase.dll")]. Not Microsoft's code.
  */
 

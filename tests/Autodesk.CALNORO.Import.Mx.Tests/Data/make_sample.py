@@ -1,7 +1,7 @@
 #!/usr/bin/env python3
 """Writes sample.mx, the small MX model file the MX tests and the CivilImport example read.
 
-Layout: the one MxReader documents (014_AutodeskCALNORODataMx/src/MxReader.cs): 2016-byte chunks,
+Layout: the one MxReader documents (Autodesk.CALNORO.Data.Mx/src/MxReader.cs): 2016-byte chunks,
 chunk 1 the model directory, then string index chunks, then data chunks in the layout of the
 element readers. Run: python3 make_sample.py (writes sample.mx beside this script).
 """
