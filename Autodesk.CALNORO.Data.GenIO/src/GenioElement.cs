@@ -947,7 +947,7 @@ namespace Autodesk.CALNORO.Data.GenIO
             // A null result (no discontinuities) is allowed to build. Only a non-null empty list
             // is rejected.
             List<List<int>> segments = GetDisconSegmentPoints();
-            // Issue #16658, eliminate contract exception
+            // Eliminates the contract exception an empty segment list would raise
             if (segments != null && segments.Count < 1)
             {
                 CannotBuildReason = Localizer.GetString("CannotBuildZeroSegments");
@@ -1020,7 +1020,7 @@ namespace Autodesk.CALNORO.Data.GenIO
                     }
 
                     List<List<int>> segments = GetDisconSegmentPoints();
-                    // Issue #16658, eliminate contract exception
+                    // Eliminates the contract exception an empty segment list would raise
                     if (segments != null && segments.Count < 1)
                     {
                         CannotBuildReason = Localizer.GetString("CannotBuildZeroSegments");
@@ -1044,7 +1044,7 @@ namespace Autodesk.CALNORO.Data.GenIO
                     }
 
                     List<List<int>> segments2 = GetDisconSegmentPoints();
-                    // Issue #16658, eliminate contract exception
+                    // Eliminates the contract exception an empty segment list would raise
                     if (segments2 != null && segments2.Count < 1)
                     {
                         CannotBuildReason = Localizer.GetString("CannotBuildZeroSegments");
