@@ -144,8 +144,8 @@ namespace Autodesk.CALNORO.Data.GenIO
                 // stored as 5100.
                 if (LocalStringOption.IsUsingOrigin)
                 {
-                    item.Vector.X = item.Vector.X < 0 ? item.Vector.X - LocalStringOption.OriginX : item.Vector.X + LocalStringOption.OriginX;
-                    item.Vector.Y = item.Vector.Y < 0 ? item.Vector.Y - LocalStringOption.OriginY : item.Vector.Y + LocalStringOption.OriginY;
+                    item.Vector.X = LocalStringOption.ShiftX(item.Vector.X);
+                    item.Vector.Y = LocalStringOption.ShiftY(item.Vector.Y);
                 }
 
                 _records.Add(item);

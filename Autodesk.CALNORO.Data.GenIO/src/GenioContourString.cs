@@ -198,8 +198,8 @@ namespace Autodesk.CALNORO.Data.GenIO
                 {
                     // The shift keeps the sign of each coordinate, since discontinuities are read
                     // from those signs afterwards.
-                    rec.X = rec.X < 0 ? rec.X - LocalStringOption.OriginX : rec.X + LocalStringOption.OriginX;
-                    rec.Y = rec.Y < 0 ? rec.Y - LocalStringOption.OriginY : rec.Y + LocalStringOption.OriginY;
+                    rec.X = LocalStringOption.ShiftX(rec.X);
+                    rec.Y = LocalStringOption.ShiftY(rec.Y);
                 }
 
                 // Expand capacity as we fill it.

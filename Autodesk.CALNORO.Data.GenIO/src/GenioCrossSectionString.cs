@@ -200,8 +200,8 @@ namespace Autodesk.CALNORO.Data.GenIO
                 if (LocalStringOption.IsUsingOrigin)
                 {
                     // Only X/Y are shifted. Z and the offset keep their file values.
-                    rec.Vector.X = rec.Vector.X < 0 ? rec.Vector.X - LocalStringOption.OriginX : rec.Vector.X + LocalStringOption.OriginX;
-                    rec.Vector.Y = rec.Vector.Y < 0 ? rec.Vector.Y - LocalStringOption.OriginY : rec.Vector.Y + LocalStringOption.OriginY;
+                    rec.Vector.X = LocalStringOption.ShiftX(rec.Vector.X);
+                    rec.Vector.Y = LocalStringOption.ShiftY(rec.Vector.Y);
                 }
 
                 // Expand capacity as we fill it.

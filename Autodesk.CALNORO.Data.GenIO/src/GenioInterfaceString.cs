@@ -217,8 +217,8 @@ namespace Autodesk.CALNORO.Data.GenIO
                 // with the origin at (10, 20), the point (-1, 4) becomes (-11, 24).
                 if (LocalStringOption.IsUsingOrigin)
                 {
-                    theRecord.Vector.X = theRecord.Vector.X < 0 ? theRecord.Vector.X - LocalStringOption.OriginX : theRecord.Vector.X + LocalStringOption.OriginX;
-                    theRecord.Vector.Y = theRecord.Vector.Y < 0 ? theRecord.Vector.Y - LocalStringOption.OriginY : theRecord.Vector.Y + LocalStringOption.OriginY;
+                    theRecord.Vector.X = LocalStringOption.ShiftX(theRecord.Vector.X);
+                    theRecord.Vector.Y = LocalStringOption.ShiftY(theRecord.Vector.Y);
                 }
 
                 _records.Add(theRecord);

@@ -222,8 +222,8 @@ namespace Autodesk.CALNORO.Data.GenIO
                 // 50), the point (2, 3) becomes (102, 53).
                 if (LocalStringOption.IsUsingOrigin)
                 {
-                    theRecord.Vector.X = theRecord.Vector.X < 0 ? theRecord.Vector.X - LocalStringOption.OriginX : theRecord.Vector.X + LocalStringOption.OriginX;
-                    theRecord.Vector.Y = theRecord.Vector.Y < 0 ? theRecord.Vector.Y - LocalStringOption.OriginY : theRecord.Vector.Y + LocalStringOption.OriginY;
+                    theRecord.Vector.X = LocalStringOption.ShiftX(theRecord.Vector.X);
+                    theRecord.Vector.Y = LocalStringOption.ShiftY(theRecord.Vector.Y);
                 }
 
                 _records.Add(theRecord);

@@ -149,8 +149,8 @@ namespace Autodesk.CALNORO.Data.GenIO
 
                 if (LocalStringOption.IsUsingOrigin)
                 {
-                    item.X = item.X < 0 ? item.X - LocalStringOption.OriginX : item.X + LocalStringOption.OriginX;
-                    item.Y = item.Y < 0 ? item.Y - LocalStringOption.OriginY : item.Y + LocalStringOption.OriginY;
+                    item.X = LocalStringOption.ShiftX(item.X);
+                    item.Y = LocalStringOption.ShiftY(item.Y);
                 }
 
                 _records.Add(item);

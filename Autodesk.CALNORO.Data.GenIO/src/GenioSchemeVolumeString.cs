@@ -106,8 +106,8 @@ namespace Autodesk.CALNORO.Data.GenIO
                 // against the raw file values; Z, chainage and volumes are never shifted.
                 if (LocalStringOption.IsUsingOrigin)
                 {
-                    record.Vector.X = record.Vector.X < 0 ? record.Vector.X - LocalStringOption.OriginX : record.Vector.X + LocalStringOption.OriginX;
-                    record.Vector.Y = record.Vector.Y < 0 ? record.Vector.Y - LocalStringOption.OriginY : record.Vector.Y + LocalStringOption.OriginY;
+                    record.Vector.X = LocalStringOption.ShiftX(record.Vector.X);
+                    record.Vector.Y = LocalStringOption.ShiftY(record.Vector.Y);
                 }
 
                 _records.Add(record);

@@ -163,8 +163,8 @@ namespace Autodesk.CALNORO.Data.GenIO
         // If the origin option is specified, then update...
         if (LocalStringOption.IsUsingOrigin)
         {
-          rec.Vector.X = rec.Vector.X < 0 ? rec.Vector.X - LocalStringOption.OriginX : rec.Vector.X + LocalStringOption.OriginX;
-          rec.Vector.Y = rec.Vector.Y < 0 ? rec.Vector.Y - LocalStringOption.OriginY : rec.Vector.Y + LocalStringOption.OriginY;
+          rec.Vector.X = LocalStringOption.ShiftX(rec.Vector.X);
+          rec.Vector.Y = LocalStringOption.ShiftY(rec.Vector.Y);
         }
         _records.Add(rec);
       }

@@ -50,6 +50,24 @@ namespace Autodesk.CALNORO.Data.GenIO
             get { return OriginX != 0.0 || OriginY != 0.0; }
         }
 
+        /// <summary>
+        /// Adds OriginX to the size of an X coordinate and keeps its sign, since breaks are read
+        /// from the signs afterwards.
+        /// </summary>
+        public double ShiftX(double x)
+        {
+            return x < 0 ? x - OriginX : x + OriginX;
+        }
+
+        /// <summary>
+        /// Adds OriginY to the size of a Y coordinate and keeps its sign, since breaks are read
+        /// from the signs afterwards.
+        /// </summary>
+        public double ShiftY(double y)
+        {
+            return y < 0 ? y - OriginY : y + OriginY;
+        }
+
         public int Dimension { get; private set; }
 
         public double ContourLevel { get; private set; }
