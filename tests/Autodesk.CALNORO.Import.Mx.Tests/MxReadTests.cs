@@ -86,11 +86,20 @@ namespace Autodesk.CALNORO.Import.Mx.Tests
             }
         }
 
-        private static string WriteChunks(byte[] data)
+        private static void ReadFromChunks(byte[] data, System.Action<FileStream, BinaryReader> read)
         {
             var path = Path.Combine(Path.GetTempPath(), "mx-" + System.Guid.NewGuid() + ".mx");
             File.WriteAllBytes(path, data);
-            return path;
+            try
+            {
+                using (var stream = new FileStream(path, FileMode.Open, FileAccess.Read))
+                using (var reader = new BinaryReader(stream))
+                    read(stream, reader);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
         }
 
         private static byte[] CadastreRecord(int n)
@@ -121,22 +130,12 @@ namespace Autodesk.CALNORO.Import.Mx.Tests
 
             foreach (var pair in new[] { System.Tuple.Create(single, data), System.Tuple.Create(spanning, data2) })
             {
-                var path = WriteChunks(pair.Item2);
-                try
-                {
-                    using (var stream = new FileStream(path, FileMode.Open, FileAccess.Read))
-                    using (var reader = new BinaryReader(stream))
-                        pair.Item1.Read(stream, reader);
-                    var last = pair.Item1[pair.Item1.NumRecords - 1];
-                    var n = pair.Item1.NumRecords;
-                    Assert.That(last.Vector, Is.EqualTo(new Vec3D(100.0 + n, 200.0 + n, 10.0 + n)), pair.Item1.Name);
-                    Assert.That(new[] { last.SurveyPoint, last.FeatureCode, last.CadastralPoint },
-                        Is.EqualTo(new[] { "SP00000" + n, "FC00000" + n, "CADASTRALPOINT0" + n }), pair.Item1.Name);
-                }
-                finally
-                {
-                    File.Delete(path);
-                }
+                ReadFromChunks(pair.Item2, (stream, reader) => pair.Item1.Read(stream, reader));
+                var last = pair.Item1[pair.Item1.NumRecords - 1];
+                var n = pair.Item1.NumRecords;
+                Assert.That(last.Vector, Is.EqualTo(new Vec3D(100.0 + n, 200.0 + n, 10.0 + n)), pair.Item1.Name);
+                Assert.That(new[] { last.SurveyPoint, last.FeatureCode, last.CadastralPoint },
+                    Is.EqualTo(new[] { "SP00000" + n, "FC00000" + n, "CADASTRALPOINT0" + n }), pair.Item1.Name);
             }
         }
 
@@ -159,25 +158,15 @@ namespace Autodesk.CALNORO.Import.Mx.Tests
             writer.Seek(1376 + 64 + 48, SeekOrigin.Begin);
             writer.Write(System.Text.Encoding.ASCII.GetBytes("ROAD"));
 
-            var path = WriteChunks(data);
-            try
-            {
-                var triangulation = new MxTriangulation("TRIN", 0, 2, 1, 1, 1, 0, "");
-                using (var stream = new FileStream(path, FileMode.Open, FileAccess.Read))
-                using (var reader = new BinaryReader(stream))
-                    triangulation.ReadOptimized(stream, reader, false, false, false, (name, current, total) => { });
+            var triangulation = new MxTriangulation("TRIN", 0, 2, 1, 1, 1, 0, "");
+            ReadFromChunks(data, (stream, reader) => triangulation.ReadOptimized(stream, reader, false, false, false, (name, current, total) => { }));
 
-                Assert.That(triangulation.Points.Count, Is.EqualTo(6));
-                // Turned round to C-B-A: edge C-B was B-C, edge B-A was A-B, edge A-C was C-A.
-                var face = triangulation.Faces[0];
-                Assert.That(new[] { face.IndexA, face.IndexB, face.IndexC }, Is.EqualTo(new[] { 2, 1, 0 }));
-                Assert.That(new[] { face.ReferenceA, face.ReferenceB, face.ReferenceC }, Is.EqualTo(new[] { "E_BC", "E_AB", "E_CA" }));
-                Assert.That(new[] { face.AdjoiningA, face.AdjoiningB, face.AdjoiningC }, Is.EqualTo(new[] { 12, 11, 13 }));
-            }
-            finally
-            {
-                File.Delete(path);
-            }
+            Assert.That(triangulation.Points.Count, Is.EqualTo(6));
+            // Turned round to C-B-A: edge C-B was B-C, edge B-A was A-B, edge A-C was C-A.
+            var face = triangulation.Faces[0];
+            Assert.That(new[] { face.IndexA, face.IndexB, face.IndexC }, Is.EqualTo(new[] { 2, 1, 0 }));
+            Assert.That(new[] { face.ReferenceA, face.ReferenceB, face.ReferenceC }, Is.EqualTo(new[] { "E_BC", "E_AB", "E_CA" }));
+            Assert.That(new[] { face.AdjoiningA, face.AdjoiningB, face.AdjoiningC }, Is.EqualTo(new[] { 12, 11, 13 }));
         }
 
         [Test]
