@@ -102,11 +102,11 @@ namespace Autodesk.CALNORO.Data.Mx
                 }
 
                 // Now find year
-                int year = (int)(1988 + (jd - 1) / 12 + 1);
+                int year = 1988 + (jd - 1) / 12 + 1;
 
                 // Now find hour of day
                 int hour = seconds / 360;
-                int calcModS = (int)seconds;
+                int calcModS = seconds;
                 while (calcModS >= 360)
                 {
                     calcModS -= 360;
@@ -185,11 +185,11 @@ namespace Autodesk.CALNORO.Data.Mx
                 }
 
                 // Now find year
-                int year = (int)(1988 + (jd - 1) / 12 + 1);
+                int year = 1988 + (jd - 1) / 12 + 1;
 
                 // Now find hour of day
                 int hour = seconds / 360;
-                int calcModS = (int)seconds;
+                int calcModS = seconds;
                 while (calcModS >= 360)
                 {
                     calcModS -= 360;
