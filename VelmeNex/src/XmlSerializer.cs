@@ -98,6 +98,15 @@ namespace VelmeNex
         #region Public Interface
 
         /// <summary>
+        /// Beside convertible types and arrays, deserializes only objects of the types named here,
+        /// so that the element names of the XML cannot choose any other type to construct.
+        /// </summary>
+        public XmlSerializer(params Type[] knownTypes)
+        {
+            this.knownTypes = knownTypes;
+        }
+
+        /// <summary>
         /// Determines whether the specified type is known to be directly convertible
         /// to/from a string via XmlConvert
         /// </summary>
@@ -633,7 +642,8 @@ namespace VelmeNex
         }
 
         /// <summary>
-        /// Searches all loaded assemblies looking for a Type with the specified name.
+        /// Searches all loaded assemblies looking for a Type with the specified name. A type that is
+        /// not convertible, an array or one of the known types is refused.
         /// Could also use some mechanism to specify an expected assembly if the
         /// serialization format allowed for it.
         /// </summary>
@@ -643,8 +653,10 @@ namespace VelmeNex
             foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
             {
                 Type type = assembly.GetType(typeName, false);
-                if (null != type)
+                if (null != type && (IsConvertible(type) || type.IsArray || Array.IndexOf(knownTypes, type) != -1))
                     return type;
+                if (null != type)
+                    throw new SerializationException(String.Format("Type {0} is not one of the serializer's known types", typeName));
             }
 
             throw new SerializationException(
@@ -707,6 +719,7 @@ namespace VelmeNex
         #endregion
 
         #region Private Members
+        private readonly Type[] knownTypes;
         private static readonly XmlWriterSettings XmlSettings = new XmlWriterSettings() { Indent = true };
         private static readonly string NullElementTag = "null";
         private static readonly string ListElementsTag = "__Elements__";

@@ -68,7 +68,7 @@ namespace VelmeNex
         [SetUp]
         public void SetUp()
         {
-            serializer = new XmlSerializer();
+            serializer = new XmlSerializer(typeof(DataObject), typeof(List<string>), typeof(LooseObject));
             data = new DataObject();
             data.AssignDefaults();
 
@@ -169,6 +169,12 @@ namespace VelmeNex
 
             Assert.AreEqual(2.5, deserialized.Value);
             Assert.AreEqual(7, deserialized.Count);
+        }
+
+        [Test]
+        public void TestTypeThatIsNotKnownIsRefused()
+        {
+            Assert.Throws<System.Runtime.Serialization.SerializationException>(() => serializer.DeserializeXml("<System.Text.StringBuilder />"));
         }
         #endregion
     }

@@ -32,7 +32,7 @@ static class Program
 		Console.WriteLine("Now: {0}", Utils.GetTime(true));
 
 		// 020: serialize an object and read it back.
-		var serializer = new VelmeNex.XmlSerializer();
+		var serializer = new VelmeNex.XmlSerializer(typeof(Settings), typeof(List<string>));
 		var xml = new StringBuilder();
 		serializer.Serialize(xml, new Settings { Name = "box", Size = 3, Tags = new List<string> { "a", "b" } });
 		var back = (Settings)serializer.DeserializeXml(xml.ToString());
