@@ -132,10 +132,8 @@ namespace Autodesk.CALNORO.Data.Mx
                         if (!String.IsNullOrEmpty(buffer))
                             record.TextString += buffer;
 
-                        // After the first two text slots, the other 4 bytes of the 8-byte slot are
-                        // skipped to reach the next slot.
-                        if (j < 2)
-                            fileStream.Seek(4, SeekOrigin.Current);
+                        // The other 4 bytes of each 8-byte slot are skipped to reach the next slot.
+                        fileStream.Seek(4, SeekOrigin.Current);
                     }
 
                     _records.Add(record);
@@ -160,8 +158,7 @@ namespace Autodesk.CALNORO.Data.Mx
 
                             // Applies the same skip as the single-chunk path, so both paths move
                             // through the file the same way.
-                            if (bufferCount - 4 < 2)
-                                fileStream.Seek(4, SeekOrigin.Current);
+                            fileStream.Seek(4, SeekOrigin.Current);
                         }
 
                         bufferCount++;

@@ -139,6 +139,42 @@ namespace Autodesk.CALNORO.Import.Mx.Tests
             }
         }
 
+        private static byte[] TextRecord(int n)
+        {
+            var stream = new MemoryStream();
+            var writer = new BinaryWriter(stream);
+            foreach (var value in new[] { 100.0 + n, 200.0 + n, 10.0 + n, 0.5 * n })
+                writer.Write(value);
+            foreach (var slot in new[] { "AAA", "BBB", "CCC", "DDD" })
+                writer.Write(System.Text.Encoding.ASCII.GetBytes(slot + n + "pad_"));
+            return stream.ToArray();
+        }
+
+        [Test]
+        public void ReadsTextRecordsWithFourSlotsInOneChunkAndAcrossChunks()
+        {
+            // Type 1208: four doubles and four 8-byte text slots, 64 bytes a record. Two records at
+            // the start of one chunk; three records of which the first 12 fields end chunk 1 and the
+            // other 12 start chunk 2.
+            var records = Enumerable.Range(1, 3).SelectMany(TextRecord).ToArray();
+            var data = new byte[2 * 2016];
+            System.Array.Copy(records, 0, data, 0, 128);
+            var data2 = new byte[2 * 2016];
+            System.Array.Copy(records, 0, data2, 1904, 96);
+            System.Array.Copy(records, 96, data2, 2016, 96);
+            var single = new MxTextString("TXT1", 1208, 2, 1, 1, 1, 0);
+            var spanning = new MxTextString("TXT2", 1208, 3, 1, 1, 477, 0);
+
+            foreach (var pair in new[] { System.Tuple.Create(single, data), System.Tuple.Create(spanning, data2) })
+            {
+                ReadFromChunks(pair.Item2, (stream, reader) => pair.Item1.Read(stream, reader));
+                var n = pair.Item1.NumRecords;
+                var last = pair.Item1[n - 1];
+                Assert.That(last.Height, Is.EqualTo(10.0 + n), pair.Item1.Name);
+                Assert.That(last.TextString, Is.EqualTo("AAA" + n + "BBB" + n + "CCC" + n + "DDD" + n), pair.Item1.Name);
+            }
+        }
+
         [Test]
         public void OptimizedTriangleReadKeepsDistinctVerticesAndEdgeDataOnTheirEdges()
         {
