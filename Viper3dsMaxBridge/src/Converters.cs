@@ -313,8 +313,8 @@ namespace Viper3dsMaxBridge
 
       var smoothingGroups = meshData.SmoothingGroups;
       // Groups are written only when the channel exists and is not the same instance as the
-      // original mesh's channel. Every other case takes the else branch and sets group 0 on each
-      // face.
+      // original mesh's channel. The original's instance leaves the groups as they are; a missing
+      // channel sets group 0 on each face.
       if (smoothingGroups != null && (originalMeshData == null || originalMeshData.SmoothingGroups != smoothingGroups))
       { // Synch SmoothingGroups
         if (smoothingGroups.Data.Count != mesh.NumFaces)
@@ -327,7 +327,7 @@ namespace Viper3dsMaxBridge
           maxMesh.SetFaceSmoothGroup(i, smoothingGroups.Data[i]);
         }
       }
-      else
+      else if (smoothingGroups == null)
       {
         for (int i = 0; i < mesh.NumFaces; i++)
         {
@@ -336,8 +336,8 @@ namespace Viper3dsMaxBridge
       }
 
       var materialIds = meshData.MaterialIds;
-      // This follows the same rule as smoothing groups: when the channel is absent or is the
-      // original's instance, every face gets material id 0.
+      // This follows the same rule as smoothing groups: when the channel is absent, every face
+      // gets material id 0.
       if (materialIds != null && (originalMeshData == null || originalMeshData.MaterialIds != materialIds))
       { // Synch Material Ids
         if (materialIds.Data.Count != mesh.NumFaces)
@@ -350,7 +350,7 @@ namespace Viper3dsMaxBridge
           maxMesh.SetFaceMatID(i, materialIds.Data[i]);
         }
       }
-      else
+      else if (materialIds == null)
       {
         for (int i = 0; i < mesh.NumFaces; i++)
         {
@@ -373,11 +373,11 @@ namespace Viper3dsMaxBridge
           maxMesh.SetFaceEdgeVis(i, visibleEdges.Data[3 * i], visibleEdges.Data[3 * i + 1], visibleEdges.Data[3 * i + 2]);
         }
       }
-      else
+      else if (visibleEdges == null)
       {
         for (int i = 0; i < mesh.NumFaces; i++)
         {
-          // When no visibility channel applies, all three edges of every face are made visible.
+          // When there is no visibility channel, all three edges of every face are made visible.
           maxMesh.SetFaceEdgeVis(i, true, true, true);
         }
       }

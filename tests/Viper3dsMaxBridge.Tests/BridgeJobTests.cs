@@ -103,6 +103,20 @@ namespace Viper3dsMaxBridge.Tests
         }
 
         [Test]
+        public void WriteBackKeepsTheFaceChannelsTheOriginalShares()
+        {
+            var mesh = (Autodesk.Geometry3D.TriMesh)Eval(Node("Icosahedron", 1.0f));
+            var faces = ImmutableArray.Range(mesh.NumFaces);
+            mesh = ViperMaxOperators.GeometryOps.SetMaterialIds(mesh, faces.Select(i => 2).ToIArray());
+            mesh = ViperMaxOperators.GeometryOps.SetSmoothingGroups(mesh, faces.Select(i => 4).ToIArray());
+            mesh = ViperMaxOperators.GeometryOps.SetVisibleEdges(mesh, ImmutableArray.Range(mesh.NumFaces * 3).Select(i => i % 3 != 2).ToIArray());
+            var hostMesh = Autodesk.Max.MaxPlus.Factory.CreateNewMesh();
+            Converters.TriMeshToMaxMesh(mesh, hostMesh);
+            Converters.TriMeshToMaxMesh(mesh, hostMesh, mesh);
+            Assert.AreEqual(new object[] { 2, 4, false }, new object[] { hostMesh.GetFaceMatID(1), hostMesh.GetFaceSmoothGroup(1), hostMesh.GetFaceEdgeVis(1, 2) });
+        }
+
+        [Test]
         public void BitmapOperatorsSaveAndLoadPixels()
         {
             var file = Path.Combine(dir, "pixels.png");
