@@ -60,11 +60,11 @@ namespace Viper3dsMaxBridge
             var meshBuilder = MeshBuilder.CreateBox(width, height, depth);
             var triMesh = meshBuilder.Triangulate();
             var data = triMesh.MeshData;
-            // One visibility flag per triangle face, so the pattern length must match the face
-            // count of the triangulated box.
+            // One visibility flag per triangle edge, so the pattern length must match three times
+            // the face count of the triangulated box.
             var dataWithEdges = data.CreateAndAssignChannel<bool>(
                 "Visible edge",
-                MeshData.ChannelType.Face,
+                MeshData.ChannelType.PerEdge,
                 BOX_EDGE_VISIBILITY);
             return new TriMesh(dataWithEdges);
         }

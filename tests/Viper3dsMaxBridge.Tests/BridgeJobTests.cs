@@ -117,6 +117,13 @@ namespace Viper3dsMaxBridge.Tests
         }
 
         [Test]
+        public void BoxHidesTheDiagonalOfEachSide()
+        {
+            var face = ViperMaxTriMeshOps.CreateBox(1, 1, 1).RemapFaces(ImmutableArray.Range(2).Skip(1).ToIArray());
+            CollectionAssert.AreEqual(new[] { false, true, true }, ViperMaxOperators.GeometryOps.VisibleEdges(face).ToArray());
+        }
+
+        [Test]
         public void BitmapOperatorsSaveAndLoadPixels()
         {
             var file = Path.Combine(dir, "pixels.png");
