@@ -58,10 +58,11 @@ namespace Viper3dsMaxBridge
             // are never held open at once.
             lock (lockObject)
             {
-                sw.Start();
                 // File.OpenWrite overwrites from the start without truncating, so a shorter new
-                // log can leave old bytes at the end of the file.
+                // log can leave old bytes at the end of the file. The stopwatch starts only once
+                // the log is open, so a log that cannot be opened leaves profiling off.
                 LogWriter = new StreamWriter(File.OpenWrite(fileName));
+                sw.Start();
             }
 
             TimeStamp("Profiling started");

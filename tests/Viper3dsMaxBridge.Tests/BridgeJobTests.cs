@@ -124,6 +124,20 @@ namespace Viper3dsMaxBridge.Tests
         }
 
         [Test]
+        public void ProfilingLogsItsTimeStampsAndStaysOffWhenTheLogCannotOpen()
+        {
+            Assert.Throws<DirectoryNotFoundException>(() => Profiler.TurnOnProfiling(Path.Combine(dir, "missing", "profile.log")));
+            Assert.IsFalse(Profiler.IsProfiling);
+            Profiler.TurnOffProfiling();
+
+            var log = Path.Combine(dir, "profile.log");
+            Profiler.TurnOnProfiling(log);
+            Profiler.TimeStamp("Evaluated");
+            Profiler.TurnOffProfiling();
+            StringAssert.Contains("\tEvaluated", File.ReadAllText(log));
+        }
+
+        [Test]
         public void BitmapOperatorsSaveAndLoadPixels()
         {
             var file = Path.Combine(dir, "pixels.png");
