@@ -128,9 +128,10 @@ namespace Autodesk.CALNORO.Data.GenIO
       try
       {
         // The packed form is D..DMMSS with an optional fraction of seconds after the point. For
-        // example 453015.5 is 45 degrees, 30 minutes and 15.5 seconds. Text shorter than four
-        // digits before the point makes Substring throw, which is reported as a DMS exception.
-        string dmsStr = angle.ToString(CultureInfo.InvariantCulture);
+        // example 453015.5 is 45 degrees, 30 minutes and 15.5 seconds. The magnitude is written
+        // with at least four digits before the point, so 500 (five minutes) reads as 0500; the
+        // sign is applied at the end.
+        string dmsStr = Math.Abs(angle).ToString("0000.###############", CultureInfo.InvariantCulture);
         int indexDec = dmsStr.IndexOf(".", StringComparison.OrdinalIgnoreCase);
 
         string secText;

@@ -210,6 +210,7 @@ namespace Autodesk.CALNORO.Data.GenIO.Tests
             Assert.That(Conversion.GetGenioAngleInRadians(453000, OptionAngleType.Dms), Is.EqualTo(45.5 * Math.PI / 180).Within(1e-12));
             Assert.That(Conversion.GetGenioAngleInRadians(-453000, OptionAngleType.Dms), Is.EqualTo(-45.5 * Math.PI / 180).Within(1e-12));
             Assert.That(Conversion.GetGenioAngleInRadians(-300, OptionAngleType.Dms), Is.EqualTo(-0.05 * Math.PI / 180).Within(1e-12));
+            Assert.That(Conversion.GetGenioAngleInRadians(500, OptionAngleType.Dms), Is.EqualTo(5 / 60.0 * Math.PI / 180).Within(1e-12));
             Assert.That(new OptionAngle("017 ,DEGR", 0, 0).AngleType, Is.EqualTo(OptionAngleType.Degrees));
             Assert.That(Conversion.GetGenioAngleInRadians(2450000, OptionAngleType.Quads), Is.EqualTo(0.75 * Math.PI).Within(1e-12));
 
