@@ -409,10 +409,18 @@ namespace Autodesk.CALNORO.Data.GenIO
             }
 
             // Mixed keeps _isValid true; it is set as soon as one element is valid, supported and
-            // available, also when other elements count in more than one fault.
+            // available, also when other elements count in more than one fault. With no such
+            // element the model has no valid elements.
             if (ValidSupportedElementCount > 0)
             {
                 _status = GenioModelStatus.Mixed;
+            }
+            else
+            {
+                _errorCondition = Localizer.GetString("ErrModelHasNoValidElements");
+
+                _status = GenioModelStatus.AllInvalid;
+                _isValid = false;
             }
 
             return _isValid;

@@ -830,18 +830,27 @@ namespace Autodesk.CALNORO.Data.Mx
 
 
             // Mixed as soon as one element is valid, supported and available, also when other
-            // elements count in more than one fault.
+            // elements count in more than one fault. With no such element the model has no valid
+            // elements.
             if (this.ValidSupportedElementCount > 0)
             {
 
                 this._status = MxModelStatus.Mixed;
 
             }
+            else
+            {
+
+                this.ErrorCondition = Localizer.GetString("ErrModelHasNoValidElements");
+                this._status = MxModelStatus.AllInvalid;
+                this.IsValid = false;
+
+            }
 
 
 
-            // A mixed model stays valid; only an empty model or one of the all-faulty cases makes
-            // it invalid.
+            // A mixed model stays valid; only an empty model, one of the all-faulty cases or a model
+            // with no valid, supported and available element makes it invalid.
             return this.IsValid;
 
         }

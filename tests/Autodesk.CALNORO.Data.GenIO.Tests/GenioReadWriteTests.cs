@@ -257,6 +257,17 @@ namespace Autodesk.CALNORO.Data.GenIO.Tests
         }
 
         [Test]
+        public void ModelWithoutAValidSupportedStringIsInvalid()
+        {
+            // One string is invalid and the other unsupported, so neither count covers the model.
+            var model = new GenioModel("M");
+            model.AddElement(new GenioCadastreString { IsValid = false });
+            model.AddElement(new GenioDrainagePipeString());
+            Assert.That(model.ValidateScannedData(), Is.False);
+            Assert.That(new object[] { model.Status, model.ErrorCondition }, Is.EqualTo(new object[] { GenioModelStatus.AllInvalid, "Model has no valid strings" }));
+        }
+
+        [Test]
         public void DuplicateStringsAreDroppedOnlyWhenAsked()
         {
             string record = "0.10000000000000000D+040.20000000000000000D+04\r\n0.10100000000000000D+040.20000000000000000D+04\r\n" + GenioFormatter.Terminator2D2317;

@@ -247,6 +247,17 @@ namespace Autodesk.CALNORO.Data.TwelveD.Tests
         }
 
         [Test]
+        public void ModelWithoutAValidAvailableString_IsInvalid()
+        {
+            var roads = Scan(SamplePath).GetModel("ROADS");
+            roads.Elements[0].IsValid = false;
+            foreach (var element in roads.Elements.Skip(1)) element.IsUnavailable = true;
+
+            Assert.That(roads.ValidateScannedData(), Is.False);
+            Assert.That(roads.Status, Is.EqualTo(StringModelStatus.AllInvalid));
+        }
+
+        [Test]
         public void ArcBoundary_ContainsStartAndEnd()
         {
             var box = ReadAll<StringArc>(Scan(SamplePath), "ARC1").Boundary2D;

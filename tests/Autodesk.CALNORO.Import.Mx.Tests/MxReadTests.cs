@@ -206,6 +206,17 @@ namespace Autodesk.CALNORO.Import.Mx.Tests
         }
 
         [Test]
+        public void ModelWithoutAValidSupportedStringIsInvalid()
+        {
+            // One string is invalid and the other unsupported, so neither count covers the model.
+            var model = new MxModel("M", 1, 1, 0, 0);
+            model.AddElement(new MxUndefinedString());
+            model.AddElement(new MxDrainagePipeString());
+            Assert.That(model.ValidateScannedData(), Is.False);
+            Assert.That(new object[] { model.Status, model.ErrorCondition }, Is.EqualTo(new object[] { MxModelStatus.AllInvalid, "Model has no valid strings" }));
+        }
+
+        [Test]
         public void DecemberTimeStampKeepsItsYear()
         {
             // Period 408 is the twelfth month of the 34th year after 1988, like 397 to 407 before it.
