@@ -380,9 +380,11 @@ namespace Autodesk.CALNORO.Data.GenIO
                 return _isValid;
             }
 
-            // All-invalid does not return, so a later all-unsupported or all-unavailable check can
-            // replace its status and message.
-            if (InvalidElementCount == _elements.Count)
+            // With no element that is valid, supported and available (all invalid, or each element
+            // invalid, unsupported or unavailable) the model has no valid elements. This does not
+            // return, so a later all-unsupported or all-unavailable check can replace its status
+            // and message.
+            if (ValidSupportedElementCount == 0)
             {
                 _errorCondition = Localizer.GetString("ErrModelHasNoValidElements");
 
@@ -409,18 +411,10 @@ namespace Autodesk.CALNORO.Data.GenIO
             }
 
             // Mixed keeps _isValid true; it is set as soon as one element is valid, supported and
-            // available, also when other elements count in more than one fault. With no such
-            // element the model has no valid elements.
+            // available, also when other elements count in more than one fault.
             if (ValidSupportedElementCount > 0)
             {
                 _status = GenioModelStatus.Mixed;
-            }
-            else
-            {
-                _errorCondition = Localizer.GetString("ErrModelHasNoValidElements");
-
-                _status = GenioModelStatus.AllInvalid;
-                _isValid = false;
             }
 
             return _isValid;

@@ -790,9 +790,10 @@ namespace Autodesk.CALNORO.Data.Mx
 
 
 
-            // This path sets the status but falls through, so a later all-unsupported or
-            // all-unavailable test can replace it.
-            if (this.InvalidElementCount == this._elements.Count)
+            // No element that is valid, supported and available (all invalid, or each element
+            // invalid, unsupported or unavailable). This path sets the status but falls through,
+            // so a later all-unsupported or all-unavailable test can replace it.
+            if (this.ValidSupportedElementCount == 0)
             {
 
                 this.ErrorCondition = Localizer.GetString("ErrModelHasNoValidElements");
@@ -830,27 +831,18 @@ namespace Autodesk.CALNORO.Data.Mx
 
 
             // Mixed as soon as one element is valid, supported and available, also when other
-            // elements count in more than one fault. With no such element the model has no valid
-            // elements.
+            // elements count in more than one fault.
             if (this.ValidSupportedElementCount > 0)
             {
 
                 this._status = MxModelStatus.Mixed;
 
             }
-            else
-            {
-
-                this.ErrorCondition = Localizer.GetString("ErrModelHasNoValidElements");
-                this._status = MxModelStatus.AllInvalid;
-                this.IsValid = false;
-
-            }
 
 
 
-            // A mixed model stays valid; only an empty model, one of the all-faulty cases or a model
-            // with no valid, supported and available element makes it invalid.
+            // A mixed model stays valid; only an empty model or one of the all-faulty cases makes
+            // it invalid.
             return this.IsValid;
 
         }

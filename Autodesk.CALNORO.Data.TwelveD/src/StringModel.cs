@@ -229,8 +229,8 @@ namespace Autodesk.CALNORO.Data.TwelveD
                 return IsValid;
             }
 
-            // all invalid ??
-            if (InvalidElementCount == _elements.Count)
+            // all invalid, or none valid, supported and available ??
+            if (ValidSupportedElementCount == 0)
             {
                 ErrorCondition = Localizer.GetString("ErrModelHasNoValidElements");
                 Status = StringModelStatus.AllInvalid;
@@ -256,18 +256,11 @@ namespace Autodesk.CALNORO.Data.TwelveD
             }
 
 
-            // if we're here then model is valid when at least one member is valid, supported and
-            // available, but the status is set to mixed since some members may be invalid or
-            // unsupported..etc.; with no such member the model has no valid elements
+            // if we're here then model is valid (at least some members are valid)
+            // but the status is set to mixed since some members may be invalid or unsupported..etc.
             if (ValidSupportedElementCount > 0)
             {
                 Status = StringModelStatus.Mixed;
-            }
-            else
-            {
-                ErrorCondition = Localizer.GetString("ErrModelHasNoValidElements");
-                Status = StringModelStatus.AllInvalid;
-                IsValid = false; // invalid model
             }
 
             return IsValid;
