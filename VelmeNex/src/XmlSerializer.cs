@@ -653,10 +653,12 @@ namespace VelmeNex
             foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
             {
                 Type type = assembly.GetType(typeName, false);
-                if (null != type && (IsConvertible(type) || type.IsArray || Array.IndexOf(knownTypes, type) != -1))
-                    return type;
                 if (null != type)
+                {
+                    if (IsConvertible(type) || type.IsArray || Array.IndexOf(knownTypes, type) != -1)
+                        return type;
                     throw new SerializationException(String.Format("Type {0} is not one of the serializer's known types", typeName));
+                }
             }
 
             throw new SerializationException(
